@@ -1,0 +1,17 @@
+using System;
+
+namespace vc.cppcli.attributes.af
+{
+	/// <summary>
+	/// The argument is accepted and discarded; only the attribute's presence on the assembly is
+	/// kept.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+	internal class CppInlineNamespaceAttribute :
+		Attribute
+	{
+		public CppInlineNamespaceAttribute(string arg)
+		{
+		}
+	}
+}

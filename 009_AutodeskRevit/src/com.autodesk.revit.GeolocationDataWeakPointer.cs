@@ -1,0 +1,67 @@
+using System;
+using System.Runtime.InteropServices;
+
+#nullable disable
+namespace Autodesk.Revit;
+
+/// <summary>
+/// Wraps a native link to a geolocation data object that the database may delete at any time, so
+/// every access goes through getValidPtr rather than keeping the target.
+/// </summary>
+internal class GeolocationDataWeakPointer : IDisposable
+{
+  private unsafe NativeGeolocationData* m_weakPtr;
+
+  /// <exception cref="T:Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy"></exception>
+  internal unsafe GeolocationData* getValidPtr()
+  {
+    NativeGeolocationData* weakPtr = this.m_weakPtr;
+    // A null handle means this wrapper was disposed or never linked, which differs from a target
+    // that has since gone away.
+    if (weakPtr == null)
+      throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_2_0\\2027_px64\\Source\\GeolocationServices\\GeolocationServicesDBAPI\\Source\\GeolocationServicesDBAPIManagedWeakPointer.h", 68, "Autodesk::Revit::GeolocationServicesDBAPIManagedWeakPointer<class GeolocationData>::getValidPtr"), "The managed object is not valid.");
+    // The link target is looked up again on each call, so a pointer returned earlier must not be
+    // cached across database changes.
+    GeolocationData* validPtr1 = (GeolocationData*) NativeModule.GetProxyLinkTarget((ProxyLink*) weakPtr);
+    GeolocationData* validPtr2 = validPtr1;
+    if (validPtr1 == null)
+    {
+      string str = "The referenced object is not valid, possibly because it has been deleted from the database, or its creation was undone.";
+      throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_2_0\\2027_px64\\Source\\GeolocationServices\\GeolocationServicesDBAPI\\Source\\GeolocationServicesDBAPIManagedWeakPointer.h", 73, "Autodesk::Revit::GeolocationServicesDBAPIManagedWeakPointer<class GeolocationData>::getValidPtr"), str);
+    }
+    // Keeps this wrapper reachable until the lookup has finished, so a finalizer cannot delete the
+    // link while it is in use.
+    GC.KeepAlive((object) this);
+    return validPtr2;
+  }
+
+  protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+  {
+    this.deleteWeakPointer();
+  }
+
+  private unsafe void deleteWeakPointer()
+  {
+    try
+    {
+      // Copies the field first so the native delete acts on one value even if the field is
+      // cleared.
+      NativeGeolocationData* weakPtr = this.m_weakPtr;
+      if ((IntPtr) weakPtr != IntPtr.Zero)
+        NativeModule.DeleteNativeGeolocationData(weakPtr, 1U);
+    }
+    finally
+    {
+      // Clearing the field in finally makes a second Dispose a no-op, even when the native delete
+      // throws.
+      this.m_weakPtr = null;
+    }
+  }
+
+  public void Dispose()
+  {
+    this.Dispose(true);
+    GC.SuppressFinalize((object) this);
+    GC.KeepAlive((object) this);
+  }
+}

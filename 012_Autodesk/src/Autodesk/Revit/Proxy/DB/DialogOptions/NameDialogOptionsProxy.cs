@@ -1,0 +1,49 @@
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.Proxy.DB.DialogOptions;
+using Autodesk.Revit.Proxy.Exceptions;
+
+namespace Autodesk.Revit.Proxy.DB.DialogOptions;
+
+/// <summary>
+/// Dialog-options proxy with an empty release hook; the base class does the actual cleanup.
+/// </summary>
+internal class NameDialogOptionsProxy : DialogOptionsBaseProxy
+{
+	private void ReleaseOnDispose()
+	{
+		ReleaseUnmanagedResources(disposing: true);
+		System.GC.SuppressFinalize(this);
+	}
+
+	private void ReleaseOnFinalize()
+	{
+		ReleaseUnmanagedResources(disposing: false);
+	}
+
+	internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+	}
+
+	/// <summary>
+	/// The finally block guarantees base disposal even if the local release throws.
+	/// </summary>
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		try
+		{
+			if (disposing)
+			{
+				ReleaseOnDispose();
+			}
+			else
+			{
+				ReleaseOnFinalize();
+			}
+		}
+		finally
+		{
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Runtime.InteropServices;
+
+namespace TalneNo.Network
+{
+    public class EBNetworkTools
+    {
+        #region Network availablity
+        [DllImport("wininet.dll")]
+        private extern static bool InternetGetConnectedState(out int Description, int ReservedValue);
+
+        /// <summary>
+        /// True when the system reports any connection; this does not prove a given server can be
+        /// reached.
+        /// </summary>
+        public static bool IsInternetAvailable()
+        {
+            int connexionState;
+            if (InternetGetConnectedState(out connexionState, 0))
+                return true;
+            return false;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.AdaptiveComponents.Internal;
+using Autodesk.Revit.Proxy.Internal;
+using System.Collections.Concurrent;
+using System.Runtime.InteropServices.Marshalling;
+using System.Runtime.CompilerServices;
+using Autodesk.Revit.Proxy;
+
+#pragma warning disable CS0612
+#pragma warning disable CS3021
+
+namespace Autodesk.Revit.Proxy.DB.AdaptiveComponents
+{
+}

@@ -1,0 +1,12 @@
+namespace Autodesk.Revit.Proxy.DB.Electrical
+{
+	/// <summary>
+	/// Implicit values 0 to 2; NotApplicable is 0 and is the default.
+	/// </summary>
+	internal enum CircuitConnectionTypeProxy
+	{
+		NotApplicable,
+		Breaker,
+		FeedThruLugs
+	}
+}

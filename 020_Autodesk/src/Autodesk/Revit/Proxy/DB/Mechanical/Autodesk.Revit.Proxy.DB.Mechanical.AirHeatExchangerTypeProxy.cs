@@ -1,0 +1,12 @@
+namespace Autodesk.Revit.Proxy.DB.Mechanical
+{
+	/// <summary>
+	/// Implicit values 0 to 2; None is 0 and is the default.
+	/// </summary>
+	internal enum AirHeatExchangerTypeProxy
+	{
+		None,
+		Enthalpy,
+		Sensible
+	}
+}

@@ -1,0 +1,18 @@
+namespace Autodesk.Revit.Proxy.DB
+{
+    /// <summary>
+    /// Autodesk Revit enum NavisworksExportScope wrapper proxy used to intercept calls from Autodesk Revit to 
+    /// application external application or external Revit API client.
+    /// <br />In such way the API developer is notified about events and change context when needed.</summary>
+    internal enum NavisworksExportScopeProxy
+    {
+        /// <summary>
+        /// Values 0 to 2 are fixed for the native side.
+        /// </summary>
+        Model = 0,
+
+        View = 1,
+
+        SelectedElements = 2,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Autodesk.Revit.Proxy.DB.Structure
+{
+	/// <summary>
+	/// Implicit values 0 to 2; StartOrBase is 0 and is the default.
+	/// </summary>
+	internal enum AnalyticalElementSelectorProxy
+	{
+		StartOrBase,
+		EndOrTop,
+		Whole
+	}
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Immutable;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Security.Permissions;
+using Autodesk.Revit.Proxy.DB;
+using Autodesk.Revit.Proxy.DB.Analysis;
+using Autodesk.Revit.Proxy.DB.Analytical;
+using Autodesk.Revit.Proxy.DB.Architecture;
+using Autodesk.Revit.Proxy.DB.Electrical;
+using Autodesk.Revit.Proxy.DB.Events;
+using Autodesk.Revit.Proxy.DB.ExtensibleStorage;
+using Autodesk.Revit.Proxy.DB.Mechanical;
+using Autodesk.Revit.Proxy.DB.Plumbing;
+using Autodesk.Revit.Proxy.DB.Structure;
+using Autodesk.Revit.Proxy.Exceptions;
+using Autodesk.Revit.Proxy.UI;
+using Autodesk.Revit.Proxy.UI.Events;
+
+using static System.Diagnostics.Debug;
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>
+	/// Wraps a native viewport element; the element base class holds and frees the pointer.
+	/// </summary>
+	internal unsafe class ViewportProxy : ElementProxy
+	{
+		internal ViewportProxy(global::Viewport* @object, bool owned)
+			: base((global::Element*)@object, owned)
+		{
+		}
+
+		internal ViewportProxy(global::Viewport* @object)
+			: base((global::Element*)@object)
+		{
+		}
+
+		private void Finalizer()
+		{
+			ReleaseUnmanagedResources(true);
+			GC.SuppressFinalize(this);
+		}
+
+		private void Unwind()
+		{
+			ReleaseUnmanagedResources(false);
+		}
+
+		internal virtual void ReleaseUnmanagedResources(bool disposing)
+		{
+		}
+
+		/// <summary>
+		/// The base release is in a finally block so the native object is freed even if the local
+		/// step throws.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					Finalizer();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					ReleaseUnmanagedResources(false);
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+	}
+}
