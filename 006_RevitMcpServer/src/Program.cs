@@ -1,3 +1,4 @@
+using ModelContextProtocol;
 using ModelContextProtocol.Server;
 using System;
 using System.Net.Http;
@@ -43,11 +44,11 @@ namespace RevitMcpServer
             }
             catch (HttpRequestException)
             {
-                throw new Exception("Nije moguce uspostaviti vezu sa Revit-om. Proverite da li je Revit pokrenut i da li je RevitMcpBridge add-in ucitan.");
+                throw new McpException("Nije moguce uspostaviti vezu sa Revit-om. Proverite da li je Revit pokrenut i da li je RevitMcpBridge add-in ucitan.");
             }
             catch (TaskCanceledException)
             {
-                throw new Exception("Revit nije odgovorio na vreme (timeout). Moguce je da je model velik ili da je Revit zauzet.");
+                throw new McpException("Revit nije odgovorio na vreme (timeout). Moguce je da je model velik ili da je Revit zauzet.");
             }
 
             string responseStr = await httpResponse.Content.ReadAsStringAsync();
@@ -56,7 +57,7 @@ namespace RevitMcpServer
             // reports failure instead of returning it as a result.
             string? error = responseJson?["error"]?.GetValue<string>();
             if (!string.IsNullOrEmpty(error))
-                throw new Exception(error);
+                throw new McpException(error);
 
             // Returns the "result" node as raw JSON text; when the body has no result, or is the
             // JSON literal null, the string "null" is returned.
@@ -89,7 +90,7 @@ namespace RevitMcpServer
             // Rejects an empty list before contacting the add-in, so no request is sent without at
             // least one abbreviation.
             if (systems == null || systems.Length == 0)
-                throw new ArgumentException("You must specify at least one system abbreviation.");
+                throw new McpException("You must specify at least one system abbreviation.");
 
             string result = await BridgeClient.CallAsync("isolate_pipe_systems", new {
                 systems = systems

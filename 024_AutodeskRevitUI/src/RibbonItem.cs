@@ -9,7 +9,7 @@ namespace Autodesk.Revit.UI
     /// Wraps one Autodesk.Windows ribbon item. Text, Id, enabled and visible state live on the
     /// wrapped item. Only the name and the parent id are kept here.
     /// </summary>
-    public class RibbonItem
+    public partial class RibbonItem
     {
         protected RibbonItemType m_ItemType;
 

@@ -14,7 +14,6 @@ namespace NorraLin
             FilteredElementCollector collector = new FilteredElementCollector(doc);
             ICollection<Element> collection = collector.OfClass(typeof(Wall)).ToElements();
             List<string> parameterNames = new List<string> { "COVER", "Thermal Resistance (R)", "Area", "RSI", "RSE" };
-            Dictionary<string, double> parameterValues = new Dictionary<string, double>();
             System.Text.StringBuilder resultBuilder = new System.Text.StringBuilder();
             System.Text.StringBuilder resultBuilderInvisible = new System.Text.StringBuilder();
             double totalUAreaSum = 0;
@@ -22,6 +21,7 @@ namespace NorraLin
 
             foreach (Element e in collection)
             {
+                Dictionary<string, double> parameterValues = new Dictionary<string, double>();
                 ElementId typeId = e.GetTypeId();
                 ElementType wallType = doc.GetElement(typeId) as ElementType;
 

@@ -1,0 +1,14 @@
+// Stand-in for the host CAD API: the id of an add-in (its manifest AddInId).
+using System;
+
+namespace Autodesk.Revit.DB
+{
+    public class AddInId
+    {
+        private readonly Guid guid;
+
+        public AddInId(Guid val) { guid = val; }
+
+        public Guid GetGUID() => guid;
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the host CAD API: the application, which opens model files.
+using System;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.ApplicationServices
+{
+    public class Application
+    {
+        public string VersionNumber => "2024";
+        public string VersionName => "2024";
+        public string VersionBuild => "24.0.0.0";
+        public string Username => Environment.UserName;
+        public LanguageType Language => LanguageType.English_USA;
+
+        public Document OpenDocumentFile(string modelPathName) => Document.Load(this, modelPathName);
+        public System.Collections.Generic.IList<Autodesk.Revit.DB.Visual.Asset> GetAssets(Autodesk.Revit.DB.Visual.AssetType assetType) => Autodesk.Revit.DB.Visual.Asset.Library();
+
+        public string SharedParametersFilename { get; set; } = "";
+        public DefinitionFile OpenSharedParameterFile() => DefinitionFile.Open(SharedParametersFilename);
+        public Autodesk.Revit.Creation.Application Create { get; } = new Autodesk.Revit.Creation.Application();
+    }
+
+    public enum LanguageType { Unknown = -1, English_USA = 0 }
+}

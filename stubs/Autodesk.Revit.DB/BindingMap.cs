@@ -1,0 +1,70 @@
+// Stand-in for the host CAD API: the document's parameter bindings; inserting one adds the parameter
+// to every element the binding covers.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class BindingMap
+    {
+        private readonly Document document;
+        private readonly Dictionary<Definition, Binding> items = new Dictionary<Definition, Binding>();
+
+        internal BindingMap(Document document) { this.document = document; }
+
+        public int Size => items.Count;
+
+        public bool Insert(Definition key, Binding item, BuiltInParameterGroup parameterGroup) => Insert(key, item);
+
+        /// <summary>Replaces the binding of a definition of the same name (or adds it).</summary>
+        public bool ReInsert(Definition key, Binding item, BuiltInParameterGroup parameterGroup)
+        {
+            document.CheckModifiable();
+            Definition existing = Find(key);
+            if (existing != null) items.Remove(existing);
+            items[key] = item;
+            foreach (Element e in document.AllElements.ToList()) Apply(e);
+            document.IsModified = true;
+            return true;
+        }
+
+        public bool Contains(Definition key) => Find(key) != null;
+        public Binding get_Item(Definition key) { Definition d = Find(key); return d == null ? null : items[d]; }
+
+        public bool Remove(Definition key)
+        {
+            document.CheckModifiable();
+            Definition d = Find(key);
+            return d != null && items.Remove(d);
+        }
+
+        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(items.ToList());
+
+        private Definition Find(Definition key) => items.Keys.FirstOrDefault(d => d.Name == key?.Name);
+
+        /// <summary>Gives a new element the parameters bound to it.</summary>
+        internal void Apply(Element element)
+        {
+            foreach (var pair in items)
+            {
+                if (!((ElementBinding)pair.Value).Applies(element)) continue;
+                var external = pair.Key as ExternalDefinition;
+                StorageType storage = external?.ParameterType == ParameterType.Text ? StorageType.String : StorageType.Double;
+                element.AddParameter(pair.Key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default);
+            }
+        }
+
+        public bool Insert(Definition key, Binding item)
+        {
+            document.CheckModifiable();
+            var external = key as ExternalDefinition;
+            if (key == null || items.Keys.Any(d => d == key || (d as ExternalDefinition)?.GUID == external?.GUID && external != null)) return false;
+            items[key] = item;
+            StorageType storage = external?.ParameterType == ParameterType.Text ? StorageType.String : StorageType.Double;
+            foreach (Element e in document.AllElements.Where(((ElementBinding)item).Applies).ToList())
+                e.AddParameter(key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default);
+            document.IsModified = true;
+            return true;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the host CAD API: a parameter's definition (name, and built-in id or shared GUID).
+using System;
+
+namespace Autodesk.Revit.DB
+{
+    public abstract class Definition
+    {
+        public string Name { get; internal set; }
+    }
+
+    public class InternalDefinition : Definition
+    {
+        public BuiltInParameter BuiltInParameter { get; internal set; } = BuiltInParameter.INVALID;
+        public ElementId Id { get; internal set; }
+    }
+
+    public class ExternalDefinition : Definition
+    {
+        public Guid GUID { get; internal set; }
+        internal ParameterType ParameterType { get; set; }
+        public bool Visible { get; internal set; } = true;
+    }
+}

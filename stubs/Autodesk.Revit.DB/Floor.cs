@@ -1,0 +1,8 @@
+// Stand-in for the host CAD API: a floor.
+namespace Autodesk.Revit.DB
+{
+    public class Floor : HostObject
+    {
+        internal Floor() { category = BuiltInCategory.OST_Floors; }
+    }
+}

@@ -1,0 +1,56 @@
+// Stand-in for the host CAD API: a material; it has the built-in URL, manufacturer and model texts.
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class Material : Element
+    {
+        private Color color = new Color(127, 127, 127);
+
+        internal Material() { category = BuiltInCategory.OST_Materials; }
+
+        public Color Color
+        {
+            get => color;
+            set { Document?.CheckModifiable(); color = value; Document?.MarkModified(this); }
+        }
+
+        private ElementId appearanceAssetId = ElementId.InvalidElementId;
+
+        /// <summary>The appearance asset element of the material (model file: "appearanceAssetId").</summary>
+        public ElementId AppearanceAssetId
+        {
+            get => appearanceAssetId;
+            set { Document?.CheckModifiable(); appearanceAssetId = value; Document?.MarkModified(this); }
+        }
+
+        public static ElementId Create(Document document, string name)
+        {
+            if (!IsNameUnique(document, name))
+                throw new Autodesk.Revit.Exceptions.ArgumentException("The name is already in use for a material.", "name");
+            var material = document.AddElement(new Material { Name = name });
+            material.AddParameter("URL", StorageType.String, BuiltInParameter.ALL_MODEL_URL);
+            material.AddParameter("Manufacturer", StorageType.String, BuiltInParameter.ALL_MODEL_MANUFACTURER);
+            material.AddParameter("Model", StorageType.String, BuiltInParameter.ALL_MODEL_MODEL);
+            material.AddParameter("Description", StorageType.String, BuiltInParameter.MATERIAL_DESCRIPTION_PARAM);
+            return material.Id;
+        }
+
+        public static bool IsNameUnique(Document document, string name) =>
+            !document.AllElements.OfType<Material>().Any(m => m.Name == name);
+
+        internal override void ReadData(JObject data)
+        {
+            var c = (JArray)data["color"];
+            if (c != null) color = new Color((byte)c[0], (byte)c[1], (byte)c[2]);
+            appearanceAssetId = data["appearanceAssetId"] != null ? new ElementId((long)data["appearanceAssetId"]) : ElementId.InvalidElementId;
+        }
+
+        internal override void WriteData(JObject data)
+        {
+            data["color"] = new JArray(color.Red, color.Green, color.Blue);
+            if (appearanceAssetId != ElementId.InvalidElementId) data["appearanceAssetId"] = appearanceAssetId.Value;
+        }
+    }
+}

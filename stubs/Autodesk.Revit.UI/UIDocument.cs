@@ -1,0 +1,26 @@
+// Stand-in for the host CAD UI API: the active document with its selection.
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI
+{
+    public class UIDocument
+    {
+        public UIDocument(Document document) { Document = document; Selection = new Selection.Selection(document); }
+
+        public Document Document { get; }
+        public Selection.Selection Selection { get; }
+
+        public View ActiveView
+        {
+            get => Document.ActiveView;
+            set => Document.ActiveView = value;
+        }
+
+        public View ActiveGraphicalView => ActiveView;
+
+        public void RefreshActiveView() { }
+        public void ShowElements(ICollection<ElementId> elementIds) { }
+        public void ShowElements(ElementId elementId) { }
+    }
+}

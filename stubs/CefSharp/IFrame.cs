@@ -1,0 +1,7 @@
+// Stand-in for the browser engine (CefSharp): a page frame.
+namespace CefSharp
+{
+    public interface IFrame
+    {
+    }
+}

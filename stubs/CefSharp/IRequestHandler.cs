@@ -1,0 +1,7 @@
+// Stand-in for the browser engine (CefSharp): request handler.
+namespace CefSharp
+{
+    public interface IRequestHandler
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the browser engine (CefSharp): answer to a custom context menu.
+namespace CefSharp
+{
+    public interface IRunContextMenuCallback
+    {
+    }
+}
