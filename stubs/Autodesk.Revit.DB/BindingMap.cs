@@ -22,7 +22,7 @@ namespace Autodesk.Revit.DB
             document.CheckModifiable();
             Definition existing = Find(key);
             if (existing != null) items.Remove(existing);
-            items[key] = item;
+            items[key is InternalDefinition && existing != null ? existing : key] = item;
             foreach (Element e in document.AllElements.ToList()) Apply(e);
             document.IsModified = true;
             return true;
@@ -38,7 +38,13 @@ namespace Autodesk.Revit.DB
             return d != null && items.Remove(d);
         }
 
-        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(items.ToList());
+        /// <summary>Walks the bindings; as in the host, the keys are the document's internal definitions.</summary>
+        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(items.Select(p => new KeyValuePair<Definition, Binding>(
+            p.Key as InternalDefinition ?? new InternalDefinition { Name = p.Key.Name, Id = document.ParameterIdFor(p.Key.Name, (p.Key as ExternalDefinition)?.GUID ?? System.Guid.Empty) }, p.Value)).ToList());
+
+        public bool ReInsert(Definition key, Binding item) => ReInsert(key, item, default(BuiltInParameterGroup));
+        public bool ReInsert(Definition key, Binding item, ForgeTypeId groupTypeId) => ReInsert(key, item);
+        public bool Insert(Definition key, Binding item, ForgeTypeId groupTypeId) => Insert(key, item);
 
         private Definition Find(Definition key) => items.Keys.FirstOrDefault(d => d.Name == key?.Name);
 

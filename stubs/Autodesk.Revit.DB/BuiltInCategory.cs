@@ -33,5 +33,7 @@ namespace Autodesk.Revit.DB
         OST_DuctAccessory,
         OST_Levels,
         OST_Lines,
+        OST_StructuralColumns,
+        OST_StructuralFraming,
     }
 }

@@ -32,5 +32,7 @@ namespace Autodesk.Revit.DB
         ALL_MODEL_URL,
         ALL_MODEL_MANUFACTURER,
         ALL_MODEL_MODEL,
+        ALL_MODEL_TYPE_IMAGE,
+        ALL_MODEL_TYPE_MARK,
     }
 }

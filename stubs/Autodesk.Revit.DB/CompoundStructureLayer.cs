@@ -15,5 +15,6 @@ namespace Autodesk.Revit.DB
         public double Width { get; set; }
         public MaterialFunctionAssignment Function { get; set; }
         public ElementId MaterialId { get; set; } = ElementId.InvalidElementId;
+        public bool LayerCapFlag { get; set; } = true;
     }
 }

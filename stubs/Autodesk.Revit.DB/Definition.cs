@@ -6,6 +6,9 @@ namespace Autodesk.Revit.DB
     public abstract class Definition
     {
         public string Name { get; internal set; }
+        public virtual ForgeTypeId GetDataType() => new ForgeTypeId("");
+        internal ForgeTypeId groupTypeId = new ForgeTypeId("");
+        public ForgeTypeId GetGroupTypeId() => groupTypeId;
     }
 
     public class InternalDefinition : Definition
@@ -19,5 +22,6 @@ namespace Autodesk.Revit.DB
         public Guid GUID { get; internal set; }
         internal ParameterType ParameterType { get; set; }
         public bool Visible { get; internal set; } = true;
+        public override ForgeTypeId GetDataType() => ParameterType == ParameterType.Length ? SpecTypeId.Length : ParameterType == ParameterType.Text ? new ForgeTypeId("autodesk.spec:spec.string-2.0.0") : new ForgeTypeId("");
     }
 }

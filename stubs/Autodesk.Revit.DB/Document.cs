@@ -185,6 +185,7 @@ namespace Autodesk.Revit.DB
             try
             {
                 foreach (Element old in elements.Values) old.Document = null;
+                var before = new Dictionary<long, Element>(elements);
                 elements.Clear();
                 parameterIds.Clear();
                 Title = (string)root["title"] ?? Title;
@@ -195,7 +196,7 @@ namespace Autodesk.Revit.DB
                 foreach (JObject o in (JArray)root["elements"] ?? new JArray())
                 {
                     Type type = FindElementClass((string)o["class"] ?? "Element");
-                    var e = (Element)Activator.CreateInstance(type, true);
+                    var e = Keep(before, (long)o["id"], (Element)Activator.CreateInstance(type, true));
                     e.Id = new ElementId((long)o["id"]);
                     e.Document = this;
                     elements[e.Id.Value] = e;
@@ -205,6 +206,17 @@ namespace Autodesk.Revit.DB
                 foreach (var t in read) ReadElement(t.Item1, t.Item2);
             }
             finally { loading = false; }
+        }
+
+        /// <summary>An element that was in the model before (a rollback) stays the same object, reset to the blank
+        /// state read into, so the references an add-in holds stay valid as in the host.</summary>
+        private static Element Keep(Dictionary<long, Element> before, long id, Element blank)
+        {
+            if (!before.TryGetValue(id, out Element old) || old.GetType() != blank.GetType()) return blank;
+            for (Type t = blank.GetType(); t != typeof(object); t = t.BaseType)
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    f.SetValue(old, f.GetValue(blank));
+            return old;
         }
 
         private void ReadElement(Element e, JObject o)

@@ -6,6 +6,7 @@ namespace Autodesk.Revit.DB
         internal FamilyParameter() { }
 
         public Definition Definition { get; internal set; }
+        public bool IsInstance { get; internal set; }
         internal object value;
     }
 }

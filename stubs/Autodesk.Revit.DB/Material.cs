@@ -25,6 +25,24 @@ namespace Autodesk.Revit.DB
             set { Document?.CheckModifiable(); appearanceAssetId = value; Document?.MarkModified(this); }
         }
 
+        private ElementId thermalAssetId = ElementId.InvalidElementId;
+
+        /// <summary>The property set element holding the thermal asset (model file: "thermalAssetId").</summary>
+        public ElementId ThermalAssetId
+        {
+            get => thermalAssetId;
+            set { Document?.CheckModifiable(); thermalAssetId = value; Document?.MarkModified(this); }
+        }
+
+        /// <summary>A copy of the material under a new name; the copy shares the assets.</summary>
+        public Material Duplicate(string name)
+        {
+            Document.CheckModifiable();
+            if (!IsNameUnique(Document, name))
+                throw new Autodesk.Revit.Exceptions.ArgumentException("The name is already in use for a material.", "name");
+            return (Material)Document.CopyElement(this, name);
+        }
+
         public static ElementId Create(Document document, string name)
         {
             if (!IsNameUnique(document, name))
@@ -45,12 +63,14 @@ namespace Autodesk.Revit.DB
             var c = (JArray)data["color"];
             if (c != null) color = new Color((byte)c[0], (byte)c[1], (byte)c[2]);
             appearanceAssetId = data["appearanceAssetId"] != null ? new ElementId((long)data["appearanceAssetId"]) : ElementId.InvalidElementId;
+            thermalAssetId = data["thermalAssetId"] != null ? new ElementId((long)data["thermalAssetId"]) : ElementId.InvalidElementId;
         }
 
         internal override void WriteData(JObject data)
         {
             data["color"] = new JArray(color.Red, color.Green, color.Blue);
             if (appearanceAssetId != ElementId.InvalidElementId) data["appearanceAssetId"] = appearanceAssetId.Value;
+            if (thermalAssetId != ElementId.InvalidElementId) data["thermalAssetId"] = thermalAssetId.Value;
         }
     }
 }

@@ -5,6 +5,12 @@ namespace Autodesk.Revit.DB
     {
         public Units(UnitSystem unitSystem) { UnitSystem = unitSystem; }
         public UnitSystem UnitSystem { get; }
+
+        /// <summary>Lengths in millimetres (metric) or feet (imperial), to 1 mm or 1/256 ft; other specs in their internal unit.</summary>
+        public FormatOptions GetFormatOptions(ForgeTypeId specTypeId) =>
+            specTypeId == SpecTypeId.Length
+                ? (UnitSystem == UnitSystem.Metric ? new FormatOptions(UnitTypeId.Millimeters, 1) : new FormatOptions(UnitTypeId.Feet, 1.0 / 256))
+                : new FormatOptions(UnitTypeId.Feet, 0.01);
     }
 
     public enum UnitSystem { Metric = 0, Imperial = 1 }

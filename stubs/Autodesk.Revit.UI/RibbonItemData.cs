@@ -22,7 +22,8 @@ namespace Autodesk.Revit.UI
 
         internal void Setup(RibbonItem item)
         {
-            item.setupTooltip(ToolTip, LongDescription, ToolTipImage);
+            // Not through 024's setupTooltip: a call whose signature names a WPF type fails under Mono.
+            ad.RibbonTooltipData.setTooltip(item, new ad.RibbonTooltipData(ToolTip, LongDescription, toolTipImage));
             if (contextualHelp != null) item.SetContextualHelp(contextualHelp);
         }
     }

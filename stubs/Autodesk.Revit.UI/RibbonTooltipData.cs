@@ -9,7 +9,7 @@ namespace ad
         private static readonly Dictionary<Autodesk.Revit.UI.RibbonItem, RibbonTooltipData> tooltips = new Dictionary<Autodesk.Revit.UI.RibbonItem, RibbonTooltipData>();
         private object expendedImage;
 
-        internal RibbonTooltipData(string content, string expendedContent, ImageSource expendedImage)
+        internal RibbonTooltipData(string content, string expendedContent, object expendedImage)
         {
             Content = content;
             ExpendedContent = expendedContent;

@@ -10,6 +10,8 @@ namespace Autodesk.Revit.UI
 
         public Document Document { get; }
         public Selection.Selection Selection { get; }
+        private UIApplication application;
+        public UIApplication Application => application ?? (application = new UIApplication(Document.Application));
 
         public View ActiveView
         {
@@ -20,6 +22,7 @@ namespace Autodesk.Revit.UI
         public View ActiveGraphicalView => ActiveView;
 
         public void RefreshActiveView() { }
+        public void RequestViewChange(View view) { ActiveView = view; }
         public void ShowElements(ICollection<ElementId> elementIds) { }
         public void ShowElements(ElementId elementId) { }
     }

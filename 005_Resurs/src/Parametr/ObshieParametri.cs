@@ -41,11 +41,10 @@ namespace Resurs.Parametr
             // afterwards.
             this.FileObshParam = this.vnDocument.Application.SharedParametersFilename;// родной файл параметров
             string folderPath = System.Reflection.Assembly.GetExecutingAssembly().Location;// получение пути к папке с .dll 
-            int uz = folderPath.LastIndexOf("\\");// место отсечения
-            string stroka = folderPath.Substring(0, uz);// строка для пути нового файла
+            string stroka = Path.GetDirectoryName(folderPath);// строка для пути нового файла
             // The temporary file sits next to the add-in assembly, so that folder must be
             // writable.
-            stroka += "\\RevitParameters.txt";// путь к новому файлу
+            stroka = Path.Combine(stroka, "RevitParameters.txt");// путь к новому файлу
             // Any existing file is removed and an empty one created, so each call starts from a
             // file with no groups; otherwise the group creation in SozdParam could meet a leftover
             // group of the same name.

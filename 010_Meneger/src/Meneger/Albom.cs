@@ -54,8 +54,9 @@ namespace Meneger
 
 
         /// <summary>
-        /// Builds one value slot per manager album parameter, then loads the sheets, reads the
-        /// stored values and renumbers. Building an album therefore already changes pages.
+        /// Builds one value slot per manager album parameter, then loads the sheets and reads the
+        /// stored values. Pages are left as found, so the updater can still put back a sheet's
+        /// stored page; Renumber runs before the album is written.
         /// </summary>
         public Albom(string ima, NastrojkaMenedgera nastr, Document doc)
         {
@@ -75,7 +76,6 @@ namespace Meneger
 
             Obnovit();
             LoadAlb();
-            Renumber();
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace Meneger
                     if (sdvig == TipSdviga.Sdvig)
                     {
                         sdvinut.Add(lis);
-                        previus = SleduushajaStranica(previus);
+                        previus = PredidushajaStranica(previus);
 
                     }
                     else

@@ -93,7 +93,7 @@ namespace Meneger
             this.MinimizeBox = false;
             this.Name = "AlbomName";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Новый альбом";
+            base.Text = "Новый альбом";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

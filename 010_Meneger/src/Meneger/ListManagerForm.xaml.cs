@@ -96,7 +96,6 @@ namespace Meneger
 
                 foreach (var list in album.Listi)
                 {
-                    list.Style = (Style)this.Window.Resources["list"];
                     listBox.Items.Add(list);
                 }
                 foreach (var item1 in vibrani)

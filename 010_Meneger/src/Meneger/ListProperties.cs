@@ -3,14 +3,13 @@ namespace Meneger
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Windows.Controls;
 
     using Autodesk.Revit.DB;
 
     /// <summary>
     /// Класс свойств компонентов ListBox, хранящих информацию о листах
     /// </summary>
-    public class ListProperties:ListBoxItem
+    public class ListProperties
     {
         #region Закрытые поля // Paramter or Instance
 
@@ -60,7 +59,6 @@ namespace Meneger
                 this.stranica = "0";
             }
 
-            this.Content = this.Stroka;
             this.obnovlenStranica = true;
             this.obnovlenAlbom = true;
         }
@@ -197,7 +195,6 @@ namespace Meneger
                 this.albom = bill;
                 prom.Listi.Remove(this);
                 this.obnovlenAlbom = false;
-                this.Content = this.Stroka;
             }
         }
 
@@ -239,7 +236,6 @@ namespace Meneger
                 }
 
                 this.obnovlenStranica = false;
-                this.Content = this.Stroka;
             }
         }
 

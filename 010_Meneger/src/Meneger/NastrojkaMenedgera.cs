@@ -7,8 +7,6 @@ namespace Meneger
     using Autodesk.Revit.DB;
     using Autodesk.Revit.UI;
 
-    using Excep;
-
     /// <summary>
     /// Класс логики настроек менеджера и работы с ними
     /// </summary>

@@ -1,0 +1,8 @@
+// Stand-in for the host CAD API: options of a DWG/DXF import.
+namespace Autodesk.Revit.DB
+{
+    public class DWGImportOptions
+    {
+        public bool ThisViewOnly { get; set; }
+    }
+}
