@@ -203,6 +203,12 @@ namespace SELMEMEX
                 return Result.Failed;
             }
 
+            return BuildRibbon(application);
+        }
+
+        // The ribbon (WPF images) is built apart from the licence gate, so the gate also runs where WPF is missing.
+        private Result BuildRibbon(UIControlledApplication application)
+        {
             // Each button's command class is loaded from this same assembly, and all images and
             // help files are resolved next to it.
             string assemblyPath = Assembly.GetExecutingAssembly().Location;

@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using System;
-using SELMEMEX.SelectionFilters.SelectionFiltersGen;
+using static SELMEMEX.SelectionFilters.SelectionFiltersGen;
 using SELMEMEX.zajednicki;
 using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.Exceptions;

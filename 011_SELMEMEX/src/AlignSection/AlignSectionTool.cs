@@ -5,7 +5,7 @@ using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using SELMEMEX.zajednicki;
-using SELMEMEX.SelectionFilters.SelectionFiltersGen;
+using static SELMEMEX.SelectionFilters.SelectionFiltersGen;
 using System;
 
 namespace SELMEMEX.AlignSection

@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
-using SELMEMEX.SelectionFilters.SelectionFiltersGen;
+using static SELMEMEX.SelectionFilters.SelectionFiltersGen;
 using System;
 using System.Windows.Interop;
 

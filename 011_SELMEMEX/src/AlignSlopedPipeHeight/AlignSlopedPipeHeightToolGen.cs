@@ -2,7 +2,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI.Selection;
 using SELMEMEX.AlignBranch;
-using SELMEMEX.SelectionFilters.SelectionFiltersGen;
+using static SELMEMEX.SelectionFilters.SelectionFiltersGen;
 using System;
 using System.Linq;
 using System.Windows;
@@ -46,8 +46,8 @@ namespace SELMEMEX.AlignSlopedPipeHeight
                 CoorZDruga = -50;
             else
                 CoorZDruga = 50;
-            XYZ Mime_P_II = new XYZ(PrvaTackaMoveCevi.X, PrvaTackaMoveCevi.Y, 0);
-            XYZ Mime_P_II_1 = new XYZ(PrvaTackaMoveCevi.X, PrvaTackaMoveCevi.Y, PrvaTackaMoveCevi.Z + CoorZDruga);
+            XYZ Mime_P_II = new XYZ(DrugaTackaMoveCevi.X, DrugaTackaMoveCevi.Y, 0);
+            XYZ Mime_P_II_1 = new XYZ(DrugaTackaMoveCevi.X, DrugaTackaMoveCevi.Y, DrugaTackaMoveCevi.Z + CoorZDruga);
 
             Curve line1 = Line.CreateBound(Mime_P_I_, Mime_P_I_1);
             Curve line2 = Line.CreateBound(Mime_P_II, Mime_P_II_1);
@@ -55,7 +55,7 @@ namespace SELMEMEX.AlignSlopedPipeHeight
             
 
             SetComparisonResult result = curve.Intersect(line1, out results);
-            SetComparisonResult result1 = curve.Intersect(line1, out results1);
+            SetComparisonResult result1 = curve.Intersect(line2, out results1);
 
             if (result == SetComparisonResult.Overlap || result1 == SetComparisonResult.Overlap)
             {

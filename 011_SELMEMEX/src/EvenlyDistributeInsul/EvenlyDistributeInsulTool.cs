@@ -1,5 +1,4 @@
-using SELMEMEX.CenterPipes;
-using SELMEMEX.SelectionFilters.SelectionFiltersGen;
+using static SELMEMEX.SelectionFilters.SelectionFiltersGen;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -111,9 +110,9 @@ namespace SELMEMEX.EvenlyDistributeInsul
             return Result.Succeeded;
         }
         
-        public static void AddCriteriaToList(EvanlyDistributeViewModel likstaKriterijuma, string firstOperator, string firstDiameter, string secondOperator, string secondDiameter, string thickness, string distance)
+        public static void AddCriteriaToList(EvanlyDistributeViewModel likstaKriterijuma, string firstOperator, string first_pipeSize, string secondOperator, string second_pipeSize, string insulationThicknes, string distance)
         {
-            likstaKriterijuma.AddCriteria(firstOperator, firstDiameter, secondOperator, secondDiameter, thickness, distance);
+            likstaKriterijuma.AddCriteria(firstOperator, first_pipeSize, secondOperator, second_pipeSize, insulationThicknes, distance);
         }
 
         /// <summary>

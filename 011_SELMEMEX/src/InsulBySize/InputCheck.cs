@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using DBUnitUtils = SELMEMEX.zajednicki.UnitUtils;
 using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
 
 

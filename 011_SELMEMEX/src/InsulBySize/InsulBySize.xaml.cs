@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using DBUnitUtils = SELMEMEX.zajednicki.UnitUtils;
 using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
 using System.Collections.Generic;
 using System.Windows;

@@ -3,7 +3,6 @@ using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using SELMEMEX;
 using SELMEMEX.zajednicki;
-using DBUnitUtils = SELMEMEX.zajednicki.UnitUtils;
 using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DBUnitUtils = SELMEMEX.zajednicki.UnitUtils;
 using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
 using SELMEMEX;
 using SELMEMEX.zajednicki;

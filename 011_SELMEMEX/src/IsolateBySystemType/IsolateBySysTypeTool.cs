@@ -11,8 +11,8 @@ namespace SELMEMEX.IsolateBySystemType
 {
     /// <summary>
     /// Isolates in the active view the hangers, detail items, tags, equipment and duct accessories
-    /// whose system abbreviation matches one of the picked pipes; pipes themselves are not in the
-    /// category list, so they are hidden too.
+    /// whose system abbreviation matches one of the picked pipes, together with the pipes, fittings,
+    /// accessories and insulation of those systems.
     /// </summary>
     [Transaction(TransactionMode.Manual)]
     class IsolateBySysTypeTool : IExternalCommand
@@ -50,6 +50,10 @@ namespace SELMEMEX.IsolateBySystemType
                 // hidden after isolation even if its system matches.
                 List<BuiltInCategory> builtInCategories = new List<BuiltInCategory> {
 
+                    BuiltInCategory.OST_PipeCurves,
+                    BuiltInCategory.OST_PipeFitting,
+                    BuiltInCategory.OST_PipeAccessory,
+                    BuiltInCategory.OST_PipeInsulations,
                     BuiltInCategory.OST_FabricationHangers,
                     BuiltInCategory.OST_FabricationHangerAdvanceSteel,
                     BuiltInCategory.OST_FabricationHangerAssemblies,

@@ -1,6 +1,6 @@
 using Autodesk.Revit.UI;
 using System.Collections.Generic;
-using SELMEMEX.SelectionFilters.SelectionFiltersGen;
+using static SELMEMEX.SelectionFilters.SelectionFiltersGen;
 using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;

@@ -1,0 +1,8 @@
+// Stand-in for the browser engine (CefSharp): a request the page makes.
+namespace CefSharp
+{
+    public interface IRequest
+    {
+        string Url { get; }
+    }
+}
