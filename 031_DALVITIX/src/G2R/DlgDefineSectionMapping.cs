@@ -9,8 +9,8 @@ using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using GenExpt;
+using DALVITIX.R2G;
 using DALVITIX.Rvt.Query;
-using Revit2DALVITIX;
 using REX.Common;
 using REX.Common.Geometry;
 using REX.ContentGenerator.Converters;
@@ -21,7 +21,7 @@ using Document = Autodesk.Revit.DB.Document;
 using Material = Autodesk.Revit.DB.Material;
 using Parameter = Autodesk.Revit.DB.Parameter;
 using Pen = System.Drawing.Pen;
-using REX.ContentGenerator.Content;
+using Color = System.Drawing.Color;
 
 namespace DALVITIX.G2R
 {

@@ -13,12 +13,10 @@ using GenExpt;
 
 using REX.Common;
 using REX.Common.Geometry;
-using REX.Common.WinForm;
 using REX.ContentGenerator;
 using REX.ContentGenerator.Converters;
 using REX.ContentGenerator.Families;
 using REX.ContentGenerator.Geometry;
-using REX.ContentGenerator.TransApp;
 
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
