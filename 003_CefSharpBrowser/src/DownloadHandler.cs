@@ -11,7 +11,12 @@ namespace CefSharpBrowser
 
         public event EventHandler<DownloadItem> OnDownloadUpdatedFired;
 
-        public void OnBeforeDownload(IBrowser browser, DownloadItem downloadItem, IBeforeDownloadCallback callback)
+        public bool CanDownload(IWebBrowser chromiumWebBrowser, IBrowser browser, string url, string requestMethod)
+        {
+            return true;
+        }
+
+        public bool OnBeforeDownload(IWebBrowser chromiumWebBrowser, IBrowser browser, DownloadItem downloadItem, IBeforeDownloadCallback callback)
         {
             this.OnBeforeDownloadFired?.Invoke(this, downloadItem);
             string path = "";
@@ -41,9 +46,11 @@ namespace CefSharpBrowser
 
                 }
             }
+            return true;
         }
 
         public void OnDownloadUpdated(
+          IWebBrowser chromiumWebBrowser,
           IBrowser browser,
           DownloadItem downloadItem,
           IDownloadItemCallback callback)

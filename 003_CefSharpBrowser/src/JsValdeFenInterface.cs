@@ -70,7 +70,7 @@ namespace CefSharpBrowser
         /// <summary>
         /// Set and get the browser
         /// </summary>
-        public ChromiumWebBrowser Browser { get; set; }
+        public IWebBrowser Browser { get; set; }
 
         public SupplierSpecificEventHandler SupplierSpecificEventHandler { get; set; }
 

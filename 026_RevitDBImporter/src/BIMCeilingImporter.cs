@@ -39,5 +39,10 @@ namespace RevitDBImporter
 
             return elementTypeObject;
         }
+
+        protected override HostObjAttributes getElementType(Element element)
+        {
+            return element.Document.GetElement(element.GetTypeId()) as HostObjAttributes;
+        }
     }
 }

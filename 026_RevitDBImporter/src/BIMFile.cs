@@ -22,12 +22,14 @@ namespace RevitDBImporter
         }
         public void Import(ExternalCommandData commandData) 
         {
+            this.importer = new BIMImporterManager(commandData, this.filePath).GetImporter();
             this.importer.Import();
             this.DeleteBIMFile();
         }
 
         public void Update(ExternalCommandData commandData, HostObjAttributes typeAsHostObjAttributes)
         {
+            this.importer = new BIMImporterManager(commandData, this.filePath).GetImporter();
             this.importer.Update();
         }
 

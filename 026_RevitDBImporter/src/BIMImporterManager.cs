@@ -15,7 +15,6 @@ namespace RevitDBImporter
     {
         private Buildup buildup;
         private MyWebRequest webRequest;
-        private TypesManager typesManager;
         ExternalCommandData commandData;
 
         public BIMImporterManager(ExternalCommandData commandData, string pathToFile)
@@ -43,7 +42,7 @@ namespace RevitDBImporter
             {
                 HostObjAttributes editedTypeAsHostObjAttributes = revitProject.GetElement(element.GetTypeId()) as HostObjAttributes;
 
-                string url = "https://quantitymanagement.vendor.example/web/developer/init-revit-btn?packetNumber=";
+                string url = Utils.ServerSettings.BaseAddress("https://quantitymanagement.vendor.example") + "/web/developer/init-revit-btn?packetNumber=" + Uri.EscapeDataString(editedTypeAsHostObjAttributes.LookupParameter("KINTUUID")?.AsString() ?? "");
 
                 string response = this.GetBuildupJsonStringFromURL(url);
 
@@ -105,15 +104,8 @@ namespace RevitDBImporter
             var httpResponse = request.GetResponse();
 
             var stream = httpResponse.GetResponseStream();
-            string response = "";
-            byte[] buffer = new byte[1048];
-
-            int byteSize = 0;
-            while ((byteSize = stream.Read(buffer, 0, buffer.Length)) > 0)
-            {
-                Console.Write(Encoding.ASCII.GetString(buffer, 0, byteSize));
-                response += Encoding.ASCII.GetString(buffer, 0, byteSize);
-            }
+            string response = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+            Console.Write(response);
 
             return response;
         }

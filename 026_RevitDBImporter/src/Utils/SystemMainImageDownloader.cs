@@ -21,7 +21,7 @@ namespace RevitDBImporter.Utils
                 throw new ArgumentException("Invalid image name", nameof(systemName));
             }
 
-            FileDownloader.downloadFileSync(imagePath, "https://www.vendor.example/cutout/cutout_" + systemImageName + "_detail_picture_1.jpg");
+            FileDownloader.downloadFileSync(imagePath, ServerSettings.BaseAddress("https://www.vendor.example") + "/cutout/cutout_" + systemImageName + "_detail_picture_1.jpg");
             return imagePath;
         }
     }

@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Common;
-using P1.App.BussinessLogic;
-using P1.App.BussinessLogic.Log;
-using P1.App.BussinessLogic.Utiilities;
-using P1.BussinessLogic.Database;
-using P1.BussinessLogic.P1P.Model;
-using P1P.BussinessLogic.P1P.Datamodel;
 using Revit = Autodesk.Revit;
 
 namespace RevitDBImporter.Importer

@@ -1,0 +1,8 @@
+using System;
+
+namespace RevitDBImporter.Exceptions
+{
+    public class TypeExistsException : Exception
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RevitDBImporter
+{
+    public interface IBIMImporter
+    {
+        void Import();
+
+        void Update();
+    }
+}
