@@ -56,7 +56,7 @@ namespace Autodesk.Revit.DB
                 if (!((ElementBinding)pair.Value).Applies(element)) continue;
                 var external = pair.Key as ExternalDefinition;
                 StorageType storage = external?.ParameterType == ParameterType.Text ? StorageType.String : StorageType.Double;
-                element.AddParameter(pair.Key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default);
+                ((InternalDefinition)element.AddParameter(pair.Key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default).Definition).dataType = pair.Key.GetDataType();
             }
         }
 
@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB
             items[key] = item;
             StorageType storage = external?.ParameterType == ParameterType.Text ? StorageType.String : StorageType.Double;
             foreach (Element e in document.AllElements.Where(((ElementBinding)item).Applies).ToList())
-                e.AddParameter(key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default);
+                ((InternalDefinition)e.AddParameter(key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default).Definition).dataType = key.GetDataType();
             document.IsModified = true;
             return true;
         }

@@ -15,6 +15,9 @@ namespace Autodesk.Revit.DB
     {
         public BuiltInParameter BuiltInParameter { get; internal set; } = BuiltInParameter.INVALID;
         public ElementId Id { get; internal set; }
+        /// <summary>The spec of a parameter bound from a shared definition (empty otherwise).</summary>
+        internal ForgeTypeId dataType = new ForgeTypeId("");
+        public override ForgeTypeId GetDataType() => dataType;
     }
 
     public class ExternalDefinition : Definition

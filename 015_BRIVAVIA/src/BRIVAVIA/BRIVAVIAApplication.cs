@@ -13,7 +13,7 @@ using TalneNo.Quality;
 using RevitUtilities.UI;
 using RevitUtilities.Commands;
 using TalneNo.IO;
-using TalneNo.Application.EBApplication;
+using static TalneNo.Application.EBApplication;
 using static BRIVAVIA.BRIVAVIAColumnsMgr;
 using Autodesk.Revit.UI.Events;
 
@@ -145,8 +145,7 @@ namespace BRIVAVIA
             // the table notice waits for a later idle call.
             if (File.Exists(backEndFlagFilePath))
             {
-                Dialogs.PluginAbout versionsDialog = new Dialogs.PluginAbout();
-                versionsDialog.ShowDialog();
+                ShowVersionsDialog();
                 // The flag is deleted after the modal dialog closes, so a crash while it is open
                 // leaves the flag and the notice appears again next time.
                 File.Delete(backEndFlagFilePath);
@@ -171,6 +170,16 @@ namespace BRIVAVIA
                 ComponentManager.InfoCenterPaletteManager.ShowBalloon(ri);
                 File.Delete(solutionFlagFilePath);
             }
+        }
+
+        /// <summary>
+        /// A method of its own, so that the idle handler runs where WPF is missing (Mono) while no
+        /// notice is waiting.
+        /// </summary>
+        private static void ShowVersionsDialog()
+        {
+            Dialogs.PluginAbout versionsDialog = new Dialogs.PluginAbout();
+            versionsDialog.ShowDialog();
         }
 
         /// <summary>

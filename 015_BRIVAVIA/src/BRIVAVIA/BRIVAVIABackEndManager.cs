@@ -96,8 +96,11 @@ namespace BRIVAVIA
 
             EBFileDownloader mDownloader;
             bool mDownloadIsFinished;
-            System.Windows.Controls.ProgressBar mProgressBar;
-            Window mWindow;
+            System.Windows.Controls.ProgressBar mProgressBar { get { return (System.Windows.Controls.ProgressBar)mProgressBarObject; } set { mProgressBarObject = value; } }
+            Window mWindow { get { return (Window)mWindowObject; } set { mWindowObject = value; } }
+            // Kept as object so that the class loads where WPF is missing (Mono).
+            object mProgressBarObject;
+            object mWindowObject;
             public void ManageNewVersion(Version current, BRIVAVIABackEndVersion[] inServerVersions)
             {
                 if (inServerVersions.Length == 0)
@@ -243,7 +246,7 @@ namespace BRIVAVIA
                     if (string.IsNullOrWhiteSpace(filename) || filename == "." || filename == ".." || filename.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                         throw new InvalidDataException($"Invalid installer file name in version URL: {lVersion.url}");
 
-                    mDownloader.DownloadFileASync(lVersion.url, EBKnownFolders.GetPath(EBKnownFolder.Downloads) + filename);
+                    mDownloader.DownloadFileASync(lVersion.url, Path.Combine(EBKnownFolders.GetPath(EBKnownFolder.Downloads), filename));
                 }
                 catch (Exception ex)
                 {
@@ -1131,7 +1134,7 @@ namespace BRIVAVIA
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd\\brivavia_panels_materials.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd", "brivavia_panels_materials.txt")))
                 {
                     BRIVAVIASolution[]? deserialized = JsonConvert.DeserializeObject<BRIVAVIASolution[]>(streamReader.ReadToEnd());
 

@@ -1,12 +1,11 @@
 using TalneNo.Datas;
 using TalneNo.Maths;
 using TalneNo.Quality;
-using TalneNo.UI.Forms;
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 using RevitUtilities.Doc;
 using RevitUtilities.Parameters;
 using RevitUtilities.Transactions;
-using RevitUtilities.UI.WaitingWindow;
+using RevitUtilities.UI;
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.Attributes;
@@ -14,13 +13,10 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.ApplicationServices;
 using System.Windows.Forms;
-using TalneNo.Forms;
 using System.Windows;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Transactions;
 using System.Xml.XPath;
-using TalneNo.Maths.Vectors;
 
 namespace BRIVAVIA
 {

@@ -1,15 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using static BRIVAVIA.BRIVAVIAPlugin;
-using static RevitUtilities.Doc.EBRevitMaterial;
-using static RevitUtilities.Doc.EBRevitStructMaterial;
-using static TalneNo.Datas.EBParameterCast;
 using System;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using TalneNo.Quality;
-using static BRIVAVIA.BRIVAVIAObject;
 using TalneNo.Datas;
 using Autodesk.Revit.DB;
 using RevitUtilities.Doc;
@@ -19,9 +14,7 @@ using System.Xml.XPath;
 using System.IO.Compression;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel.Design;
-using TalneNo.System.Utilities.Maths;
 using System.Net.Http;
-using System.Net.Http.Json;
 using Newtonsoft.Json;
 
 namespace BRIVAVIA;

@@ -1,21 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Electrical;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
-using EBCommonUtilities;
 using TalneNo;
 using TalneNo.Datas;
 using TalneNo.Maths;
 using TalneNo.Quality;
 using Newtonsoft.Json;
-using RevitAPIUtilities;
 using RevitUtilities;
-using RevitUtilities.API;
 using RevitUtilities.Doc;
-using RevitUtilities.Elem;
-using RevitUtilities.Family;
 
 namespace BRIVAVIA
 {

@@ -3,23 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.DB.ExtensibleStorage;
 using TalneNo.Maths;
 using TalneNo.Geometry;
-using TalneNo.Gui;
 using TalneNo.Quality;
 using TalneNo.Datas;
 using RevitUtilities;
-using RevitUtilities.Geo;
 using RevitUtilities.Doc;
-using RevitUtilities.Struct;
-using RevitUtilities.DB;
-using ApplicationServices;
-using DatabaseServices;
-using TalneNo.Revit.Datas;
 
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 
 
 

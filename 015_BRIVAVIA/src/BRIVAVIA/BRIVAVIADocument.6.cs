@@ -2,7 +2,7 @@ using Autodesk.Revit.DB;
 using RevitUtilities.Doc;
 using System.Collections.Generic;
 using TalneNo.Maths;
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 using TalneNo.Quality;
 using TalneNo.Datas;
 

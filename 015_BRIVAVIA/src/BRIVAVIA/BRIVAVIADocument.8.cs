@@ -4,17 +4,11 @@ using Autodesk.Revit.UI;
 using RevitUtilities;
 using TalneNo;
 using RevitUtilities.Tasks;
-using BRIVAVIASolution;
+using static BRIVAVIA.BRIVAVIASolution;
 using RevitUtilities.Doc;
 using RevitUtilities.Parameters;
 using TalneNo.Datas;
-using RevitUtilities.Levels;
 using TalneNo.Quality;
-using RevitUtilities.Selections;
-using RevitUtilities.Rooms;
-using RevitUtilities.Schedules;
-using RevitUtilities.Phases;
-using RevitUtilities.Walls;
 using TalneNo.Maths;
 
 namespace BRIVAVIA

@@ -8,15 +8,11 @@ using System;
 using System.Linq;
 using System.Windows.Controls;
 
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 using RevitUtilities.Transactions;
 using TalneNo.IO;
 using System.IO;
-using RevitUtilities.Core;
 using RevitUtilities.Parameters;
-using BRIVAVIAModels;
-using static RevitUtilities.Core.RvtPhaseManager;
-using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI.Selection;
 using BRIVAVIA.Dialogs;
 

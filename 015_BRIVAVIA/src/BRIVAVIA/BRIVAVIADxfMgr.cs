@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.UI;
-using RevitUtilities.Views;
 using RevitUtilities.Doc;
 using RevitUtilities;
 using TalneNo.Quality;
@@ -56,9 +55,10 @@ namespace BRIVAVIA
                         UIDocument uidocument = inRvtUiApplication.ActiveUIDocument;
                         Autodesk.Revit.ApplicationServices.Application application = inRvtUiApplication.Application;
                         Document document = uidocument.Document;
-                        // The first detail view family type is used. If the document has none,
-                        // creating a view later throws and is logged.
-                        ViewFamilyType viewType = (from q in new FilteredElementCollector(document).OfClass(typeof(ViewFamilyType)).Cast<ViewFamilyType>() where q.ViewFamily == ViewFamily.Detail select q).FirstOrDefault();
+                        // The first drafting view family type is used, the only kind
+                        // ViewDrafting.Create takes. If the document has none, creating a view
+                        // later throws and is logged.
+                        ViewFamilyType viewType = (from q in new FilteredElementCollector(document).OfClass(typeof(ViewFamilyType)).Cast<ViewFamilyType>() where q.ViewFamily == ViewFamily.Drafting select q).FirstOrDefault();
 
                         RevitUtilities.Doc.EBRevitDocument lEBDocument = new RevitUtilities.Doc.EBRevitDocument(document);
 

@@ -9,7 +9,6 @@ using System.Windows;
 using Autodesk.Internal.InfoCenter;
 using Autodesk.Windows;
 using System.Windows.Threading;
-using Autodesk.Revit.DB.Plumbing;
 
 namespace BRIVAVIA
 {

@@ -1,9 +1,8 @@
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 using System;
 using System.IO;
 using System.Text;
 using System.Xml.Serialization;
-using System.Web;
 using System.Collections.Generic;
 
 namespace BRIVAVIA
@@ -28,7 +27,7 @@ namespace BRIVAVIA
 
         public void Update(string inParoisId)
         {
-            List<BRIVAVIAServerSolution> lSolutions = BRIVAVIABackEndManager.BRIVAVIABackEndManager.GetServerSolutions(inParoisId);
+            List<BRIVAVIAServerSolution> lSolutions = BRIVAVIABackEndManager.GetServerSolutions(inParoisId);
             if (lSolutions.Count > 0)
             {
                 BRIVAVIAServerSolution lServerSolution = lSolutions[0];
@@ -40,7 +39,7 @@ namespace BRIVAVIA
                 {
                     if (CurrentDictionnary.Find(x => x.guid == lParam.Key) == null)
                     {
-                        BRIVAVIAServerProperty lFacbaResult = BRIVAVIABackEndManager.BRIVAVIABackEndManager.sServerCatalogProperties.Find(x => x.guid == lParam.Key);
+                        BRIVAVIAServerProperty lFacbaResult = BRIVAVIABackEndManager.sServerCatalogProperties.Find(x => x.guid == lParam.Key);
                         if (lFacbaResult != null)
                         {
                             CurrentDictionnary.Add(lFacbaResult);

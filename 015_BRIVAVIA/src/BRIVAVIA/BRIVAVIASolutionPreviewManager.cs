@@ -5,7 +5,7 @@ using TalneNo;
 using TalneNo.Datas;
 using TalneNo.Maths;
 using TalneNo.Quality;
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 using BRIVAVIA.Previews;
 
 namespace BRIVAVIA

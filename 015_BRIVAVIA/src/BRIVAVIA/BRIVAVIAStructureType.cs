@@ -28,7 +28,7 @@ namespace BRIVAVIA
 
 				if (Directory.Exists(lApplicationFolder))
 				{
-					ParseBDDFile(Path.Combine( lApplicationFolder, "bdd\\brivavia_structure_types.txt"));
+					ParseBDDFile(Path.Combine( lApplicationFolder, "bdd", "brivavia_structure_types.txt"));
 				}
 			}
 

@@ -30,7 +30,7 @@ namespace BRIVAVIA
 
 				if (Directory.Exists(lApplicationFolder))
 				{
-					ParseBDDFile(Path.Combine(lApplicationFolder, "bdd\\brivavia_usages_class.txt"));
+					ParseBDDFile(Path.Combine(lApplicationFolder, "bdd", "brivavia_usages_class.txt"));
 				}
 			}
 

@@ -10,8 +10,8 @@ namespace BRIVAVIA
         /// Link to calcul value file.
         /// This file export calcul value beetween software and Revit.
         /// </summary>
-        public static string kLayersFile = @"\Resources\bdd\SolutionsLayers.csv";
-        public static string kLayersFileJson = @"\Resources\bdd\SolutionsLayers.json";
+        public static string kLayersFile = @"\resources\bdd\SolutionsLayers.csv".Replace('\\', System.IO.Path.DirectorySeparatorChar);
+        public static string kLayersFileJson = @"\resources\bdd\SolutionsLayers.json".Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
         public static string kUndefinedLayerName = "Undefined layer";
 

@@ -1,4 +1,4 @@
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

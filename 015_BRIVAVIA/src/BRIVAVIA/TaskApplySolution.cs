@@ -1,5 +1,4 @@
 using Autodesk.Revit.UI;
-using EBTools.Persistence;
 using TalneNo.Datas;
 using TalneNo.IO;
 using RevitUtilities;
@@ -37,10 +36,18 @@ namespace BRIVAVIA
            
             // Refreshes the configurator dialog only if one is open, after the solutions have been
             // applied.
-            if(BRIVAVIAStartConfigurator.sCurrentDlg != null)
+            if(BRIVAVIAStartConfigurator.sCurrentDlgObject != null)
             {
-                BRIVAVIAStartConfigurator.sCurrentDlg.UpdateSolutions();
+                UpdateConfigurator();
             }
+        }
+
+        /// <summary>
+        /// A method of its own, so that the solutions are applied where WPF is missing (Mono).
+        /// </summary>
+        private static void UpdateConfigurator()
+        {
+            BRIVAVIAStartConfigurator.sCurrentDlg.UpdateSolutions();
         }
 
         public override string Id()

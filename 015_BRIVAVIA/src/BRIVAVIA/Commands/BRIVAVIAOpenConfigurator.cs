@@ -22,7 +22,13 @@ namespace BRIVAVIA.Commands
         /// One dialog for every command. A second command while it is open retargets the same
         /// window to its own parois id and title.
         /// </summary>
-        public static BRIVAVIA_Configurator2 sCurrentDlg;
+        public static BRIVAVIA_Configurator2 sCurrentDlg
+        {
+            get { return (BRIVAVIA_Configurator2)sCurrentDlgObject; }
+            set { sCurrentDlgObject = value; }
+        }
+        // Kept as object so that the command classes load where WPF is missing (Mono).
+        internal static object sCurrentDlgObject;
 
         public BRIVAVIAStartConfigurator()
         {

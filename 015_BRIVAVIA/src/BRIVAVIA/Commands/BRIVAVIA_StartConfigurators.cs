@@ -2,10 +2,8 @@ using System.Linq;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using FCBAlib;
 using RevitUtilities;
 using RevitUtilities.Commands;
-using RevitUtilities.ParameterManager;
 
 namespace BRIVAVIA.Commands
 {

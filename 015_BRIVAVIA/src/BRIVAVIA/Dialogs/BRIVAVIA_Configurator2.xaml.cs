@@ -17,14 +17,13 @@ using Autodesk.Revit.DB;
 
 using TalneNo;
 using TalneNo.Maths;
-using TalneNo.Revit.Components.DataReports;
 using TalneNo.UI.Tools;
 using TalneNo.IO;
 
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
 using Grid = System.Windows.Controls.Grid;
 
-using static BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 using BRIVAVIA.Dialogs.Controls;
 using System.Net.Http.Headers;
 using RevitUtilities;
@@ -33,7 +32,6 @@ using Autodesk.Revit.UI;
 using TalneNo.Maths;
 using TalneNo.Network;
 using TalneNo.UI.Tools;
-using Autodesk.Revit.DB.Plumbing;
 
 namespace BRIVAVIA.Dialogs
 {
@@ -753,7 +751,8 @@ namespace BRIVAVIA.Dialogs
         private void SolutionControl_ImportSolution(BRIVAVIAServerSolution inSolution)
         {
             // One task is queued for this single solution, then ImportSolutions queues a second
-            // task for a list holding it, so the solution is applied through two tasks.
+            // task for a list holding it; the task processor drops that one, a task with its id
+            // being already queued, so the solution is applied once.
             TaskApplySolution lTaskApplySolution = new TaskApplySolution(inSolution);
             EBRevitApplication.sRevitApplication.mRevitTaskProcessor.AddTask(lTaskApplySolution);
             List<BRIVAVIAServerSolution> lAllSolutions = new List<BRIVAVIAServerSolution>();

@@ -3,9 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Diagnostics;
 
-using BIM.Plugin.BRIVAVIA.BRIVAVIAParoisUtilities;
 using BRIVAVIA.Dialogs;
-using BIM.Plugin.BRIVAVIA.DataBase;
 
 namespace BRIVAVIA.Dialogs
 {

@@ -1,3 +1,5 @@
+using System;
+
 namespace TalneNo.Geometry
 {
     public class EB3DTriangle

@@ -1,3 +1,4 @@
+using System;
 using TalneNo.Maths;
 using System.Windows.Media.Media3D;
 

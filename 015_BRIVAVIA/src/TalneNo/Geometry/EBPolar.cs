@@ -1,3 +1,4 @@
+using System;
 using TalneNo.Maths;
 
 namespace TalneNo.Geometry

@@ -1,3 +1,4 @@
+using System;
 using TalneNo.Datas;
 using TalneNo.Quality;
 using System.Collections.Generic;

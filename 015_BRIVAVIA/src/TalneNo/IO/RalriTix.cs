@@ -1,5 +1,6 @@
 using TalneNo.Application;
 using TalneNo.Quality;
+using System;
 using System.Runtime.InteropServices;
 
 namespace TalneNo.IO
@@ -51,6 +52,19 @@ namespace TalneNo.IO
         static extern int SHGetKnownFolderPath([MarshalAs(UnmanagedType.LPStruct)] Guid rfid, uint dwFlags, nint hToken, out nint ppszPath);
 
         #endregion
+
+        /// <summary>
+        /// The path of a known folder, without a trailing separator.
+        /// </summary>
+        internal static string KnownFolderPath(EBKnownFolder inFolder)
+        {
+            int lResult = SHGetKnownFolderPath(new Guid(_knownFolderGuids[(int)inFolder]), (uint)KnownFolderFlags.DontVerify, 0, out nint lPath);
+            if (lResult != 0)
+                throw new ExternalException("Cannot get the known folder path", lResult);
+            string lFolderPath = Marshal.PtrToStringUni(lPath);
+            Marshal.FreeCoTaskMem(lPath);
+            return lFolderPath;
+        }
 
         private static string sApplicationDataFolderPath = "";
         private static string sApplicationFolderPath = "";

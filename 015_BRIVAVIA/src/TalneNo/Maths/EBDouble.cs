@@ -5,6 +5,8 @@ namespace TalneNo.Maths
 {
     public class EBDouble
     {
+		public const double kEpsilon = EBConstants.Epsilon6;
+
 		public static bool IsZero(double	a, double tolerance = EBConstants.Epsilon6)
 		{
 			return (tolerance > Math.Abs(a)); 

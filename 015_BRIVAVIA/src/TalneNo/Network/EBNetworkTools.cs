@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace TalneNo.Network
@@ -15,8 +16,17 @@ namespace TalneNo.Network
         public static bool IsInternetAvailable()
         {
             int connexionState;
-            if (InternetGetConnectedState(out connexionState, 0))
+            try
+            {
+                if (InternetGetConnectedState(out connexionState, 0))
+                    return true;
+            }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+            {
+                // No wininet (not Windows): the state cannot be asked, so the requests are tried
+                // and report their own failures.
                 return true;
+            }
             return false;
         }
 

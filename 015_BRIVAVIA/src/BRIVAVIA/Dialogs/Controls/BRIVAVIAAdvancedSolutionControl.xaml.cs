@@ -1,4 +1,3 @@
-using BRIVAVIA.Dialogs.Misc;
 
 using System;
 using System.Diagnostics;
@@ -9,7 +8,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Navigation;
 
-using BIM.Plugin.BRIVAVIA.DataBase;
 using System.Windows.Input;
 using TalneNo.Quality;
 

@@ -7,8 +7,8 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Navigation;
 using TalneNo.IO;
-using BRIVAVIABackEndManager;
-using BRIVAVIAConfiguration;
+using static BRIVAVIA.BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIAConfiguration;
 
 namespace BRIVAVIA.Dialogs.Controls
 {

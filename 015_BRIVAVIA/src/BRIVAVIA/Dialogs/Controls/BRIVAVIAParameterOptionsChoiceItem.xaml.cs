@@ -9,7 +9,7 @@ using System.Windows.Media.Imaging;
 
 namespace BRIVAVIA.Dialogs.Controls
 {
-    using BRIVAVIABackEndManager;
+    using static BRIVAVIA.BRIVAVIABackEndManager;
 
     /// <summary>
     /// Interaction logic for BRIVAVIAParameterOptionsChoiceItem.xaml

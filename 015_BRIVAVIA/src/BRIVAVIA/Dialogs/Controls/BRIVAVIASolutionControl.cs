@@ -9,8 +9,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
-using BRIVAVIABackEndManager;
-using TalneNo.EBTypes;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 
 namespace BRIVAVIA.Dialogs.Controls
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using BRIVAVIABackEndManager;
+using static BRIVAVIA.BRIVAVIABackEndManager;
 
 namespace BRIVAVIA.Dialogs.Controls
 {
