@@ -61,6 +61,7 @@ namespace Host
                 return 2;
             }
 
+            System.Windows.Forms.Application.Idle += AnswerMessageBox;
             uiApp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
             controlled = new UIControlledApplication(uiApp);
             foreach (string addin in addins) StartAddIn(addin);
@@ -142,6 +143,17 @@ namespace Host
                 bool done = parameter.SetValueString(edit.Substring(equals + 1));
                 Console.WriteLine("[set] " + edit + ": " + (done ? t.Commit().ToString() : "refused"));
             }
+        }
+
+        /// <summary>The user reads an add-in's WinForms message box and closes it (OK).</summary>
+        private static void AnswerMessageBox(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Form box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal);
+            if (box == null) return;
+            // Mono's message box draws its text itself and keeps it in a private field.
+            object text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
+            Console.WriteLine("[MessageBox] " + box.Text + ": " + text);
+            box.Close();
         }
 
         private static void PrintRibbon()

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -95,6 +96,7 @@ namespace Obvivel.Tests
             string output = RunHost("--addin", Path.Combine(Dir, "Obvivel.addin"), "--model", model, "--select", "3", "--run", "RevitDBImporter.UpdateCommand", "--save", saved);
 
             Assert.True(output.Contains("[run] RevitDBImporter.UpdateCommand: Succeeded"), output);
+            Assert.Contains("[MessageBox] Obvivel: Aufbau AW 01 importiert", output);
             Document updated = new Autodesk.Revit.ApplicationServices.Application().OpenDocumentFile(saved);
             CompoundStructureLayer insulation = Types<WallType>(updated, "AW 01").Single().GetCompoundStructure().GetLayers()[1];
             Assert.Equal("Zellulosedämmung", updated.GetElement(insulation.MaterialId).Name);
@@ -198,12 +200,14 @@ namespace Obvivel.Tests
 
         private static string RunHost(params string[] args)
         {
-            TextWriter console = Console.Out;
-            var output = new StringWriter();
-            Console.SetOut(output);
-            try { Assembly.LoadFrom(Path.Combine(Dir, "Host.exe")).EntryPoint.Invoke(null, new object[] { args }); }
-            finally { Console.SetOut(console); }
-            return output.ToString();
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Dir, "Host.exe") + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process host = Process.Start(start))
+            {
+                string output = host.StandardOutput.ReadToEnd();
+                host.WaitForExit();
+                return output;
+            }
         }
     }
 }
