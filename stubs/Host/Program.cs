@@ -61,7 +61,8 @@ namespace Host
                 return 2;
             }
 
-            System.Windows.Forms.Application.Idle += AnswerMessageBox;
+            try { System.Windows.Forms.Application.Idle += AnswerMessageBox; }
+            catch (TypeInitializationException) { } // no display: no message box can open either
             uiApp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
             controlled = new UIControlledApplication(uiApp);
             foreach (string addin in addins) StartAddIn(addin);
