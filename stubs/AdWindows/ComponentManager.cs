@@ -7,7 +7,5 @@ namespace Autodesk.Windows
     {
         public static event EventHandler ToolTipOpened;
         public static Autodesk.Internal.Windows.InfoCenterPaletteManager InfoCenterPaletteManager { get; } = new Autodesk.Internal.Windows.InfoCenterPaletteManager();
-
-        internal static void OnToolTipOpened(object sender) => ToolTipOpened?.Invoke(sender, EventArgs.Empty);
     }
 }

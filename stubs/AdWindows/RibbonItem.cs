@@ -5,20 +5,16 @@ namespace Autodesk.Windows
 {
     public class RibbonItem
     {
-        // Images are kept as object so that the class loads where WPF is missing (Mono).
+        // The image is kept as object so that the class loads where WPF is missing (Mono).
         private object image;
-        private object largeImage;
 
         public string Id { get; set; }
         public string Text { get; set; }
-        public string Name { get; set; }
         public bool IsEnabled { get; set; } = true;
         public bool IsVisible { get; set; } = true;
         public string GroupName { get; set; }
         public bool ShowText { get; set; }
         public bool ShowImage { get; set; }
-        public object ToolTip { get; set; }
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
-        public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
     }
 }

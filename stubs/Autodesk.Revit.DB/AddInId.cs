@@ -5,10 +5,6 @@ namespace Autodesk.Revit.DB
 {
     public class AddInId
     {
-        private readonly Guid guid;
-
-        public AddInId(Guid val) { guid = val; }
-
-        public Guid GetGUID() => guid;
+        public AddInId(Guid val) { }
     }
 }

@@ -12,8 +12,6 @@ namespace Autodesk.Revit.DB
 
         public AppearanceAssetEditScope(Document document) { this.document = document; }
 
-        public bool IsActive => editing != null;
-
         public Asset Start(ElementId assetElementId)
         {
             document.CheckModifiable();
@@ -35,7 +33,6 @@ namespace Autodesk.Revit.DB
             editing = null;
         }
 
-        public void Cancel() { editing = null; }
         public void Dispose() { editing = null; }
     }
 }

@@ -12,8 +12,6 @@ namespace Autodesk.Revit.DB
 
         internal BindingMap(Document document) { this.document = document; }
 
-        public int Size => items.Count;
-
         public bool Insert(Definition key, Binding item, BuiltInParameterGroup parameterGroup) => Insert(key, item);
 
         /// <summary>Replaces the binding of a definition of the same name (or adds it).</summary>
@@ -52,12 +50,7 @@ namespace Autodesk.Revit.DB
         internal void Apply(Element element)
         {
             foreach (var pair in items)
-            {
-                if (!((ElementBinding)pair.Value).Applies(element)) continue;
-                var external = pair.Key as ExternalDefinition;
-                StorageType storage = external?.ParameterType == ParameterType.Text ? StorageType.String : StorageType.Double;
-                ((InternalDefinition)element.AddParameter(pair.Key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default).Definition).dataType = pair.Key.GetDataType();
-            }
+                if (((ElementBinding)pair.Value).Applies(element)) AddBound(element, pair.Key);
         }
 
         public bool Insert(Definition key, Binding item)
@@ -66,11 +59,17 @@ namespace Autodesk.Revit.DB
             var external = key as ExternalDefinition;
             if (key == null || items.Keys.Any(d => d == key || (d as ExternalDefinition)?.GUID == external?.GUID && external != null)) return false;
             items[key] = item;
-            StorageType storage = external?.ParameterType == ParameterType.Text ? StorageType.String : StorageType.Double;
-            foreach (Element e in document.AllElements.Where(((ElementBinding)item).Applies).ToList())
-                ((InternalDefinition)e.AddParameter(key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default).Definition).dataType = key.GetDataType();
+            foreach (Element e in document.AllElements.Where(((ElementBinding)item).Applies).ToList()) AddBound(e, key);
             document.IsModified = true;
             return true;
+        }
+
+        /// <summary>Adds the parameter of a bound definition to an element (text definitions store strings, others numbers).</summary>
+        private static void AddBound(Element element, Definition key)
+        {
+            var external = key as ExternalDefinition;
+            StorageType storage = external?.ParameterType == ParameterType.Text ? StorageType.String : StorageType.Double;
+            ((InternalDefinition)element.AddParameter(key.Name, storage, BuiltInParameter.INVALID, external?.GUID ?? default).Definition).dataType = key.GetDataType();
         }
     }
 }

@@ -20,7 +20,6 @@ namespace Autodesk.Revit.DB
         public BuiltInCategory BuiltInCategory { get; }
 
         public static Category GetCategory(Document document, BuiltInCategory categoryId) => Get(categoryId);
-        public static Category GetCategory(Document document, ElementId categoryId) => Get((BuiltInCategory)categoryId.IntegerValue);
 
         internal static Category Get(BuiltInCategory bic)
         {

@@ -7,8 +7,6 @@ namespace Autodesk.Revit.DB
     public class CategorySet : IEnumerable
     {
         private readonly List<Category> items = new List<Category>();
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public bool Insert(Category c) { if (items.Contains(c)) return false; items.Add(c); return true; }
         public bool Contains(Category c) => items.Contains(c);
         public IEnumerator GetEnumerator() => items.GetEnumerator();

@@ -13,8 +13,6 @@ namespace Autodesk.Revit.DB
         public static CompoundStructure CreateSimpleCompoundStructure(IList<CompoundStructureLayer> layers) =>
             new CompoundStructure { layers = layers.ToList() };
 
-        public int LayerCount => layers.Count;
-        public double GetWidth() => layers.Sum(l => l.Width);
         public IList<CompoundStructureLayer> GetLayers() => layers.ToList();
         public void SetLayers(IList<CompoundStructureLayer> layers) { this.layers = layers.ToList(); }
 

@@ -1,12 +1,10 @@
-// Stand-in for the host CAD API: a connector of an MEP element (end of a pipe, port of a fitting).
+// Stand-in for the host CAD API: a connector of an MEP element (a port of a fitting; the stand-in knows its radius).
 namespace Autodesk.Revit.DB
 {
     public class Connector
     {
-        internal Connector(Element owner, XYZ origin, double radius) { Owner = owner; Origin = origin; Radius = radius; }
+        internal Connector(double radius) { Radius = radius; }
 
-        public Element Owner { get; }
-        public XYZ Origin { get; }
         public double Radius { get; }
     }
 }

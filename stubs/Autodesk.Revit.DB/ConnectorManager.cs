@@ -5,9 +5,8 @@ namespace Autodesk.Revit.DB
 {
     public class ConnectorManager
     {
-        internal ConnectorManager(Element owner, List<Connector> connectors) { Owner = owner; Connectors = new ConnectorSet(connectors); }
+        internal ConnectorManager(List<Connector> connectors) { Connectors = new ConnectorSet(connectors); }
 
-        public Element Owner { get; }
         public ConnectorSet Connectors { get; }
     }
 }

@@ -8,8 +8,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Connector> items;
         internal ConnectorSet(List<Connector> items) { this.items = items; }
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 }

@@ -1,6 +1,4 @@
 // Stand-in for the host CAD API: a curve in model space with a parameter range (real math; lines only).
-using System;
-
 namespace Autodesk.Revit.DB
 {
     public abstract class Curve
@@ -9,7 +7,6 @@ namespace Autodesk.Revit.DB
         internal double end;
 
         public bool IsBound { get; internal set; } = true;
-        public double Length => IsBound ? Math.Abs(end - start) : double.PositiveInfinity;
 
         public double GetEndParameter(int index) => index == 0 ? start : end;
         public XYZ GetEndPoint(int index) => PointAt(index == 0 ? start : end);
@@ -27,7 +24,6 @@ namespace Autodesk.Revit.DB
         public abstract Curve CreateTransformed(Transform transform);
         public abstract IntersectionResult Project(XYZ point);
         public abstract SetComparisonResult Intersect(Curve curve, out IntersectionResultArray resultArray);
-        public SetComparisonResult Intersect(Curve curve) => Intersect(curve, out IntersectionResultArray _);
 
         internal abstract XYZ PointAt(double parameter);
         internal abstract Curve Copy();

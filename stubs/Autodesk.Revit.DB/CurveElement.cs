@@ -15,7 +15,7 @@ namespace Autodesk.Revit.DB
         public override Location Location => new LocationCurve(this);
 
         internal override void TransformBy(Transform transform) { curve = curve.CreateTransformed(transform); base.TransformBy(transform); }
-        internal override void ReadData(JObject data) { curve = GeometryJson.ReadLine(data["curve"]); }
-        internal override void WriteData(JObject data) { if (curve != null) data["curve"] = GeometryJson.WriteLine(curve); }
+        internal override void ReadData(JObject data) { curve = ModelJson.ReadLine(data["curve"]); }
+        internal override void WriteData(JObject data) { if (curve != null) data["curve"] = ModelJson.WriteLine(curve); }
     }
 }

@@ -3,6 +3,5 @@ namespace Autodesk.Revit.DB
 {
     public class DWGImportOptions
     {
-        public bool ThisViewOnly { get; set; }
     }
 }

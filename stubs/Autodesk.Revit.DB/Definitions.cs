@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
             var definition = new ExternalDefinition
             {
                 Name = options.Name,
-                GUID = options.GUID != Guid.Empty ? options.GUID : Guid.NewGuid(),
+                GUID = Guid.NewGuid(),
                 ParameterType = options.Type,
                 Visible = options.Visible
             };

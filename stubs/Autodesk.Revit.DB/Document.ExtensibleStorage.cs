@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB
                 foreach (Field f in entity.Schema.ListFields())
                 {
                     entity.values.TryGetValue(f.FieldName, out object v);
-                    fields.Add(new JObject { ["name"] = f.FieldName, ["type"] = f.ValueType.FullName, ["value"] = v is ElementId id ? new JValue(id.Value) : v == null ? JValue.CreateNull() : new JValue(v) });
+                    fields.Add(new JObject { ["name"] = f.FieldName, ["type"] = f.ValueType.FullName, ["value"] = ValueToken(v) });
                 }
                 list.Add(new JObject { ["schema"] = entity.Schema.GUID.ToString(), ["name"] = entity.Schema.SchemaName, ["fields"] = fields });
             }

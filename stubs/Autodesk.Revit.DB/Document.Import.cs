@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
                 throw new Autodesk.Revit.Exceptions.ArgumentException("The file does not exist.", "file");
             if (pDBView == null || pDBView.Document != this)
                 throw new Autodesk.Revit.Exceptions.ArgumentException("The view is not a view of this document.", "pDBView");
-            bool viewSpecific = options.ThisViewOnly || pDBView is ViewDrafting;
+            bool viewSpecific = pDBView is ViewDrafting;
             var instance = new ImportInstance { Path = file, ViewSpecific = viewSpecific, OwnerViewId = viewSpecific ? pDBView.Id : ElementId.InvalidElementId };
             instance.Name = Path.GetFileName(file);
             elementId = AddElement(instance).Id;

@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public partial class Document : IDisposable
+    public partial class Document
     {
         private readonly SortedDictionary<long, Element> elements = new SortedDictionary<long, Element>();
         private readonly Dictionary<string, ElementId> parameterIds = new Dictionary<string, ElementId>();
@@ -29,10 +29,7 @@ namespace Autodesk.Revit.DB
         public string Title { get; internal set; } = "Project1";
         public string PathName { get; internal set; } = "";
         public bool IsFamilyDocument { get; internal set; }
-        public bool IsModifiable => activeTransaction != null;
-        public bool IsReadOnly => false;
         public bool IsModified { get; internal set; }
-        public bool IsValidObject => true;
         internal string UniqueIdPrefix => "00000000-0000-0000-0000-000000000000";
 
         public View ActiveView
@@ -42,7 +39,6 @@ namespace Autodesk.Revit.DB
         }
 
         public Element GetElement(ElementId id) => id != null && elements.TryGetValue(id.Value, out Element e) ? e : null;
-        public Element GetElement(string uniqueId) => elements.Values.FirstOrDefault(e => e.UniqueId == uniqueId);
         public Element GetElement(Reference reference) => reference == null ? null : GetElement(reference.ElementId);
 
         public ICollection<ElementId> Delete(ElementId elementId) => Delete(new List<ElementId> { elementId });
@@ -72,9 +68,7 @@ namespace Autodesk.Revit.DB
             IsModified = false;
         }
 
-        public bool Close() => Close(false);
         public bool Close(bool saveModified) { if (saveModified && IsModified) Save(); return true; }
-        public void Dispose() { }
 
         /// <summary>All elements of the model, in id order (collectors, host output).</summary>
         internal IEnumerable<Element> AllElements => elements.Values;
@@ -169,7 +163,7 @@ namespace Autodesk.Revit.DB
                 if (bip != BuiltInParameter.INVALID) po["builtIn"] = bip.ToString();
                 if (p.GUID != Guid.Empty) po["guid"] = p.GUID.ToString();
                 if (p.IsReadOnly) po["readOnly"] = true;
-                po["value"] = p.value is ElementId id ? new JValue(id.Value) : p.value == null ? JValue.CreateNull() : new JValue(p.value);
+                po["value"] = ValueToken(p.value);
                 ps.Add(po);
             }
             if (ps.Count > 0) o["parameters"] = ps;
@@ -177,6 +171,9 @@ namespace Autodesk.Revit.DB
             e.WriteData(o);
             return o;
         }
+
+        /// <summary>A parameter or field value in the model file (an element id as its number).</summary>
+        private static JValue ValueToken(object v) => v is ElementId id ? new JValue(id.Value) : v == null ? JValue.CreateNull() : new JValue(v);
 
         internal void RestoreJson(string json)
         {
@@ -242,13 +239,12 @@ namespace Autodesk.Revit.DB
             e.ReadData(o);
         }
 
-        private static Type FindElementClass(string name)
-        {
-            Type type = typeof(Element).Assembly.GetTypes()
-                .FirstOrDefault(t => t.Name == name && typeof(Element).IsAssignableFrom(t));
-            if (type == null) throw new FormatException("Unknown element class in model file: " + name);
-            return type;
-        }
+        /// <summary>The element classes of the stand-in by name (the "class" of the model file), looked up once.</summary>
+        private static readonly Dictionary<string, Type> elementClasses = typeof(Element).Assembly.GetTypes()
+            .Where(t => typeof(Element).IsAssignableFrom(t)).GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.First());
+
+        private static Type FindElementClass(string name) =>
+            elementClasses.TryGetValue(name, out Type type) ? type : throw new FormatException("Unknown element class in model file: " + name);
         #endregion
     }
 }

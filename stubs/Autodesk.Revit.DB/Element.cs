@@ -6,7 +6,7 @@ using Newtonsoft.Json.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public class Element : IDisposable
+    public class Element
     {
         internal readonly ParameterSet parameters = new ParameterSet();
         internal BuiltInCategory category = BuiltInCategory.INVALID;
@@ -25,7 +25,6 @@ namespace Autodesk.Revit.DB
         public Document Document { get; internal set; }
         public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
         public string UniqueId => Document?.UniqueIdPrefix + "-" + Id.Value.ToString("x8");
-        public bool IsValidObject => Document != null && Document.GetElement(Id) == this;
         public Category Category => Category.Get(category);
         public ParameterSet Parameters => parameters;
         public ParameterMap ParametersMap => new ParameterMap(parameters.items);
@@ -48,15 +47,11 @@ namespace Autodesk.Revit.DB
         }
 
         public Parameter LookupParameter(string name) => parameters.items.FirstOrDefault(p => p.Definition.Name == name);
-        public IList<Parameter> GetParameters(string name) => parameters.items.Where(p => p.Definition.Name == name).ToList();
-        public IList<Parameter> GetOrderedParameters() => parameters.items.ToList();
         public Parameter get_Parameter(BuiltInParameter parameterId) =>
             parameters.items.FirstOrDefault(p => ((InternalDefinition)p.Definition).BuiltInParameter == parameterId);
         public Parameter get_Parameter(Guid guid) => parameters.items.FirstOrDefault(p => p.GUID == guid);
         public Parameter get_Parameter(Definition definition) =>
             parameters.items.FirstOrDefault(p => p.Definition == definition) ?? LookupParameter(definition?.Name);
-
-        public void Dispose() { }
 
         /// <summary>Adds a parameter to this element (model loading and parameter bindings).</summary>
         internal Parameter AddParameter(string name, StorageType storageType, BuiltInParameter builtIn = BuiltInParameter.INVALID, Guid guid = default(Guid))
@@ -87,14 +82,6 @@ namespace Autodesk.Revit.DB
             Document?.CheckModifiable();
             entities[entity.Schema.GUID] = entity;
             Document?.MarkModified(this);
-        }
-
-        public bool DeleteEntity(Autodesk.Revit.DB.ExtensibleStorage.Schema schema)
-        {
-            Document?.CheckModifiable();
-            bool removed = entities.Remove(schema.GUID);
-            if (removed) Document?.MarkModified(this);
-            return removed;
         }
 
         /// <summary>Where the element is; moving it moves the element and what follows it.</summary>

@@ -5,20 +5,17 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public abstract class ElementFilter : IDisposable
+    public abstract class ElementFilter
     {
         public bool Inverted { get; protected set; }
         public bool PassesFilter(Element element) => Passes(element) != Inverted;
         internal abstract bool Passes(Element element);
-        public void Dispose() { }
     }
 
     public class ElementCategoryFilter : ElementFilter
     {
         private readonly ElementId category;
-        public ElementCategoryFilter(BuiltInCategory category) : this(new ElementId(category)) { }
-        public ElementCategoryFilter(BuiltInCategory category, bool inverted) : this(new ElementId(category)) { Inverted = inverted; }
-        public ElementCategoryFilter(ElementId categoryId) { category = categoryId; }
+        public ElementCategoryFilter(BuiltInCategory category) { this.category = new ElementId(category); }
         internal override bool Passes(Element e) => e.Category?.Id == category;
     }
 
@@ -26,7 +23,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly HashSet<ElementId> categories;
         public ElementMulticategoryFilter(ICollection<BuiltInCategory> categories) { this.categories = new HashSet<ElementId>(categories.Select(c => new ElementId(c))); }
-        public ElementMulticategoryFilter(ICollection<ElementId> categoryIds) { categories = new HashSet<ElementId>(categoryIds); }
         internal override bool Passes(Element e) => e.Category != null && categories.Contains(e.Category.Id);
     }
 
@@ -34,7 +30,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly Type type;
         public ElementClassFilter(Type type) { this.type = type; }
-        public ElementClassFilter(Type type, bool inverted) { this.type = type; Inverted = inverted; }
         internal override bool Passes(Element e) => type.IsInstanceOfType(e);
     }
 
@@ -45,18 +40,9 @@ namespace Autodesk.Revit.DB
         internal override bool Passes(Element e) => e is ElementType;
     }
 
-    public class LogicalOrFilter : ElementFilter
-    {
-        private readonly List<ElementFilter> filters;
-        public LogicalOrFilter(ElementFilter filter1, ElementFilter filter2) { filters = new List<ElementFilter> { filter1, filter2 }; }
-        public LogicalOrFilter(IList<ElementFilter> filters) { this.filters = filters.ToList(); }
-        internal override bool Passes(Element e) => filters.Any(f => f.PassesFilter(e));
-    }
-
     public class LogicalAndFilter : ElementFilter
     {
         private readonly List<ElementFilter> filters;
-        public LogicalAndFilter(ElementFilter filter1, ElementFilter filter2) { filters = new List<ElementFilter> { filter1, filter2 }; }
         public LogicalAndFilter(IList<ElementFilter> filters) { this.filters = filters.ToList(); }
         internal override bool Passes(Element e) => filters.All(f => f.PassesFilter(e));
     }

@@ -1,17 +1,13 @@
-// Stand-in for the host CAD API: passes the elements whose parameters pass all its rules.
-using System.Collections.Generic;
-using System.Linq;
+// Stand-in for the host CAD API: passes the elements whose parameter passes its rule.
 
 namespace Autodesk.Revit.DB
 {
     public class ElementParameterFilter : ElementFilter
     {
-        private readonly List<FilterRule> rules;
+        private readonly FilterRule rule;
 
-        public ElementParameterFilter(FilterRule rule) : this(new List<FilterRule> { rule }) { }
-        public ElementParameterFilter(FilterRule rule, bool inverted) : this(rule) { Inverted = inverted; }
-        public ElementParameterFilter(IList<FilterRule> rules) { this.rules = rules.ToList(); }
+        public ElementParameterFilter(FilterRule rule) { this.rule = rule; }
 
-        internal override bool Passes(Element e) => rules.All(r => r.Passes(e));
+        internal override bool Passes(Element e) => rule.Passes(e);
     }
 }

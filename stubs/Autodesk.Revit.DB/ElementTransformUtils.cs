@@ -14,9 +14,8 @@ namespace Autodesk.Revit.DB
             var sources = new System.Collections.Generic.List<Element>();
             foreach (ElementId id in elementsToCopy)
                 sources.Add(sourceDocument.GetElement(id) ?? throw new Autodesk.Revit.Exceptions.ArgumentException("An element to copy does not exist in the source document.", "elementsToCopy"));
-            var duplicates = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(sources, e => FindSameType(destinationDocument, e) != null));
-            if (duplicates.Count > 0 && options?.handler != null
-                && options.handler.OnDuplicateTypeNamesFound(new DuplicateTypeNamesHandlerArgs(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(duplicates, e => e.Id)))) == DuplicateTypeAction.Abort)
+            if (options?.handler != null && System.Linq.Enumerable.Any(sources, e => FindSameType(destinationDocument, e) != null)
+                && options.handler.OnDuplicateTypeNamesFound(new DuplicateTypeNamesHandlerArgs()) == DuplicateTypeAction.Abort)
                 throw new Autodesk.Revit.Exceptions.OperationCanceledException("The copy was cancelled by the duplicate type names handler.");
             var copied = new System.Collections.Generic.List<ElementId>();
             foreach (Element source in sources) copied.Add(CopyOne(source, destinationDocument).Id);

@@ -1,6 +1,4 @@
 // Stand-in for the host CAD API: what a new shared parameter definition is made from.
-using System;
-
 namespace Autodesk.Revit.DB
 {
     public class ExternalDefinitionCreationOptions
@@ -14,6 +12,5 @@ namespace Autodesk.Revit.DB
         public string Name { get; set; }
         public ParameterType Type { get; set; }
         public bool Visible { get; set; } = true;
-        public Guid GUID { get; set; } = Guid.Empty;
     }
 }

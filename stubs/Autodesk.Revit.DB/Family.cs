@@ -32,7 +32,7 @@ namespace Autodesk.Revit.DB
             data["familyParameters"] = new JArray(familyParameters.Select(p => new JObject
             {
                 ["name"] = p.Definition.Name,
-                ["group"] = typeof(GroupTypeId).GetProperties().FirstOrDefault(g => (ForgeTypeId)g.GetValue(null) == p.Definition.GetGroupTypeId())?.Name,
+                ["group"] = GroupTypeId.NameOf(p.Definition.GetGroupTypeId()),
                 ["instance"] = p.IsInstance
             }));
         }

@@ -24,7 +24,7 @@ namespace Autodesk.Revit.DB
         internal override void ReadData(JObject data)
         {
             base.ReadData(data);
-            if (data["familyId"] != null) familyId = new ElementId((long)data["familyId"]);
+            familyId = ModelJson.Id(data["familyId"]);
             IsActive = (bool?)data["isActive"] ?? true;
         }
 

@@ -11,8 +11,6 @@ namespace Autodesk.Revit.DB
 
         internal FilterRule(ElementId parameterId, Func<Parameter, bool> test) { this.parameterId = parameterId; this.test = test; }
 
-        public ElementId GetRuleParameter() => parameterId;
-
         /// <summary>An element without the parameter fails every rule.</summary>
         internal bool Passes(Element e)
         {

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public class FilteredElementCollector : IEnumerable<Element>, IDisposable
+    public class FilteredElementCollector : IEnumerable<Element>
     {
         private readonly Document document;
         private IEnumerable<Element> query;
@@ -31,7 +31,6 @@ namespace Autodesk.Revit.DB
 
         public FilteredElementCollector OfClass(Type type) => WherePasses(new ElementClassFilter(type));
         public FilteredElementCollector OfCategory(BuiltInCategory category) => WherePasses(new ElementCategoryFilter(category));
-        public FilteredElementCollector OfCategoryId(ElementId categoryId) => WherePasses(new ElementCategoryFilter(categoryId));
         public FilteredElementCollector WhereElementIsElementType() => WherePasses(new ElementIsElementTypeFilter());
         public FilteredElementCollector WhereElementIsNotElementType() => WherePasses(new ElementIsElementTypeFilter(true));
 
@@ -42,21 +41,11 @@ namespace Autodesk.Revit.DB
             return this;
         }
 
-        public FilteredElementCollector Excluding(ICollection<ElementId> idsToExclude)
-        {
-            var ids = new HashSet<ElementId>(idsToExclude);
-            IEnumerable<Element> before = query;
-            query = before.Where(e => !ids.Contains(e.Id));
-            return this;
-        }
-
         public IList<Element> ToElements() => query.ToList();
         public ICollection<ElementId> ToElementIds() => query.Select(e => e.Id).ToList();
         public Element FirstElement() => query.FirstOrDefault();
-        public ElementId FirstElementId() => query.FirstOrDefault()?.Id ?? ElementId.InvalidElementId;
         public int GetElementCount() => query.Count();
         public IEnumerator<Element> GetEnumerator() => query.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-        public void Dispose() { }
     }
 }

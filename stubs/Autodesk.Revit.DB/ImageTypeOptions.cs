@@ -6,10 +6,8 @@ namespace Autodesk.Revit.DB
         public ImageTypeOptions(string path, bool useHyperlink, ImageTypeSource sourceType)
         {
             Path = path;
-            SourceType = sourceType;
         }
 
         public string Path { get; set; }
-        public ImageTypeSource SourceType { get; set; }
     }
 }

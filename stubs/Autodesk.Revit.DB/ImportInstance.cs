@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB
         {
             Path = (string)data["path"] ?? "";
             ViewSpecific = (bool?)data["viewSpecific"] ?? false;
-            OwnerViewId = data["ownerViewId"] != null ? new ElementId((long)data["ownerViewId"]) : ElementId.InvalidElementId;
+            OwnerViewId = ModelJson.Id(data["ownerViewId"]);
         }
 
         internal override void WriteData(JObject data)

@@ -29,15 +29,13 @@ namespace Autodesk.Revit.DB
             var tag = new IndependentTag
             {
                 category = BuiltInCategory.OST_PipingSystemTags, typeId = type.Id, taggedId = host.Id,
-                OwnerViewId = ownerDBViewId, head = pnt, HasLeader = addLeader, TagOrientation = tagOrientation
+                OwnerViewId = ownerDBViewId, head = pnt
             };
             return document.AddElement(tag);
         }
 
         public override string Name { get => Document?.GetElement(typeId)?.Name ?? base.Name; set => base.Name = value; }
         public ElementId OwnerViewId { get; private set; } = ElementId.InvalidElementId;
-        public bool HasLeader { get; set; }
-        public TagOrientation TagOrientation { get; set; }
 
         public XYZ TagHeadPosition
         {
@@ -67,26 +65,21 @@ namespace Autodesk.Revit.DB
             double height = (type?.get_Parameter(BuiltInParameter.TEXT_SIZE)?.AsDouble() ?? 2.5 / 304.8) * view.Scale;
             double charWidth = height * (type?.get_Parameter(BuiltInParameter.TEXT_WIDTH_SCALE)?.AsDouble() ?? 0.8);
             XYZ halfRight = view.RightDirection * (charWidth * TagText.Length / 2), halfUp = view.UpDirection * (height / 2);
-            XYZ[] corners = { head - halfRight - halfUp, head + halfRight + halfUp, head - halfRight + halfUp, head + halfRight - halfUp };
-            return new BoundingBoxXYZ
-            {
-                Min = new XYZ(corners.Min(p => p.X), corners.Min(p => p.Y), corners.Min(p => p.Z)),
-                Max = new XYZ(corners.Max(p => p.X), corners.Max(p => p.Y), corners.Max(p => p.Z))
-            };
+            return BoundingBoxXYZ.Around(head - halfRight - halfUp, head + halfRight + halfUp, head - halfRight + halfUp, head + halfRight - halfUp);
         }
 
         internal override void ReadData(JObject data)
         {
-            taggedId = data["taggedId"] != null ? new ElementId((long)data["taggedId"]) : ElementId.InvalidElementId;
-            OwnerViewId = data["viewId"] != null ? new ElementId((long)data["viewId"]) : ElementId.InvalidElementId;
-            head = GeometryJson.Point(data["head"]) ?? XYZ.Zero;
+            taggedId = ModelJson.Id(data["taggedId"]);
+            OwnerViewId = ModelJson.Id(data["viewId"]);
+            head = ModelJson.Point(data["head"]) ?? XYZ.Zero;
         }
 
         internal override void WriteData(JObject data)
         {
             data["taggedId"] = taggedId.Value;
             data["viewId"] = OwnerViewId.Value;
-            data["head"] = GeometryJson.Write(head);
+            data["head"] = ModelJson.Write(head);
         }
     }
 }

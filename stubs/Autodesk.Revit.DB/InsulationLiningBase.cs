@@ -20,7 +20,7 @@ namespace Autodesk.Revit.DB
 
         internal override void ReadData(JObject data)
         {
-            HostElementId = data["hostId"] != null ? new ElementId((long)data["hostId"]) : ElementId.InvalidElementId;
+            HostElementId = ModelJson.Id(data["hostId"]);
             Thickness = (double?)data["thickness"] ?? 0;
         }
 

@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
         {
             double t = Clamp((point - Origin).DotProduct(Direction));
             XYZ p = PointAt(t);
-            return new IntersectionResult { XYZPoint = p, Parameter = t, Distance = p.DistanceTo(point) };
+            return new IntersectionResult { XYZPoint = p, Distance = p.DistanceTo(point) };
         }
 
         /// <summary>Line against line: Overlap with the meeting point when they cross within their bounds.</summary>
@@ -67,7 +67,7 @@ namespace Autodesk.Revit.DB
             double s = (e - b * d) / denominator;
             XYZ p = PointAt(t);
             if (!Within(t) || !other.Within(s) || p.DistanceTo(other.PointAt(s)) > Tolerance) return SetComparisonResult.Disjoint;
-            resultArray = new IntersectionResultArray(new List<IntersectionResult> { new IntersectionResult { XYZPoint = p, Parameter = t, Distance = 0 } });
+            resultArray = new IntersectionResultArray(new List<IntersectionResult> { new IntersectionResult { XYZPoint = p, Distance = 0 } });
             return SetComparisonResult.Overlap;
         }
 

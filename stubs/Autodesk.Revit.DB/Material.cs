@@ -60,15 +60,14 @@ namespace Autodesk.Revit.DB
 
         internal override void ReadData(JObject data)
         {
-            var c = (JArray)data["color"];
-            if (c != null) color = new Color((byte)c[0], (byte)c[1], (byte)c[2]);
-            appearanceAssetId = data["appearanceAssetId"] != null ? new ElementId((long)data["appearanceAssetId"]) : ElementId.InvalidElementId;
-            thermalAssetId = data["thermalAssetId"] != null ? new ElementId((long)data["thermalAssetId"]) : ElementId.InvalidElementId;
+            color = ModelJson.ReadColor(data["color"]) ?? color;
+            appearanceAssetId = ModelJson.Id(data["appearanceAssetId"]);
+            thermalAssetId = ModelJson.Id(data["thermalAssetId"]);
         }
 
         internal override void WriteData(JObject data)
         {
-            data["color"] = new JArray(color.Red, color.Green, color.Blue);
+            data["color"] = ModelJson.Write(color);
             if (appearanceAssetId != ElementId.InvalidElementId) data["appearanceAssetId"] = appearanceAssetId.Value;
             if (thermalAssetId != ElementId.InvalidElementId) data["thermalAssetId"] = thermalAssetId.Value;
         }

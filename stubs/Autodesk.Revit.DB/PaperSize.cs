@@ -4,7 +4,5 @@ namespace Autodesk.Revit.DB
     public class PaperSize
     {
         internal PaperSize() { }
-
-        public string Name { get; internal set; } = "";
     }
 }

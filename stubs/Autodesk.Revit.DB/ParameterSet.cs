@@ -7,8 +7,6 @@ namespace Autodesk.Revit.DB
     public class ParameterSet : IEnumerable
     {
         internal readonly List<Parameter> items = new List<Parameter>();
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 }

@@ -7,6 +7,5 @@ namespace Autodesk.Revit.DB
         internal Reference(ElementId id) { ElementId = id; }
 
         public ElementId ElementId { get; }
-        public XYZ GlobalPoint { get; internal set; }
     }
 }

@@ -8,7 +8,6 @@ namespace Autodesk.Revit.DB
     {
         private readonly List<Reference> items = new List<Reference>();
         public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public Reference this[int index] => items[index];
         public void Append(Reference reference) => items.Add(reference);
         public IEnumerator GetEnumerator() => items.GetEnumerator();

@@ -32,26 +32,21 @@ namespace Autodesk.Revit.DB
             XYZ right = view.RightDirection;
             double side = LeaderEndPosition.DotProduct(right) > LeaderShoulderPosition.DotProduct(right) ? -1 : 1;
             XYZ textEnd = LeaderShoulderPosition + right * (side * TextLengthOnPaper * view.Scale);
-            XYZ[] points = { LeaderEndPosition, LeaderShoulderPosition, textEnd };
-            return new BoundingBoxXYZ
-            {
-                Min = new XYZ(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
-                Max = new XYZ(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z))
-            };
+            return BoundingBoxXYZ.Around(LeaderEndPosition, LeaderShoulderPosition, textEnd);
         }
 
         internal override void ReadData(JObject data)
         {
             foreach (JToken t in (JArray)data["references"] ?? new JArray()) references.Append(new Reference(new ElementId((long)t)));
-            LeaderEndPosition = GeometryJson.Point(data["leaderEnd"]) ?? XYZ.Zero;
-            LeaderShoulderPosition = GeometryJson.Point(data["shoulder"]) ?? LeaderEndPosition;
+            LeaderEndPosition = ModelJson.Point(data["leaderEnd"]) ?? XYZ.Zero;
+            LeaderShoulderPosition = ModelJson.Point(data["shoulder"]) ?? LeaderEndPosition;
         }
 
         internal override void WriteData(JObject data)
         {
             data["references"] = new JArray(references.Cast<Reference>().Select(r => r.ElementId.Value));
-            data["leaderEnd"] = GeometryJson.Write(LeaderEndPosition);
-            data["shoulder"] = GeometryJson.Write(LeaderShoulderPosition);
+            data["leaderEnd"] = ModelJson.Write(LeaderEndPosition);
+            data["shoulder"] = ModelJson.Write(LeaderShoulderPosition);
         }
     }
 }

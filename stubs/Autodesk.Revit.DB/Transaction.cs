@@ -17,9 +17,6 @@ namespace Autodesk.Revit.DB
         public string Name { get; set; }
         public void SetName(string name) { Name = name; }
         public TransactionStatus GetStatus() => status;
-        public bool HasStarted() => status != TransactionStatus.Uninitialized;
-        public bool HasEnded() => status == TransactionStatus.Committed || status == TransactionStatus.RolledBack;
-        public bool IsValidObject => true;
 
         public TransactionStatus Start(string name) { Name = name; return Start(); }
 

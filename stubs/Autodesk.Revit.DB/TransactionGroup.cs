@@ -1,19 +1,14 @@
 // Stand-in for the host CAD API: a group of transactions, kept together (Assimilate) or undone together (RollBack).
-using System;
-
 namespace Autodesk.Revit.DB
 {
-    public class TransactionGroup : IDisposable
+    public class TransactionGroup
     {
         private readonly Document document;
         private TransactionStatus status = TransactionStatus.Uninitialized;
         private string snapshot;
 
-        public TransactionGroup(Document document) : this(document, "") { }
-        public TransactionGroup(Document document, string name) { this.document = document; Name = name; }
+        public TransactionGroup(Document document, string name) { this.document = document; }
 
-        public string Name { get; set; }
-        public TransactionStatus GetStatus() => status;
         public bool HasStarted() => status != TransactionStatus.Uninitialized;
         public bool HasEnded() => status == TransactionStatus.Committed || status == TransactionStatus.RolledBack;
 
@@ -25,9 +20,7 @@ namespace Autodesk.Revit.DB
             return status = TransactionStatus.Started;
         }
 
-        public TransactionStatus Assimilate() => Commit();
-
-        public TransactionStatus Commit()
+        public TransactionStatus Assimilate()
         {
             if (status != TransactionStatus.Started)
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException("The transaction group has not been started.");
@@ -40,11 +33,6 @@ namespace Autodesk.Revit.DB
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException("The transaction group has not been started.");
             document.RestoreJson(snapshot);
             return status = TransactionStatus.RolledBack;
-        }
-
-        public void Dispose()
-        {
-            if (status == TransactionStatus.Started) RollBack();
         }
     }
 }

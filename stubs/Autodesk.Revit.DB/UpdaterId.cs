@@ -5,16 +5,10 @@ namespace Autodesk.Revit.DB
 {
     public class UpdaterId
     {
-        private readonly AddInId addInId;
         private readonly Guid guid;
 
-        public UpdaterId(AddInId addInId, Guid guid)
-        {
-            this.addInId = addInId;
-            this.guid = guid;
-        }
+        public UpdaterId(AddInId addInId, Guid guid) { this.guid = guid; }
 
-        public AddInId GetAddInId() => addInId;
         public Guid GetGUID() => guid;
     }
 }

@@ -15,7 +15,6 @@ namespace Autodesk.Revit.DB
         internal View() { category = BuiltInCategory.OST_Views; }
 
         public ViewType ViewType { get; internal set; } = ViewType.FloorPlan;
-        public bool IsTemplate { get; internal set; }
 
         /// <summary>Whether the element is visible in this view (not hidden, and isolated while a temporary isolation is on).</summary>
         internal virtual bool ShowsElement(Element e) => !hidden.Contains(e.Id) && (isolated == null || isolated.Contains(e.Id)) && !hiddenCategories.Contains(e.category);
@@ -98,40 +97,38 @@ namespace Autodesk.Revit.DB
         internal override void ReadData(JObject data)
         {
             if (data["viewType"] != null) ViewType = (ViewType)System.Enum.Parse(typeof(ViewType), (string)data["viewType"]);
-            IsTemplate = (bool?)data["isTemplate"] ?? false;
             foreach (JToken t in (JArray)data["hidden"] ?? new JArray()) hidden.Add(new ElementId((long)t));
             if (data["isolated"] is JArray iso) isolated = new HashSet<ElementId>(iso.Select(t => new ElementId((long)t)));
             Scale = (int?)data["scale"] ?? 100;
             CropBoxActive = (bool?)data["cropBoxActive"] ?? false;
             CropBoxVisible = (bool?)data["cropBoxVisible"] ?? false;
-            Origin = GeometryJson.Point(data["origin"]) ?? XYZ.Zero;
-            RightDirection = GeometryJson.Point(data["right"]) ?? XYZ.BasisX;
-            UpDirection = GeometryJson.Point(data["up"]) ?? XYZ.BasisY;
-            ViewDirection = GeometryJson.Point(data["viewDirection"]) ?? XYZ.BasisZ;
-            cropMin = GeometryJson.Point(data["cropMin"]) ?? cropMin;
-            cropMax = GeometryJson.Point(data["cropMax"]) ?? cropMax;
-            viewerId = data["viewerId"] != null ? new ElementId((long)data["viewerId"]) : ElementId.InvalidElementId;
+            Origin = ModelJson.Point(data["origin"]) ?? XYZ.Zero;
+            RightDirection = ModelJson.Point(data["right"]) ?? XYZ.BasisX;
+            UpDirection = ModelJson.Point(data["up"]) ?? XYZ.BasisY;
+            ViewDirection = ModelJson.Point(data["viewDirection"]) ?? XYZ.BasisZ;
+            cropMin = ModelJson.Point(data["cropMin"]) ?? cropMin;
+            cropMax = ModelJson.Point(data["cropMax"]) ?? cropMax;
+            viewerId = ModelJson.Id(data["viewerId"]);
             foreach (JToken t in (JArray)data["hiddenCategories"] ?? new JArray()) hiddenCategories.Add((BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), (string)t));
             if (data["savedHiddenCategories"] is JArray saved)
                 savedHiddenCategories = new HashSet<BuiltInCategory>(saved.Select(t => (BuiltInCategory)System.Enum.Parse(typeof(BuiltInCategory), (string)t)));
-            temporaryPropertiesId = data["temporaryPropertiesId"] != null ? new ElementId((long)data["temporaryPropertiesId"]) : ElementId.InvalidElementId;
+            temporaryPropertiesId = ModelJson.Id(data["temporaryPropertiesId"]);
         }
 
         internal override void WriteData(JObject data)
         {
             data["viewType"] = ViewType.ToString();
-            if (IsTemplate) data["isTemplate"] = true;
             if (hidden.Count > 0) data["hidden"] = new JArray(hidden.Select(i => i.Value));
             if (isolated != null) data["isolated"] = new JArray(isolated.OrderBy(i => i.Value).Select(i => i.Value));
             data["scale"] = Scale;
             if (CropBoxActive) data["cropBoxActive"] = true;
             if (CropBoxVisible) data["cropBoxVisible"] = true;
-            data["origin"] = GeometryJson.Write(Origin);
-            data["right"] = GeometryJson.Write(RightDirection);
-            data["up"] = GeometryJson.Write(UpDirection);
-            data["viewDirection"] = GeometryJson.Write(ViewDirection);
-            data["cropMin"] = GeometryJson.Write(cropMin);
-            data["cropMax"] = GeometryJson.Write(cropMax);
+            data["origin"] = ModelJson.Write(Origin);
+            data["right"] = ModelJson.Write(RightDirection);
+            data["up"] = ModelJson.Write(UpDirection);
+            data["viewDirection"] = ModelJson.Write(ViewDirection);
+            data["cropMin"] = ModelJson.Write(cropMin);
+            data["cropMax"] = ModelJson.Write(cropMax);
             if (viewerId != ElementId.InvalidElementId) data["viewerId"] = viewerId.Value;
             if (hiddenCategories.Count > 0) data["hiddenCategories"] = new JArray(hiddenCategories.Select(c => c.ToString()));
             if (savedHiddenCategories != null) data["savedHiddenCategories"] = new JArray(savedHiddenCategories.Select(c => c.ToString()));

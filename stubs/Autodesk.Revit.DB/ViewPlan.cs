@@ -10,14 +10,12 @@ namespace Autodesk.Revit.DB
 
         internal ViewPlan() { }
 
-        public Level GenLevel => Document?.GetElement(levelId) as Level;
-
         public PlanViewRange GetViewRange() => new PlanViewRange(levelId, cutOffset, bottomOffset);
 
         internal override void ReadData(JObject data)
         {
             base.ReadData(data);
-            levelId = data["levelId"] != null ? new ElementId((long)data["levelId"]) : ElementId.InvalidElementId;
+            levelId = ModelJson.Id(data["levelId"]);
             cutOffset = (double?)data["cutOffset"] ?? 4;
             bottomOffset = (double?)data["bottomOffset"] ?? 0;
         }

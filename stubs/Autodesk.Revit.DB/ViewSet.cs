@@ -8,8 +8,6 @@ namespace Autodesk.Revit.DB
     {
         internal readonly List<View> items = new List<View>();
 
-        public int Size => items.Count;
-        public bool IsEmpty => items.Count == 0;
         public bool Insert(View item) { if (items.Contains(item)) return false; items.Add(item); return true; }
         public ViewSetIterator ForwardIterator() => new ViewSetIterator(items);
         public IEnumerator GetEnumerator() => items.GetEnumerator();

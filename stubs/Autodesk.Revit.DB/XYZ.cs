@@ -16,7 +16,6 @@ namespace Autodesk.Revit.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
-        public double this[int index] => index == 0 ? X : index == 1 ? Y : Z;
 
         public double GetLength() => Math.Sqrt(X * X + Y * Y + Z * Z);
         public XYZ Normalize() { double l = GetLength(); return l == 0 ? this : new XYZ(X / l, Y / l, Z / l); }
@@ -24,7 +23,6 @@ namespace Autodesk.Revit.DB
         public XYZ Add(XYZ p) => new XYZ(X + p.X, Y + p.Y, Z + p.Z);
         public XYZ Subtract(XYZ p) => new XYZ(X - p.X, Y - p.Y, Z - p.Z);
         public XYZ Multiply(double f) => new XYZ(X * f, Y * f, Z * f);
-        public XYZ Divide(double f) => new XYZ(X / f, Y / f, Z / f);
         public XYZ Negate() => new XYZ(-X, -Y, -Z);
         public double DotProduct(XYZ p) => X * p.X + Y * p.Y + Z * p.Z;
         public XYZ CrossProduct(XYZ p) => new XYZ(Y * p.Z - Z * p.Y, Z * p.X - X * p.Z, X * p.Y - Y * p.X);
@@ -38,7 +36,6 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a) => a.Negate();
         public static XYZ operator *(XYZ a, double f) => a.Multiply(f);
         public static XYZ operator *(double f, XYZ a) => a.Multiply(f);
-        public static XYZ operator /(XYZ a, double f) => a.Divide(f);
 
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.000000000}, {1:0.000000000}, {2:0.000000000})", X, Y, Z);
     }

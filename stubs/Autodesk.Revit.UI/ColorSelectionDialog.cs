@@ -7,7 +7,6 @@ namespace Autodesk.Revit.UI
 {
     public class ColorSelectionDialog : IDisposable
     {
-        public Color OriginalColor { get; set; }
         public Color SelectedColor { get; private set; }
 
         public ItemSelectionDialogResult Show()

@@ -7,7 +7,6 @@ namespace Autodesk.Revit.UI
     public interface IExternalEventHandler
     {
         void Execute(UIApplication app);
-        string GetName();
     }
 
     public enum ExternalEventRequest { Accepted, Pending, Denied, TimedOut }
@@ -20,8 +19,6 @@ namespace Autodesk.Revit.UI
         private ExternalEvent(IExternalEventHandler handler) { this.handler = handler; }
 
         public static ExternalEvent Create(IExternalEventHandler handler) => new ExternalEvent(handler);
-
-        public bool IsPending { get { lock (pending) return pending.Contains(this); } }
 
         public ExternalEventRequest Raise()
         {

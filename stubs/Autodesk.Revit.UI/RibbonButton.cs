@@ -1,22 +1,10 @@
-// Stand-in for the host CAD UI API: ribbon buttons (push, pulldown, split).
+// Stand-in for the host CAD UI API: ribbon buttons (push, pulldown).
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Media;
 
 namespace Autodesk.Revit.UI
 {
-    public class RibbonButton : RibbonItem
-    {
-        internal object image;
-        internal object largeImage;
-
-        internal RibbonButton(Autodesk.Windows.RibbonItem item, string parentId) : base(item, parentId) { }
-
-        public ImageSource Image { get => (ImageSource)image; set => image = value; }
-        public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
-    }
-
-    public class PushButton : RibbonButton
+    public class PushButton : RibbonItem
     {
         internal PushButton(Autodesk.Windows.RibbonItem item, string parentId) : base(item, parentId) { m_ItemType = RibbonItemType.PushButton; }
 
@@ -25,7 +13,7 @@ namespace Autodesk.Revit.UI
         public string AvailabilityClassName { get; set; }
     }
 
-    public class PulldownButton : RibbonButton
+    public class PulldownButton : RibbonItem
     {
         internal readonly List<RibbonItem> items = new List<RibbonItem>();
 
@@ -38,15 +26,6 @@ namespace Autodesk.Revit.UI
             return button;
         }
 
-        public void AddSeparator() { }
         public IList<PushButton> GetItems() => items.OfType<PushButton>().ToList();
-    }
-
-    public class SplitButton : PulldownButton
-    {
-        internal SplitButton(Autodesk.Windows.RibbonItem item, string parentId) : base(item, parentId) { m_ItemType = RibbonItemType.SplitButton; }
-
-        public PushButton CurrentButton { get; set; }
-        public bool IsSynchronizedWithCurrentItem { get; set; } = true;
     }
 }

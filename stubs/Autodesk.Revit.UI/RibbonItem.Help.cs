@@ -3,10 +3,8 @@ namespace Autodesk.Revit.UI
 {
     public partial class RibbonItem
     {
-        private ContextualHelp contextualHelp;
-
-        public void SetContextualHelp(ContextualHelp help) { contextualHelp = help; }
-        public ContextualHelp GetContextualHelp() => contextualHelp;
+        /// <summary>The stand-in shows no help, so the item keeps none.</summary>
+        public void SetContextualHelp(ContextualHelp help) { }
     }
 
     public enum RibbonItemType { PushButton, PulldownButton, SplitButton, ToggleButton, RadioButtonGroup, ComboBoxMember, ComboBox, TextBox, SearchControl }

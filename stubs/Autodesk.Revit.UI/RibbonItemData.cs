@@ -24,7 +24,6 @@ namespace Autodesk.Revit.UI
         {
             // Not through 024's setupTooltip: a call whose signature names a WPF type fails under Mono.
             ad.RibbonTooltipData.setTooltip(item, new ad.RibbonTooltipData(ToolTip, LongDescription, toolTipImage));
-            if (contextualHelp != null) item.SetContextualHelp(contextualHelp);
         }
     }
 
@@ -39,12 +38,10 @@ namespace Autodesk.Revit.UI
         public ImageSource Image { get => (ImageSource)image; set => image = value; }
         public ImageSource LargeImage { get => (ImageSource)largeImage; set => largeImage = value; }
 
-        internal void SetupButton(RibbonButton button)
+        internal void SetupButton(RibbonItem button)
         {
             button.Name = Name;
             button.ItemText = Text ?? Name;
-            button.image = image;
-            button.largeImage = largeImage;
             Setup(button);
         }
     }
@@ -81,18 +78,6 @@ namespace Autodesk.Revit.UI
         internal override RibbonItem Create(string parentId)
         {
             var button = new PulldownButton(new Autodesk.Windows.RibbonItem(), parentId);
-            SetupButton(button);
-            return button;
-        }
-    }
-
-    public class SplitButtonData : PulldownButtonData
-    {
-        public SplitButtonData(string name, string text) : base(name, text) { }
-
-        internal override RibbonItem Create(string parentId)
-        {
-            var button = new SplitButton(new Autodesk.Windows.RibbonItem(), parentId);
             SetupButton(button);
             return button;
         }

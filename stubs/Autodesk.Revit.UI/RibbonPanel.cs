@@ -7,13 +7,10 @@ namespace Autodesk.Revit.UI
     {
         internal readonly List<RibbonItem> items = new List<RibbonItem>();
 
-        internal RibbonPanel(string tabName, string name) { TabName = tabName; Name = name; Title = name; }
+        internal RibbonPanel(string tabName, string name) { TabName = tabName; Name = name; }
 
         internal string TabName { get; }
         public string Name { get; set; }
-        public string Title { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
 
         private string Id => TabName + "%" + Name;
 
@@ -24,14 +21,9 @@ namespace Autodesk.Revit.UI
             return item;
         }
 
-        public IList<RibbonItem> AddStackedItems(RibbonItemData item1, RibbonItemData item2) =>
-            new List<RibbonItem> { AddItem(item1), AddItem(item2) };
-
         public IList<RibbonItem> AddStackedItems(RibbonItemData item1, RibbonItemData item2, RibbonItemData item3) =>
             new List<RibbonItem> { AddItem(item1), AddItem(item2), AddItem(item3) };
 
-        public void AddSeparator() { }
-        public void AddSlideOut() { }
         public IList<RibbonItem> GetItems() => items.AsReadOnly();
     }
 }

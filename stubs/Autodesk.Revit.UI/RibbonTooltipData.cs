@@ -21,7 +21,7 @@ namespace ad
         internal ImageSource ExpendedImage { get => (ImageSource)expendedImage; set => expendedImage = value; }
 
         internal static RibbonTooltipData getTooltip(Autodesk.Revit.UI.RibbonItem item) =>
-            tooltips.TryGetValue(item, out RibbonTooltipData t) ? new RibbonTooltipData(t.Content, t.ExpendedContent, null) { expendedImage = t.expendedImage } : new RibbonTooltipData(null, null, null);
+            tooltips.TryGetValue(item, out RibbonTooltipData t) ? new RibbonTooltipData(t.Content, t.ExpendedContent, t.expendedImage) : new RibbonTooltipData(null, null, null);
 
         internal static void setTooltip(Autodesk.Revit.UI.RibbonItem item, RibbonTooltipData tooltip) => tooltips[item] = tooltip;
     }

@@ -12,8 +12,6 @@ namespace Autodesk.Revit.UI
 
     public enum TaskDialogCommandLinkId { CommandLink1 = 1001, CommandLink2 = 1002, CommandLink3 = 1003, CommandLink4 = 1004 }
 
-    public enum TaskDialogIcon { TaskDialogIconNone, TaskDialogIconWarning, TaskDialogIconError, TaskDialogIconInformation, TaskDialogIconShield }
-
     public class TaskDialog
     {
         private readonly List<string> links = new List<string>();
@@ -23,23 +21,13 @@ namespace Autodesk.Revit.UI
         public string Title { get; set; }
         public string MainInstruction { get; set; }
         public string MainContent { get; set; }
-        public string FooterText { get; set; }
-        public string ExpandedContent { get; set; }
-        public string VerificationText { get; set; }
-        public bool TitleAutoPrefix { get; set; }
-        public bool AllowCancellation { get; set; }
-        public TaskDialogIcon MainIcon { get; set; }
         public TaskDialogCommonButtons CommonButtons { get; set; }
         public TaskDialogResult DefaultButton { get; set; }
 
-        public void AddCommandLink(TaskDialogCommandLinkId id, string mainContent) => AddCommandLink(id, mainContent, null);
-        public void AddCommandLink(TaskDialogCommandLinkId id, string mainContent, string supportingContent) => links.Add(id + ": " + mainContent);
+        public void AddCommandLink(TaskDialogCommandLinkId id, string mainContent) => links.Add(id + ": " + mainContent);
 
         public static TaskDialogResult Show(string title, string mainInstruction) =>
             new TaskDialog(title) { MainInstruction = mainInstruction, CommonButtons = TaskDialogCommonButtons.Close }.Show();
-
-        public static TaskDialogResult Show(string title, string mainInstruction, TaskDialogCommonButtons buttons) =>
-            new TaskDialog(title) { MainInstruction = mainInstruction, CommonButtons = buttons }.Show();
 
         public TaskDialogResult Show()
         {

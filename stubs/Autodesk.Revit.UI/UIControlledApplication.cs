@@ -37,8 +37,6 @@ namespace Autodesk.Revit.UI
             tabs.Add(tabName);
         }
 
-        public RibbonPanel CreateRibbonPanel(string panelName) => CreateRibbonPanel(AddInsTab, panelName);
-
         public RibbonPanel CreateRibbonPanel(string tabName, string panelName)
         {
             if (tabName != AddInsTab && !tabs.Contains(tabName))
@@ -50,18 +48,17 @@ namespace Autodesk.Revit.UI
             return panel;
         }
 
-        internal readonly Dictionary<Guid, string> dockablePanes = new Dictionary<Guid, string>();
+        private readonly HashSet<Guid> dockablePanes = new HashSet<Guid>();
 
-        /// <summary>Keeps the pane's title; the provider sets the pane up at once.</summary>
+        /// <summary>Keeps the pane's id; the provider sets the pane up at once.</summary>
         public void RegisterDockablePane(DockablePaneId id, string title, IDockablePaneProvider provider)
         {
-            if (dockablePanes.ContainsKey(id.Guid))
+            if (dockablePanes.Contains(id.Guid))
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException("A dockable pane with this id is already registered.");
             provider.SetupDockablePane(new DockablePaneProviderData());
-            dockablePanes[id.Guid] = title;
+            dockablePanes.Add(id.Guid);
         }
 
-        public List<RibbonPanel> GetRibbonPanels() => GetRibbonPanels(AddInsTab);
         public List<RibbonPanel> GetRibbonPanels(string tabName) => panels.Where(p => p.TabName == tabName).ToList();
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the host CAD UI API: the active document with its selection.
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.UI
@@ -21,9 +20,6 @@ namespace Autodesk.Revit.UI
 
         public View ActiveGraphicalView => ActiveView;
 
-        public void RefreshActiveView() { }
         public void RequestViewChange(View view) { ActiveView = view; }
-        public void ShowElements(ICollection<ElementId> elementIds) { }
-        public void ShowElements(ElementId elementId) { }
     }
 }

@@ -4,6 +4,5 @@ namespace CefSharp
     public interface IAuthCallback
     {
         void Continue(string username, string password);
-        void Cancel();
     }
 }

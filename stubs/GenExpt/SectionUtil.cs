@@ -23,19 +23,14 @@ namespace GenExpt
 
         public static SectionUtil Instance { get; } = new SectionUtil();
 
-        private string shape;
-        private double[] sizes;
-
         public void GetCodeAll(StringCollection codes) => codes.AddRange(Sections.Select(s => s[0]).Distinct().ToArray());
 
         public void GetSectionAll(string code, string shape, StringCollection names) =>
             names.AddRange(Sections.Where(s => s[0] == code && s[1] == shape).Select(s => s[2]).ToArray());
 
-        /// <summary>The current section for the preview: a DB section by name.</summary>
-        public void SetSectionInfo(GenSection section) { shape = section.shape; sizes = null; }
-
-        /// <summary>The current section for the preview: a shape with its dimensions.</summary>
-        public void SetSectionInfo(string shape, double[] sizes) { this.shape = shape; this.sizes = sizes; }
+        /// <summary>The current section for the preview; the preview draws nothing, so it is not kept.</summary>
+        public void SetSectionInfo(GenSection section) { }
+        public void SetSectionInfo(string shape, double[] sizes) { }
 
         public void DrawSection(IntPtr hdc, PictureBox box) { }
 

@@ -241,10 +241,9 @@ namespace Host
                 var instance = (IExternalCommand)Activator.CreateInstance(type);
                 string message = "";
                 var elements = new ElementSet();
-                var data = new ExternalCommandData { Application = uiApp, View = uiApp.ActiveUIDocument?.Document.ActiveView };
+                var data = new ExternalCommandData { Application = uiApp };
                 Result result = instance.Execute(data, ref message, elements);
                 Console.WriteLine("[run] " + className + ": " + result + (string.IsNullOrEmpty(message) ? "" : " (message: " + message + ")"));
-                if (!elements.IsEmpty) Console.WriteLine("[run] elements: " + string.Join(",", elements.Cast<Element>().Select(e => e.Id)));
             }
             catch (Exception e)
             {

@@ -6,10 +6,9 @@ namespace wyDay.TurboActivate
     {
         private const string Refused = "Licence refused: the licence service is not available (stand-in).";
 
-        public TurboActivate(string versionGuid, string datFilePath) { VersionGuid = versionGuid; DatFilePath = datFilePath; }
+        public TurboActivate(string versionGuid, string datFilePath) { VersionGuid = versionGuid; }
 
         public string VersionGuid { get; }
-        public string DatFilePath { get; }
 
         public IsGenuineResult IsGenuine() => throw new TurboActivateException(Refused);
         public IsGenuineResult IsGenuine(uint daysBetweenChecks, uint graceDaysOnInetErr, bool skipOffline, bool offlineShowInetErr) => throw new TurboActivateException(Refused);

@@ -1,5 +1,4 @@
 // Stand-in for the host CAD API: the application, which opens model files.
-using System;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.ApplicationServices
@@ -9,7 +8,6 @@ namespace Autodesk.Revit.ApplicationServices
         public string VersionNumber => "2024";
         public string VersionName => "2024";
         public string VersionBuild => "24.0.0.0";
-        public string Username => Environment.UserName;
         public LanguageType Language => LanguageType.English_USA;
 
         public Document OpenDocumentFile(string modelPathName) => Document.Load(this, modelPathName);

@@ -5,9 +5,6 @@ namespace Autodesk.Revit.ApplicationServices
     {
         internal ControlledApplication(Application application) { Application = application; }
         internal Application Application { get; }
-        public string VersionNumber => Application.VersionNumber;
-        public string VersionName => Application.VersionName;
-        public string VersionBuild => Application.VersionBuild;
         public LanguageType Language => Application.Language;
     }
 }

@@ -6,10 +6,7 @@ namespace Autodesk.Revit.Exceptions
     /// <summary>Where an exception was raised (file, line, function).</summary>
     public class FunctionId
     {
-        public FunctionId(string file, int line, string function) { File = file; Line = line; Function = function; }
-        public string File { get; }
-        public int Line { get; }
-        public string Function { get; }
+        public FunctionId(string file, int line, string function) { }
     }
 
     public class ApplicationException : System.ApplicationException

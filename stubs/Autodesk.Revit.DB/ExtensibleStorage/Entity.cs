@@ -10,10 +10,8 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
 
         public Entity() { }
         public Entity(Schema schema) { Schema = schema; }
-        public Entity(Guid guid) : this(Schema.Lookup(guid)) { }
 
         public Schema Schema { get; }
-        public Guid SchemaGUID => Schema?.GUID ?? Guid.Empty;
         public bool IsValid() => Schema != null;
 
         public void Set<FieldType>(string fieldName, FieldType value) => Set(FieldOf(fieldName), value);

@@ -10,6 +10,5 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public Schema Schema { get; }
         public string FieldName { get; }
         public Type ValueType { get; }
-        public string Documentation { get; internal set; } = "";
     }
 }

@@ -14,8 +14,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
 
         public Guid GUID { get; }
         public string SchemaName { get; internal set; }
-        public AccessLevel ReadAccessLevel { get; internal set; } = AccessLevel.Public;
-        public AccessLevel WriteAccessLevel { get; internal set; } = AccessLevel.Public;
 
         public static Schema Lookup(Guid guid) { lock (registered) return registered.TryGetValue(guid, out Schema s) ? s : null; }
         public Field GetField(string fieldName) => fields.FirstOrDefault(f => f.FieldName == fieldName);

@@ -10,14 +10,13 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public SchemaBuilder(Guid guid) { schema = new Schema(guid, ""); }
 
         public SchemaBuilder SetSchemaName(string name) { schema.SchemaName = name; return this; }
-        public SchemaBuilder SetReadAccessLevel(AccessLevel level) { schema.ReadAccessLevel = level; return this; }
-        public SchemaBuilder SetWriteAccessLevel(AccessLevel level) { schema.WriteAccessLevel = level; return this; }
+        public SchemaBuilder SetReadAccessLevel(AccessLevel level) => this;
+        public SchemaBuilder SetWriteAccessLevel(AccessLevel level) => this;
 
         public FieldBuilder AddSimpleField(string fieldName, Type fieldType)
         {
-            var field = new Field(schema, fieldName, fieldType);
-            schema.fields.Add(field);
-            return new FieldBuilder(field);
+            schema.fields.Add(new Field(schema, fieldName, fieldType));
+            return new FieldBuilder();
         }
 
         public Schema Finish() => Schema.Register(schema);

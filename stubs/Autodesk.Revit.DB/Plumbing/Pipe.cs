@@ -1,6 +1,5 @@
 // Stand-in for the host CAD API: a pipe (its system abbreviation is the RBS_SYSTEM_ABBREVIATION_PARAM parameter).
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -24,15 +23,10 @@ namespace Autodesk.Revit.DB.Plumbing
 
         public ElementId LevelId => get_Parameter(BuiltInParameter.RBS_START_LEVEL_PARAM)?.AsElementId() ?? ElementId.InvalidElementId;
 
-        public ConnectorManager ConnectorManager => new ConnectorManager(this, new List<Connector>
-        {
-            new Connector(this, curve.GetEndPoint(0), Diameter / 2), new Connector(this, curve.GetEndPoint(1), Diameter / 2)
-        });
-
         private double OuterDiameter => get_Parameter(BuiltInParameter.RBS_PIPE_OUTER_DIAMETER)?.AsDouble() ?? Diameter;
         private double LevelElevation => (Document?.GetElement(LevelId) as Level)?.Elevation ?? 0;
         private double MiddleZ => (curve.GetEndPoint(0).Z + curve.GetEndPoint(1).Z) / 2;
-        private PipeInsulation Insulation => Document?.AllElements.OfType<PipeInsulation>().FirstOrDefault(i => i.HostElementId == Id);
+        internal PipeInsulation Insulation => Document?.AllElements.OfType<PipeInsulation>().FirstOrDefault(i => i.HostElementId == Id);
 
         private void MoveUp(double dz) => curve = curve.CreateTransformed(Transform.CreateTranslation(new XYZ(0, 0, dz)));
 
@@ -52,11 +46,11 @@ namespace Autodesk.Revit.DB.Plumbing
         /// <summary>Model file: "curve": [[x,y,z],[x,y,z]]; diameter, outer diameter, level and system type are parameters.</summary>
         internal override void ReadData(JObject data)
         {
-            curve = GeometryJson.ReadLine(data["curve"]);
+            curve = ModelJson.ReadLine(data["curve"]);
             Derive();
         }
 
-        internal override void WriteData(JObject data) { if (curve != null) data["curve"] = GeometryJson.WriteLine(curve); }
+        internal override void WriteData(JObject data) { if (curve != null) data["curve"] = ModelJson.WriteLine(curve); }
 
         /// <summary>A copy of this pipe (same type and parameters) on the given curve (breaking a pipe).</summary>
         internal Pipe CopyOn(Curve newCurve)
@@ -86,7 +80,7 @@ namespace Autodesk.Revit.DB.Plumbing
                 double run = Math.Sqrt(d.X * d.X + d.Y * d.Y);
                 return run < 1e-9 ? 0.0 : Math.Abs(d.Z) / run;
             }, null);
-            Derived("Insulation Type", StorageType.String, BuiltInParameter.RBS_REFERENCE_INSULATION_TYPE, () => Insulation == null ? null : Document.GetElement(Insulation.GetTypeId())?.Name ?? "", null);
+            Derived("Insulation Type", StorageType.String, BuiltInParameter.RBS_REFERENCE_INSULATION_TYPE, () => Insulation is PipeInsulation i ? Document.GetElement(i.GetTypeId())?.Name ?? "" : null, null);
             Derived("Insulation Thickness", StorageType.Double, BuiltInParameter.RBS_REFERENCE_INSULATION_THICKNESS, () => Insulation?.Thickness ?? 0.0, null);
             if (get_Parameter(BuiltInParameter.RBS_PIPE_OUTER_DIAMETER) == null)
                 Derived("Outside Diameter", StorageType.Double, BuiltInParameter.RBS_PIPE_OUTER_DIAMETER, () => Diameter, null);

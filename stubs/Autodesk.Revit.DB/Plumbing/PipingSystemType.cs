@@ -23,19 +23,17 @@ namespace Autodesk.Revit.DB.Plumbing
         internal override void ReadData(JObject data)
         {
             base.ReadData(data);
-            materialId = data["materialId"] != null ? new ElementId((long)data["materialId"]) : ElementId.InvalidElementId;
-            LineColor = ReadColor(data["lineColor"]);
-            FillColor = ReadColor(data["fillColor"]);
+            materialId = ModelJson.Id(data["materialId"]);
+            LineColor = ModelJson.ReadColor(data["lineColor"]) ?? Color.Invalid;
+            FillColor = ModelJson.ReadColor(data["fillColor"]) ?? Color.Invalid;
         }
 
         internal override void WriteData(JObject data)
         {
             base.WriteData(data);
             if (materialId != ElementId.InvalidElementId) data["materialId"] = materialId.Value;
-            if (LineColor.IsValid) data["lineColor"] = new JArray(LineColor.Red, LineColor.Green, LineColor.Blue);
-            if (FillColor.IsValid) data["fillColor"] = new JArray(FillColor.Red, FillColor.Green, FillColor.Blue);
+            if (LineColor.IsValid) data["lineColor"] = ModelJson.Write(LineColor);
+            if (FillColor.IsValid) data["fillColor"] = ModelJson.Write(FillColor);
         }
-
-        private static Color ReadColor(JToken t) => t == null ? Color.Invalid : new Color((byte)t[0], (byte)t[1], (byte)t[2]);
     }
 }

@@ -1,7 +1,5 @@
 // Stand-in for the host CAD API: plumbing helpers. BreakCurve splits a pipe at a point: the pipe keeps the part
 // from its start to the point, a new pipe (same type, parameters and insulation) takes the rest.
-using System.Linq;
-
 namespace Autodesk.Revit.DB.Plumbing
 {
     public static class PlumbingUtils
@@ -18,7 +16,7 @@ namespace Autodesk.Revit.DB.Plumbing
                 throw new Autodesk.Revit.Exceptions.ArgumentException("The point is not inside the pipe.", "ptBreak");
             location.Curve = Line.CreateBound(start, ptBreak);
             Pipe rest = pipe.CopyOn(Line.CreateBound(ptBreak, end));
-            var insulation = document.AllElements.OfType<PipeInsulation>().FirstOrDefault(i => i.HostElementId == pipeId);
+            PipeInsulation insulation = pipe.Insulation;
             if (insulation != null) PipeInsulation.Create(document, rest.Id, insulation.GetTypeId(), insulation.Thickness);
             return rest.Id;
         }

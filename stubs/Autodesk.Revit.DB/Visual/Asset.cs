@@ -10,7 +10,6 @@ namespace Autodesk.Revit.DB.Visual
 
         internal Asset(string name) : base(name) { }
 
-        public int Size => properties.Count;
         public AssetProperty FindByName(string name) => properties.FirstOrDefault(p => p.Name == name);
 
         /// <summary>A copy of this asset under another name.</summary>

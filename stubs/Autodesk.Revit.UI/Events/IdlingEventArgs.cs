@@ -5,6 +5,5 @@ namespace Autodesk.Revit.UI.Events
 {
     public class IdlingEventArgs : EventArgs
     {
-        public void SetRaiseWithoutDelay() { }
     }
 }

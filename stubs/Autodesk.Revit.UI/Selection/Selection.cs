@@ -13,7 +13,6 @@ namespace Autodesk.Revit.UI.Selection
     public interface ISelectionFilter
     {
         bool AllowElement(Element elem);
-        bool AllowReference(Reference reference, XYZ position);
     }
 
     public class Selection
@@ -27,14 +26,10 @@ namespace Autodesk.Revit.UI.Selection
         public void SetElementIds(ICollection<ElementId> elementIds) { selected = elementIds.ToList(); }
 
         public Reference PickObject(ObjectType objectType) => PickObject(objectType, null, null);
-        public Reference PickObject(ObjectType objectType, string statusPrompt) => PickObject(objectType, null, statusPrompt);
-        public Reference PickObject(ObjectType objectType, ISelectionFilter selectionFilter) => PickObject(objectType, selectionFilter, null);
         public Reference PickObject(ObjectType objectType, ISelectionFilter selectionFilter, string statusPrompt) =>
             PickObjects(objectType, selectionFilter, statusPrompt).First();
 
-        public IList<Reference> PickObjects(ObjectType objectType) => PickObjects(objectType, null, null);
         public IList<Reference> PickObjects(ObjectType objectType, string statusPrompt) => PickObjects(objectType, null, statusPrompt);
-        public IList<Reference> PickObjects(ObjectType objectType, ISelectionFilter selectionFilter) => PickObjects(objectType, selectionFilter, null);
 
         public IList<Reference> PickObjects(ObjectType objectType, ISelectionFilter selectionFilter, string statusPrompt)
         {
@@ -48,11 +43,6 @@ namespace Autodesk.Revit.UI.Selection
             if (picked.Count == 0) throw new Autodesk.Revit.Exceptions.OperationCanceledException();
             return picked;
         }
-
-        public IList<Element> PickElementsByRectangle(ISelectionFilter filter, string statusPrompt) =>
-            PickObjects(ObjectType.Element, filter, statusPrompt).Select(r => document.GetElement(r)).ToList();
-
-        public XYZ PickPoint() => PickPoint(null);
 
         public XYZ PickPoint(string statusPrompt)
         {

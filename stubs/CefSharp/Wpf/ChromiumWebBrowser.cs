@@ -34,12 +34,9 @@ namespace CefSharp.Wpf
         public IRequestHandler RequestHandler { get; set; }
         public IBrowserSettings BrowserSettings { get; set; } = new BrowserSettings();
 
-        /// <summary>Objects the page can call, by the name it calls them.</summary>
-        private readonly System.Collections.Generic.Dictionary<string, object> jsObjects = new System.Collections.Generic.Dictionary<string, object>();
-
+        /// <summary>No page runs, so nothing can call the object.</summary>
         public void RegisterJsObject(string name, object objectToBind)
         {
-            jsObjects[name] = objectToBind;
         }
 
         public void Load(string url)
