@@ -31,11 +31,6 @@ namespace RevitUtilities.Tasks
             }
         }
 
-        public int PendingTaskCount
-        {
-            get { lock (mTasks) return mTasks.Count; }
-        }
-
         /// <summary>
         /// Runs every waiting task; a failing task is logged and the next one still runs.
         /// </summary>

@@ -19,11 +19,6 @@ namespace RevitUtilities.UI
             RvtRibbonPanel = inRvtRibbonPanel;
         }
 
-        public PushButton AddPushButton(EBRevitCommand inCommand)
-        {
-            return (PushButton)RvtRibbonPanel.AddItem(NewPushButtonData(inCommand));
-        }
-
         /// <summary>
         /// One pulldown for the group, holding a button for each of its commands.
         /// </summary>

@@ -7,25 +7,19 @@ namespace RevitUtilities.UI
     /// </summary>
     public static class EBUIMessageBox
     {
+        /// <summary>
+        /// The only button set the add-in asks for.
+        /// </summary>
         public enum EBUIButtons
         {
-            OK,
-            OKCancel,
-            YesNo,
-            YesNoCancel
+            OK
         }
 
         public static TaskDialogResult Show(string inMessage, EBUIButtons inButtons, string inTitle)
         {
             TaskDialog lDialog = new TaskDialog(inTitle);
             lDialog.MainInstruction = inMessage;
-            switch (inButtons)
-            {
-                case EBUIButtons.OKCancel: lDialog.CommonButtons = TaskDialogCommonButtons.Ok | TaskDialogCommonButtons.Cancel; break;
-                case EBUIButtons.YesNo: lDialog.CommonButtons = TaskDialogCommonButtons.Yes | TaskDialogCommonButtons.No; break;
-                case EBUIButtons.YesNoCancel: lDialog.CommonButtons = TaskDialogCommonButtons.Yes | TaskDialogCommonButtons.No | TaskDialogCommonButtons.Cancel; break;
-                default: lDialog.CommonButtons = TaskDialogCommonButtons.Ok; break;
-            }
+            lDialog.CommonButtons = TaskDialogCommonButtons.Ok;
             return lDialog.Show();
         }
     }

@@ -21,14 +21,11 @@ namespace TalneNo.Application
             public bool UseVendorSubFolder { get; set; }
         }
 
-        public EBApplicationSettings Settings { get; private set; }
-
         /// <summary>
         /// The folders come first, since the log is written in the data folder.
         /// </summary>
         protected void Initialise(EBApplicationSettings inAppSettings)
         {
-            Settings = inAppSettings;
             RalriTix.Initialise(inAppSettings);
             EBLog.Initialise(inAppSettings);
             EBLog.LogMessage("Application started", new Datas.EBParameter("Name", inAppSettings.ApplicationName),

@@ -21,6 +21,8 @@ namespace BRIVAVIA.Dialogs.Controls
         public BRIVAVIAConfigurationParameter mBRIVAVIAParameter;
         private BRIVAVIAParameterFilter mFilter;
         private BRIVAVIARangeSlider mRangeSlider;
+        /// <summary>Set while a "Tous" box sets its boxes.</summary>
+        private bool mSettingAll;
 
         public delegate void ParameterControlValueChanged();
         public event ParameterControlValueChanged ValueChanged;
@@ -112,14 +114,21 @@ namespace BRIVAVIA.Dialogs.Controls
             if (inChecked && lShowAll && inValues.Count() > 1)
             {
                 CheckBox lAll = new CheckBox { Content = "Tous", IsChecked = true, Margin = new Thickness(2) };
-                lAll.Click += (s, e) => lBoxes.ForEach(b => b.IsChecked = lAll.IsChecked == true);
+                // The boxes change silently, then the filter is applied once for all of them.
+                lAll.Click += (s, e) =>
+                {
+                    mSettingAll = true;
+                    lBoxes.ForEach(b => b.IsChecked = lAll.IsChecked == true);
+                    mSettingAll = false;
+                    ValueChanged?.Invoke();
+                };
                 lPanel.Children.Add(lAll);
             }
             foreach (string lValue in inValues)
             {
                 CheckBox lBox = new CheckBox { Content = inLabel(lValue), IsChecked = inChecked, Margin = new Thickness(2) };
-                lBox.Checked += (s, e) => { inOnChange(lValue, true); ValueChanged?.Invoke(); };
-                lBox.Unchecked += (s, e) => { inOnChange(lValue, false); ValueChanged?.Invoke(); };
+                lBox.Checked += (s, e) => { inOnChange(lValue, true); if (!mSettingAll) ValueChanged?.Invoke(); };
+                lBox.Unchecked += (s, e) => { inOnChange(lValue, false); if (!mSettingAll) ValueChanged?.Invoke(); };
                 lBoxes.Add(lBox);
                 lPanel.Children.Add(lBox);
             }

@@ -41,8 +41,6 @@ namespace BRIVAVIA.Dialogs.Controls
 
         private readonly Dictionary<string, string> mUsageCompatibilities = new Dictionary<string, string>();
 
-        private const double kTolerance = 0.000001;
-
         /// <summary>
         /// Null when the parameter has nothing to filter on: no solution carries a value for it,
         /// no property of the list exists in the solutions, or a special control has no Id.
@@ -124,7 +122,7 @@ namespace BRIVAVIA.Dialogs.Controls
             switch (Kind)
             {
                 case FilterKind.kRange:
-                    return EBDouble.IsHigher(Lower, Minimum, kTolerance) || EBDouble.IsLower(Upper, Maximum, kTolerance);
+                    return EBDouble.IsHigher(Lower, Minimum, EBDouble.kEpsilon) || EBDouble.IsLower(Upper, Maximum, EBDouble.kEpsilon);
                 case FilterKind.kProperties:
                     return CheckedProperties.Count > 0;
                 default:
@@ -145,8 +143,8 @@ namespace BRIVAVIA.Dialogs.Controls
             {
                 case FilterKind.kRange:
                     return TryGetNumber(inSolution, Parameter.Id, out double lNumber)
-                        && EBDouble.IsHigherOrEqual(lNumber, Lower, kTolerance)
-                        && EBDouble.IsLowerOrEqual(lNumber, Upper, kTolerance);
+                        && EBDouble.IsHigherOrEqual(lNumber, Lower, EBDouble.kEpsilon)
+                        && EBDouble.IsLowerOrEqual(lNumber, Upper, EBDouble.kEpsilon);
 
                 case FilterKind.kProperties:
                     return CheckedProperties.All(x => HasProperty(inSolution, x));
