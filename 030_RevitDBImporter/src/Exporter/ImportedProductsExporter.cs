@@ -28,12 +28,16 @@ namespace RevitDBImporter.Exporter
         {
             var projectInfo = new SyleVel.PluginModelClasses.ProjectInfo();
             IList<Element> instances = new FilteredElementCollector(RevitDocument).WhereElementIsNotElementType().ToElements();
+            // The layer materials of each element's type, read once for all materials.
+            var layeredInstances = instances
+                .Select(e => new { Element = e, Materials = (RevitDocument.GetElement(e.GetTypeId()) as HostObjAttributes)?.GetCompoundStructure()?
+                                                            .GetLayers().Select(l => l.MaterialId).ToList() })
+                .Where(i => i.Materials != null).ToList();
 
             foreach (Element material in MaterialsManager.GetAllMaterialsImportedByThePlugin(RevitDocument))
             {
                 // Elements whose type has a layer of this material.
-                var users = instances.Where(e => (RevitDocument.GetElement(e.GetTypeId()) as HostObjAttributes)?.GetCompoundStructure()?
-                                                 .GetLayers().Any(l => l.MaterialId == material.Id) == true).ToList();
+                var users = layeredInstances.Where(i => i.Materials.Contains(material.Id)).Select(i => i.Element).ToList();
                 bool supplierData = !string.IsNullOrEmpty(material.get_Parameter(BuiltInParameter.ALL_MODEL_URL)?.AsString());
                 projectInfo.ImportedData["Materials"].Add(Usage(material, users, supplierData));
             }

@@ -16,7 +16,8 @@ namespace RevitDBImporter.Importer
     /// <summary>
     /// Imports a multi-layer product as a new host type (wall, floor, roof or ceiling type): one
     /// layer per product layer, each with the material of its layer product, and the product's
-    /// properties as type parameters. Runs inside the caller's transaction group.
+    /// properties as type parameters. Runs inside the caller's transaction group, which the
+    /// constructor takes (as CeilingImporter passes it) but does not need.
     /// </summary>
     public class TypeImporter
     {
@@ -25,13 +26,11 @@ namespace RevitDBImporter.Importer
             RevitDocument = revitDocument;
             ElementTypeClass = elementTypeClass;
             Category = category;
-            TransactionGroup = transactionGroup;
         }
 
         protected Document RevitDocument { get; }
         protected Type ElementTypeClass { get; }
         protected BuiltInCategory Category { get; }
-        protected TransactionGroup TransactionGroup { get; }
 
         /// <summary>
         /// Creates the type for the product with the given UUID and gives it to the elements; throws
