@@ -13,17 +13,6 @@ namespace RevitMcpServer.Tests
 {
     public class BridgeEndToEndTests
     {
-        private const string Model = @"{""title"": ""Pipes"", ""activeView"": 1, ""elements"": [
-  {""id"": 1, ""class"": ""View"", ""name"": ""Level 1""},
-  {""id"": 2, ""class"": ""PipingSystemType"", ""name"": ""Domestic Cold Water"", ""parameters"": [{""builtIn"": ""RBS_SYSTEM_ABBREVIATION_PARAM"", ""type"": ""String"", ""value"": ""CW""}]},
-  {""id"": 3, ""class"": ""PipingSystemType"", ""name"": ""Domestic Hot Water"", ""parameters"": [{""builtIn"": ""RBS_SYSTEM_ABBREVIATION_PARAM"", ""type"": ""String"", ""value"": ""HW""}]},
-  {""id"": 4, ""class"": ""Pipe"", ""name"": ""Pipe CW"", ""typeId"": 2, ""curve"": [[0, 0, 10], [20, 0, 10]], ""parameters"": [{""builtIn"": ""RBS_SYSTEM_ABBREVIATION_PARAM"", ""type"": ""String"", ""value"": ""CW""}]},
-  {""id"": 5, ""class"": ""Pipe"", ""name"": ""Pipe HW"", ""typeId"": 3, ""curve"": [[0, 5, 10], [20, 5, 10]], ""parameters"": [{""builtIn"": ""RBS_SYSTEM_ABBREVIATION_PARAM"", ""type"": ""String"", ""value"": ""HW""}]},
-  {""id"": 6, ""class"": ""FamilyInstance"", ""name"": ""Elbow"", ""category"": ""OST_PipeFitting"", ""parameters"": [{""builtIn"": ""RBS_SYSTEM_ABBREVIATION_PARAM"", ""type"": ""String"", ""value"": ""CW""}]},
-  {""id"": 7, ""class"": ""PipeInsulation"", ""name"": ""Insulation"", ""hostId"": 4, ""thickness"": 0.1},
-  {""id"": 8, ""class"": ""FamilyInstance"", ""name"": ""Boiler"", ""category"": ""OST_MechanicalEquipment"", ""parameters"": [{""builtIn"": ""RBS_SYSTEM_ABBREVIATION_PARAM"", ""type"": ""String"", ""value"": ""CW, HW""}]},
-  {""id"": 9, ""class"": ""Element"", ""name"": ""Wall"", ""category"": ""OST_Walls""}]}";
-
         private static string BuiltPath(string name) =>
             typeof(BridgeEndToEndTests).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == name).Value!;
 
@@ -32,8 +21,8 @@ namespace RevitMcpServer.Tests
         public async Task IsolatesOneSystem_ListsUnknownAbbreviations_AndResets()
         {
             string url = RevitToolsTests.UnusedBridgeUrl();
-            string model = Path.Combine(Path.GetTempPath(), "pipes_" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(model, Model);
+            // The host's example model (stubs/Host/examples/pipes.json, copied beside the tests); the host only reads it.
+            string model = Path.Combine(AppContext.BaseDirectory, "pipes.json");
             string addin = Path.Combine(Path.GetDirectoryName(BuiltPath("RevitMcpBridge"))!, "RevitMcpBridge.addin");
             var info = new ProcessStartInfo("mono") { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
             foreach (string arg in new[] { BuiltPath("Host"), "--addin", addin, "--model", model, "--serve" }) info.ArgumentList.Add(arg);

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using Newtonsoft.Json.Linq;
+using RevitMcpBridge.Tests;
 using SELMEMEX.AlignSlopedPipeHeight;
 using SELMEMEX.EvenlyDistribute;
 using SELMEMEX.EvenlyDistributeInsul;
@@ -26,7 +26,6 @@ namespace SELMEMEX.Tests
     public class JobTests
     {
         private const double Mm = 1 / 304.8;
-        private static readonly string Folder = Path.GetDirectoryName(new Uri(typeof(JobTests).Assembly.CodeBase).LocalPath);
 
         private static UIApplication OpenWith(params IEnumerable<JObject>[] parts) => Open(Base().Concat(parts.SelectMany(p => p)));
         private static IEnumerable<JObject> One(JObject o) => new[] { o };
@@ -42,12 +41,10 @@ namespace SELMEMEX.Tests
         {
             string model = Path.Combine(Path.GetTempPath(), "selmemex-host-" + Guid.NewGuid().ToString("N") + ".json");
             File.WriteAllText(model, new JObject { ["title"] = "Host", ["activeView"] = Plan, ["elements"] = new JArray(Base().Concat(Bank(10, 0, 1))) }.ToString());
-            var info = new ProcessStartInfo("mono", string.Join(" ", new[] { Path.Combine(Folder, "Host.exe"), "--addin", Path.Combine(Folder, "SELMEMEX.addin"),
-                "--model", model, "--pick", "10", "--run", "SELMEMEX.IsolateBySystemType.IsolateBySysTypeTool",
-                "--run", "SELMEMEX.IsolateBySystemType.UnIsolateSysByTypeTool" }.Select(a => "\"" + a + "\"")))
-            { RedirectStandardOutput = true, UseShellExecute = false };
             string output;
-            using (Process host = Process.Start(info)) { output = host.StandardOutput.ReadToEnd(); host.WaitForExit(); }
+            using (var host = new HostProcess(null, "--addin", Path.Combine(HostProcess.Folder, "SELMEMEX.addin"), "--model", model, "--pick", "10",
+                "--run", "SELMEMEX.IsolateBySystemType.IsolateBySysTypeTool", "--run", "SELMEMEX.IsolateBySystemType.UnIsolateSysByTypeTool"))
+                output = host.Exit();
             File.Delete(model);
 
             Assert.Contains("[TaskDialog] License Error:", output);

@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
+using SELMEMEX.AlignBranch;
 using SELMEMEX.PipeDim;
 using System;
 using System.Collections.Generic;
@@ -48,7 +49,7 @@ namespace SELMEMEX.TagBranch
 
         public static double MaxPipeX(Pipe pipe)
         {
-            Curve curve = ((LocationCurve)pipe.Location).Curve;
+            Curve curve = AlignBranchGen.GetPipeCenterline(pipe);
             return Math.Max(curve.GetEndPoint(0).X, curve.GetEndPoint(1).X);
         }
 
@@ -76,11 +77,11 @@ namespace SELMEMEX.TagBranch
 
         /// <summary>
         /// Each pipe with its distance from the referent pipe, measured across the referent pipe
-        /// in the view plane.
+        /// in the view plane, in the pipes' order (BranchTagGenerator sorts by distance).
         /// </summary>
         public static List<PipeTagDataDistance> PipesTagData(Document doc, View view, List<Pipe> pipes, Pipe referentPipe)
         {
-            Curve referent = ((LocationCurve)referentPipe.Location).Curve;
+            Curve referent = AlignBranchGen.GetPipeCenterline(referentPipe);
             XYZ refMid = referent.Evaluate(0.5, true);
             XYZ viewDir = view.ViewDirection.Normalize();
             XYZ refDir = referent.GetEndPoint(1) - referent.GetEndPoint(0);
@@ -93,14 +94,14 @@ namespace SELMEMEX.TagBranch
             List<PipeTagDataDistance> data = new List<PipeTagDataDistance>();
             foreach (Pipe pipe in pipes)
             {
-                Curve curve = ((LocationCurve)pipe.Location).Curve;
+                Curve curve = AlignBranchGen.GetPipeCenterline(pipe);
                 XYZ start = curve.GetEndPoint(0);
                 XYZ dir = (curve.GetEndPoint(1) - start).Normalize();
                 // The foot of the referent midpoint on the pipe's axis, so pipes of any length compare alike.
                 XYZ foot = start + dir * (refMid - start).DotProduct(dir);
                 data.Add(new PipeTagDataDistance { Pipe = pipe, Distance = (foot - refMid).DotProduct(across) });
             }
-            return data.OrderBy(d => d.Distance).ToList();
+            return data;
         }
 
         /// <summary>
