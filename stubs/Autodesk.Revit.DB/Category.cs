@@ -19,6 +19,11 @@ namespace Autodesk.Revit.DB
         public string Name { get; }
         public BuiltInCategory BuiltInCategory { get; }
 
+        /// <summary>Whether the category's elements carry material layers: walls, floors, roofs and ceilings, whose types hold a compound structure.</summary>
+        public bool HasMaterialQuantities =>
+            BuiltInCategory == BuiltInCategory.OST_Walls || BuiltInCategory == BuiltInCategory.OST_Floors
+            || BuiltInCategory == BuiltInCategory.OST_Roofs || BuiltInCategory == BuiltInCategory.OST_Ceilings;
+
         public static Category GetCategory(Document document, BuiltInCategory categoryId) => Get(categoryId);
 
         internal static Category Get(BuiltInCategory bic)

@@ -33,6 +33,15 @@ namespace Autodesk.Revit.DB
         public int AsInteger() => StorageType == StorageType.Integer && value != null ? (int)value : 0;
         public ElementId AsElementId() => StorageType == StorageType.ElementId ? (value as ElementId ?? ElementId.InvalidElementId) : ElementId.InvalidElementId;
 
+        /// <summary>The unit the document shows the value in: its spec (the computed area is an area) in the document's units.</summary>
+        public ForgeTypeId GetUnitTypeId()
+        {
+            ForgeTypeId spec = (Definition as InternalDefinition)?.BuiltInParameter == BuiltInParameter.HOST_AREA_COMPUTED ? SpecTypeId.Area : Definition.GetDataType();
+            if (StorageType != StorageType.Double || spec.TypeId == "")
+                throw new Autodesk.Revit.Exceptions.InvalidOperationException("The parameter has no unit.");
+            return (Element?.Document?.GetUnits() ?? new Units(UnitSystem.Metric)).GetFormatOptions(spec).GetUnitTypeId();
+        }
+
         public string AsValueString()
         {
             switch (StorageType)

@@ -6,10 +6,13 @@ namespace Autodesk.Revit.DB
         public Units(UnitSystem unitSystem) { UnitSystem = unitSystem; }
         public UnitSystem UnitSystem { get; }
 
-        /// <summary>Lengths in millimetres (metric) or feet (imperial), to 1 mm or 1/256 ft; other specs in their internal unit.</summary>
+        /// <summary>Lengths in millimetres (metric) or feet (imperial), to 1 mm or 1/256 ft; areas in square metres or square feet, to 0.01;
+        /// other specs in their internal unit.</summary>
         public FormatOptions GetFormatOptions(ForgeTypeId specTypeId) =>
             specTypeId == SpecTypeId.Length
                 ? (UnitSystem == UnitSystem.Metric ? new FormatOptions(UnitTypeId.Millimeters, 1) : new FormatOptions(UnitTypeId.Feet, 1.0 / 256))
+                : specTypeId == SpecTypeId.Area
+                ? new FormatOptions(UnitSystem == UnitSystem.Metric ? UnitTypeId.SquareMeters : UnitTypeId.SquareFeet, 0.01)
                 : new FormatOptions(UnitTypeId.Feet, 0.01);
     }
 
