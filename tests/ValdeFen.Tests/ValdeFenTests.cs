@@ -180,6 +180,9 @@ public class ValdeFenTests
         Assert.Equal(0xFA, ((Material)Doc.GetElement(type.GetCompoundStructure().GetLayers()[0].MaterialId)).Color.Green);
         Assert.Equal("type-1", Param(type, "ValdeFen UUID").AsString());
         Assert.Equal("1800 kg/m3", Param(type, "Brick XL_Density").AsString());
+        var brick = (Material)Doc.GetElement(type.GetCompoundStructure().GetLayers()[1].MaterialId);
+        Assert.Equal("1800 kg/m3", Param(brick, "Density")?.AsString());
+        Assert.Null(Param(brick, "Brick XL_Density"));
     }
 
     [Fact]

@@ -45,9 +45,10 @@ namespace SyleVel.PluginModelClasses
                     foreach (Property layerProperty in layerPropertySet.Properties)
                     {
                         // Prefix separates same-named properties of different layers: product A's
-                        // property B becomes A_B.
-                        layerProperty.Name = layer.Product.Name + "_" + layerProperty.Name;
-                        propertySetTmp.Properties.Add(layerProperty);
+                        // property B becomes A_B, on a copy, as the layer's material takes B.
+                        Property prefixed = (Property)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(layerProperty), layerProperty.GetType());
+                        prefixed.Name = layer.Product.Name + "_" + layerProperty.Name;
+                        propertySetTmp.Properties.Add(prefixed);
                     }
                 }
             }
