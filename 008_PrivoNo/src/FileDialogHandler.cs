@@ -117,7 +117,8 @@ namespace PrivoNo
 
             // "*.txt" and "txt" both become ".txt"; a value already starting with a dot is kept as
             // it is.
-            return extension.StartsWith(".") ? extension : "." + extension.TrimStart('*');
+            extension = extension.TrimStart('*');
+            return extension.StartsWith(".") ? extension : "." + extension;
         }
     }
 }

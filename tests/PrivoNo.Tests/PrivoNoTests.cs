@@ -103,6 +103,15 @@ public class PrivoNoTests
         Assert.Equal(new[] { "Clear", "Cancel", "Continue Deny", "Continue a.pdf True", "Dispose" }, callbacks.Calls);
     }
 
+    // OnFileDialog gives this filter to WPF's OpenFileDialog, which Mono lacks, so only the filter is asked for.
+    [Fact]
+    public void FileDialogFilterHasOneDotPerExtension()
+    {
+        MethodInfo build = typeof(FileDialogHandler).GetMethod("BuildFilter", BindingFlags.NonPublic | BindingFlags.Static);
+        Assert.Equal("Supported files (*.png;*.jpg;*.gif)|*.png;*.jpg;*.gif|All files (*.*)|*.*",
+            build.Invoke(null, new object[] { new[] { "*.png", "*.jpg", "gif" }, null }));
+    }
+
     [Fact]
     public void OnlyEuRegionIsEu()
     {
