@@ -142,7 +142,9 @@ namespace Host
             {
                 t.Start();
                 bool done = parameter.SetValueString(edit.Substring(equals + 1));
-                Console.WriteLine("[set] " + edit + ": " + (done ? t.Commit().ToString() : "refused"));
+                // An updater that throws on commit leaves the transaction open; leaving the using rolls it back.
+                try { Console.WriteLine("[set] " + edit + ": " + (done ? t.Commit().ToString() : "refused")); }
+                catch (Exception e) { Console.WriteLine("[set] " + edit + ": Failed (exception: " + Unwrap(e).Message + "); the edit was rolled back"); }
             }
         }
 
