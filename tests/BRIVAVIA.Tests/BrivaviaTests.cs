@@ -106,6 +106,14 @@ public class BrivaviaTests
     }
 
     [Fact]
+    public void Each_ribbon_button_has_its_own_id()
+    {
+        RibbonPanel panel = Assert.Single(s.Controlled.GetRibbonPanels(BRIVAVIAApplication.sApplicationName));
+        List<string> ids = panel.GetItems().OfType<PulldownButton>().SelectMany(p => p.GetItems()).Select(b => b.Name).ToList();
+        Assert.Equal(ids.Distinct(), ids);
+    }
+
+    [Fact]
     public void A_table_is_loaded_linked_to_its_drawings_and_cached()
     {
         List<BRIVAVIAServerSolution> walls = GetServerSolutions(BRIVAVIAParoisManager.sInteriorWallID);
@@ -193,6 +201,17 @@ public class BrivaviaTests
         Assert.Single(s.All<ImportInstance>(), i => i.OwnerViewId == view.Id);
         Assert.Equal(view.Id, s.UiApp.ActiveUIDocument.ActiveView.Id);
         Assert.True(BRIVAVIADxfMgr.IsDXFImported(s.Doc, "MI01-A"));
+    }
+
+    [Fact]
+    public void A_drawing_downloaded_over_an_older_longer_file_replaces_it()
+    {
+        string url = GetServerSolutions(BRIVAVIAParoisManager.sInteriorWallID)[0].DxfURL;
+        string file = Path.Combine(EBKnownFolders.GetPath(EBKnownFolder.Downloads), "MI01-A.dxf");
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllText(file, new string('x', 300));
+        new EBFileDownloader().DownloadFileASync(url, file).Wait();
+        Assert.Equal(File.ReadAllText(Path.Combine(s.Home, "backend", "dxf", "MI01-A.dxf")), File.ReadAllText(file));
     }
 }
 

@@ -266,10 +266,7 @@ namespace BRIVAVIA.Commands
 
 		public BRIVAVIAStartITEPrefabFireConfigurator()
 		{
-			// This CommandId is the same string assigned in
-			// BRIVAVIAStartFacadeWallNoFireConfigurator; anything keyed by CommandId sees both
-			// commands under one key.
-			CommandId = "BRIVAVIA_StartFacadeWallNoFireConfigurator";
+			CommandId = "BRIVAVIA_StartITEPrefabFireConfigurator";
 			CommandName = Properties.Resources.BRIVAVIA_CmdName_StartITEPrefabFireConfigurator;
 			CommandImageFileName = @"img\brivavia_iteprefabfire_cmd_small.png";
 			CommandLargeImageFileName = @"img\brivavia_iteprefabfire_cmd.png";
@@ -426,9 +423,7 @@ namespace BRIVAVIA.Commands
 
 		public BRIVAVIAStartRoofConfigurator()
 		{
-			// This CommandId is the same string BRIVAVIAStartBaseFloorConfigurator assigns,
-			// although the configurator opened is sRoofId.
-			CommandId = "BRIVAVIA_StartBaseFloorConfiguratorId";
+			CommandId = "BRIVAVIA_StartRoofConfiguratorId";
 			CommandName = Properties.Resources.BRIVAVIA_CmdName_StartRoofConfigurator;
 			CommandImageFileName = @"img\brivavia_roof_cmd_small.png";
 			CommandLargeImageFileName = @"img\brivavia_roof_cmd.png";

@@ -36,9 +36,7 @@ namespace TalneNo.Network
                 {
                     System.IO.Stream fileStream = await result.Content.ReadAsStreamAsync();
                     System.IO.FileInfo fileInfo = new System.IO.FileInfo(inDestinationFilePath);
-                    // OpenWrite does not truncate, so an older and longer file keeps its trailing
-                    // bytes.
-                    using (var outputFileStream = fileInfo.OpenWrite())
+                    using (var outputFileStream = fileInfo.Create())
                     {
                         await fileStream.CopyToAsync(outputFileStream);
                     }
