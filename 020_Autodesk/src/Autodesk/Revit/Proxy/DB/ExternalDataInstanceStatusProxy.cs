@@ -1,4 +1,3 @@
-using Autodesk.Revit.DB;
 
 #nullable disable
 namespace Autodesk.Revit.Proxy.DB;

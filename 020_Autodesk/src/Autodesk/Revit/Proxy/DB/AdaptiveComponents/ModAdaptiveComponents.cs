@@ -1,9 +1,7 @@
-using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.AdaptiveComponents.Internal;
 using Autodesk.Revit.Proxy.Internal;
 using System.Collections.Concurrent;
-using System.Runtime.InteropServices.Marshalling;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.Proxy;
 

@@ -1,10 +1,8 @@
-using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Architecture.Internal;
 using Autodesk.Revit.Proxy.Internal;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.Marshalling;
 using System.Runtime.CompilerServices;
 using Autodesk.Revit.Proxy;
 

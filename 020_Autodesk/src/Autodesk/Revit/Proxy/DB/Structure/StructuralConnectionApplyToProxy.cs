@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices.Marshalling;
 
 namespace Autodesk.Revit.Proxy.DB.Structure;
 

@@ -1,9 +1,7 @@
-using Autodesk.Revit.DB;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Internal;
 using Autodesk.Revit.Proxy.Internal;
 using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.Marshalling;
 
 namespace Autodesk.Revit.Proxy.DB.AdaptiveComponents.Internal
 {
