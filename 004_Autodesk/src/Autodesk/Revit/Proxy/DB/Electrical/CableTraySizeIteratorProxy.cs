@@ -109,8 +109,13 @@ namespace Autodesk.Revit.Proxy.DB.Electrical
             return this.getValidObject();
         }
 
+        ~CableTraySizeIteratorProxy()
+        {
+            this.Dispose(false);
+        }
+
         /// <summary>
-        /// Has no finalizer, so the false path runs only if a subclass calls it with false.
+        /// The false path runs from the finalizer.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
