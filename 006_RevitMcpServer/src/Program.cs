@@ -97,7 +97,7 @@ namespace RevitMcpServer
             });
             // The add-in's result JSON is appended as-is, so any lists of found and missing
             // abbreviations it returns reach the assistant unchanged.
-            return "Isolation completed for systems: " + string.Join(", ", systems) + ". Result: " + result;
+            return "Isolation requested for systems: " + string.Join(", ", systems) + ". If the result lists abbreviations not found in the model, no isolation was performed. Result: " + result;
         }
 
         [McpServerTool(Name = "reset_view_isolation")]
