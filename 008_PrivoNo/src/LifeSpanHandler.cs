@@ -65,7 +65,7 @@ namespace PrivoNo
                        Content = _Browser,
                        Owner = _window,
                        Title = targetFrameName,
-                       Name = targetFrameName
+                       Name = ToElementName(targetFrameName)
                    };
 
                    WindowInteropHelper helper = new WindowInteropHelper(window);
@@ -144,6 +144,27 @@ namespace PrivoNo
 
                     });
             }
+        }
+
+        // WPF element names allow only letters, digits and underscores, and must not start with a digit.
+        private static string ToElementName(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return name;
+            }
+
+            char[] chars = name.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (!char.IsLetterOrDigit(chars[i]) && chars[i] != '_')
+                {
+                    chars[i] = '_';
+                }
+            }
+
+            string result = new string(chars);
+            return char.IsLetter(result[0]) || result[0] == '_' ? result : "_" + result;
         }
 
         private void Browser_KeyPressed(object sender, KeyEventArgs e)
