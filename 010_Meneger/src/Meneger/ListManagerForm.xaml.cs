@@ -430,15 +430,17 @@ namespace Meneger
         /// <param name="e"></param>
         private void AlbomicomboBox_TextInput(object sender, TextCompositionEventArgs e)
         {
-            Albom albom = new Albom(e.ControlText, Nastr, vnDocument);
+            Albom albom = new Albom(e.Text, Nastr, vnDocument);
             foreach (TreeViewItem item in ListsTreeView.Items)
             {
                 ListBox vnLb = item.Items[0] as ListBox;
                 foreach (ListProperties item1 in vnLb.SelectedItems)
                 {
-                    albom.Listi.Add(item1);
+                    albom.DobavitList(item1);
                 }
             }
+            albomi.Add(albom);
+            albomi.Sort(new AlbomComparier());
             ObnovitNastrojki();
             Obnovit();
         }
