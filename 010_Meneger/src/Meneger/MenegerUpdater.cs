@@ -136,6 +136,13 @@ namespace Meneger
                                 albom = new Albom(_alb, nastrojka, vnDocument);
                             }
 
+                            // The old album is saved and renumbered below too, so its remaining sheets
+                            // get the new sheet count.
+                            if (!_spiAlbomov.Any(a => a.Name == perechenParam[0]))
+                            {
+                                _spiAlbomov.Add(new Albom(perechenParam[0], nastrojka, vnDocument));
+                            }
+
                             ListProperties lp = null;
 
                             // Sheets are matched by integer id because the ListProperties entries
