@@ -69,7 +69,7 @@ namespace Meneger
                                     this._nomStranici.Id.IntegerValue.ToString() +
                                     RazdParamPr +
                                     this._kolvoListov.Id.IntegerValue.ToString();
-                foreach (var parAlbom in this._parAlboma)
+                foreach (var parAlbom in this._parAlboma.Where(p => p != null))
                 {
                     this._strokaParametrov = this._strokaParametrov + RazdParamPr + parAlbom.Id.IntegerValue.ToString();    
                 }
