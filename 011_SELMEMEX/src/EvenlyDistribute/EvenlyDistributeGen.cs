@@ -100,8 +100,8 @@ namespace SELMEMEX.EvenlyDistribute
 
                     double diameter = pipe.Diameter;
 
-                    // Plan views drop Z, so the move stays horizontal. Other views drop Y and give
-                    // both points the reference Z, so the move runs along X only.
+                    // Plan views drop Z, so the move stays horizontal. Other views drop the part
+                    // along the view direction, so the move stays within the view.
                     if (view.ViewType == ViewType.FloorPlan)
                     {
                         // Samples the kept pipe at normalised parameters 0, 0.1 … about 0.9, ten
@@ -145,9 +145,9 @@ namespace SELMEMEX.EvenlyDistribute
                             IntersectionResult result = centerline.Project(point);
                             var distance = result.Distance;
 
-                            XYZ Start = new XYZ(point.X, 0, point.Z);
+                            XYZ Start = point;
                             XYZ end = result.XYZPoint;
-                            XYZ EndProjekt = new XYZ(end.X, 0, point.Z);
+                            XYZ EndProjekt = end - (end - point).DotProduct(view.ViewDirection) * view.ViewDirection;
 
                             distAndMove.distance = distance;
                             distAndMove.startMovePoint = Start;
@@ -315,9 +315,9 @@ namespace SELMEMEX.EvenlyDistribute
             Curve ReferencePipe = GetPipeCenterline(referentPipe);
 
             XYZ v = view.ViewDirection.Normalize();
-            // Direction is taken from pRef to the reference end point, not between the reference's
-            // own ends, then flattened onto the view plane.
-            XYZ pathDirOnPlane = ReferencePipe.GetEndPoint(1) - pRef;
+            // Direction is taken between the reference's own ends, then flattened onto the view
+            // plane.
+            XYZ pathDirOnPlane = ReferencePipe.GetEndPoint(1) - ReferencePipe.GetEndPoint(0);
             pathDirOnPlane = pathDirOnPlane - (pathDirOnPlane.DotProduct(v) * v);
             if (pathDirOnPlane.IsZeroLength()) return false;
             pathDirOnPlane = pathDirOnPlane.Normalize();
