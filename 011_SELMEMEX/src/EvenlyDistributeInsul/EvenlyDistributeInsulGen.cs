@@ -113,7 +113,8 @@ namespace SELMEMEX.EvenlyDistributeInsul
                             /*Uzimanje tacke na kojoj se vrsi iteracija*/
                             XYZ pipeCurPointOrig = curveRefPipe.Evaluate(ratio, true);
                             // The move vector is flattened into the view plane: Z is dropped in
-                            // plan and Y in other views, so pipes move only within the view.
+                            // plan and the view-direction component in other views, so pipes
+                            // move only within the view.
                             XYZ pipeCurPoint = new XYZ(pipeCurPointOrig.X, pipeCurPointOrig.Y, 0);
 
                             /*Uzimanje tacke na curvi trenutne cevi*/
@@ -150,7 +151,7 @@ namespace SELMEMEX.EvenlyDistributeInsul
 
                             /*Uzimanje tacke na kojoj se vrsi iteracija*/
                             XYZ pipeCurPointOrig = curveRefPipe.Evaluate(ratio, true);
-                            XYZ pipeCurPoint = new XYZ(pipeCurPointOrig.X, 0, pipeCurPointOrig.Z);
+                            XYZ pipeCurPoint = FlattenToView(view, pipeCurPointOrig);
 
                             /*Uzimanje tacke na curvi trenutne cevi*/
                             Curve pipeCurve = EvenlyDistributeGen.GetPipeCenterline(pipe);
@@ -158,12 +159,12 @@ namespace SELMEMEX.EvenlyDistributeInsul
 
                             /*Izracunava se razdaljina i pretvara u dve X,Y,Z koordinate*/
                             double distance = result.Distance;
-                            XYZ xyzPoint1 = new XYZ(pipeCurPointOrig.X, 0, pipeCurPointOrig.Z);
+                            XYZ xyzPoint1 = FlattenToView(view, pipeCurPointOrig);
                             XYZ result2 = result.XYZPoint;
-                            // Unlike the plan branch, Z is taken from the reference sample, not
-                            // from the projected point, so vertical offset between the pipes is
-                            // not part of the move direction.
-                            XYZ xyzPoint2 = new XYZ(result2.X, 0, pipeCurPointOrig.Z);
+                            // As in the plan branch, the projected point itself is flattened into
+                            // the view plane, so vertical offset between the pipes is part of the
+                            // move direction.
+                            XYZ xyzPoint2 = FlattenToView(view, result2);
 
                             /*Upisuju se razlicite koordinate i razdaljina u objekat privremene klase*/
                             tempData.diameter = diameter;
@@ -369,6 +370,13 @@ namespace SELMEMEX.EvenlyDistributeInsul
             return secondPoint;
         }
 
+        /*Projekcija tacke na ravan pogleda*/
+        private static XYZ FlattenToView(View view, XYZ point)
+        {
+            XYZ dir = view.ViewDirection;
+            return point - dir.Multiply(point.DotProduct(dir));
+        }
+
         /*Metoda za vracanje vrednosti od dveju cevi i liste kriterijuma sa razmacima*/
         public static double Distanca(Document doc, PipeAndDistanceInsul prvaCev, PipeAndDistanceInsul drugaCev,EvanlyDistributeViewModel listaKriterijuma, double defaultDistance)
         {
@@ -385,9 +393,9 @@ namespace SELMEMEX.EvenlyDistributeInsul
 
                 // Rules are matched on nominal diameter and insulation thickness, not on outer
                 // diameter, despite the variable names.
-                double pipeOD = prvaCev.diameter;
+                string pipeOD = prvaCev.diameter.ToString(CultureInfo.InvariantCulture);
                 string pipeOD2 = prvaCev.insThickness.ToString(CultureInfo.InvariantCulture);
-                double pipeOD3 = drugaCev.diameter;
+                string pipeOD3 = drugaCev.diameter.ToString(CultureInfo.InvariantCulture);
                 string pipeOD4 = drugaCev.insThickness.ToString(CultureInfo.InvariantCulture);
 
                 // The unit system is checked by its enum name. In imperial mode rule values are
@@ -399,17 +407,16 @@ namespace SELMEMEX.EvenlyDistributeInsul
                     UnitFormatUtils.TryParse(doc.GetUnits(), SpecTypeId.Length, razmak.FirstDiameter, out double result);
                     UnitFormatUtils.TryParse(doc.GetUnits(), SpecTypeId.Length, razmak.InsulationThicknes, out double result3);
 
-                    // These values use the current culture, while the pipe values above use the
-                    // invariant culture. The expression only parses if both produce a '.' decimal
-                    // separator.
-                    string firstOD = result.ToString();
-                    string insulationThickness = result3.ToString();
+                    // These values use the invariant culture, as the pipe values above do, so the
+                    // expression always gets a '.' decimal separator.
+                    string firstOD = result.ToString(CultureInfo.InvariantCulture);
+                    string insulationThickness = result3.ToString(CultureInfo.InvariantCulture);
                     string secondOD;
 
                     if (razmak.SecondDiameter != "")
                     {
                         UnitFormatUtils.TryParse(doc.GetUnits(), SpecTypeId.Length, razmak.SecondDiameter, out double result2);
-                        secondOD = result2.ToString();
+                        secondOD = result2.ToString(CultureInfo.InvariantCulture);
                         // The rule becomes a DataTable expression such as "0.25>=0.2 AND 0.25<0.5
                         // AND 0.08=0.08". Both sides are plain numbers, so the operator strings
                         // from the rule are written straight into the expression. The insulation
@@ -452,13 +459,13 @@ namespace SELMEMEX.EvenlyDistributeInsul
                 }
                 else
                 {
-                    string insulationThickness = UnitUtils.ConvertToInternalUnits(Double.Parse(razmak.InsulationThicknes), UnitTypeId.Millimeters).ToString();
-                    string firstOD = UnitUtils.ConvertToInternalUnits(Double.Parse(razmak.FirstDiameter), UnitTypeId.Millimeters).ToString();
+                    string insulationThickness = UnitUtils.ConvertToInternalUnits(Double.Parse(razmak.InsulationThicknes), UnitTypeId.Millimeters).ToString(CultureInfo.InvariantCulture);
+                    string firstOD = UnitUtils.ConvertToInternalUnits(Double.Parse(razmak.FirstDiameter), UnitTypeId.Millimeters).ToString(CultureInfo.InvariantCulture);
                     string secondOD;
 
                     if (razmak.SecondDiameter != "")
                     {
-                        secondOD = UnitUtils.ConvertToInternalUnits(Double.Parse(razmak.SecondDiameter), UnitTypeId.Millimeters).ToString();
+                        secondOD = UnitUtils.ConvertToInternalUnits(Double.Parse(razmak.SecondDiameter), UnitTypeId.Millimeters).ToString(CultureInfo.InvariantCulture);
                         dataTable = $"{pipeOD}{razmak.FirstOperator}{firstOD} AND "
                                              + $"{pipeOD}{razmak.SecondOperator}{secondOD} AND "
                                              + $"{pipeOD2}" + "=" + $"{insulationThickness}";
