@@ -32,8 +32,10 @@ namespace SELMEMEX.InsulBySize
                 t.Start();
                 foreach (Pipe pipe in pipes)
                 {
+                    SubTransaction st = new SubTransaction(doc);
                     try
                     {
+                        st.Start();
                         if (overRideInsul)
                         {
                             // Deleting the old insulation first lets Create succeed on an element
@@ -42,10 +44,16 @@ namespace SELMEMEX.InsulBySize
                         }
 
                         PipeInsulation.Create(doc, pipe.Id, insulationType.Id, x);
+                        st.Commit();
                     }
                     catch
                     {
+                        if (st.HasStarted() && !st.HasEnded()) st.RollBack();
                         report.PipeNumFail += 1;
+                    }
+                    finally
+                    {
+                        st.Dispose();
                     }
                 }
 
@@ -56,17 +64,25 @@ namespace SELMEMEX.InsulBySize
                 {
                     foreach (var fitting in fittings)
                     {
+                        SubTransaction st = new SubTransaction(doc);
                         try
                         {
+                            st.Start();
                             if (overRideInsul)
                             {
                                 DeleteInsulFitting(doc, fitting);
                             }
                             PipeInsulation.Create(doc, fitting.Id, insulationType.Id, x);
+                            st.Commit();
                         }
                         catch
                         {
+                            if (st.HasStarted() && !st.HasEnded()) st.RollBack();
                             report.FittingNumFail += 1;
+                        }
+                        finally
+                        {
+                            st.Dispose();
                         }
                     }
                 }
