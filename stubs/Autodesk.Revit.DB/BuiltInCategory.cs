@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
         OST_GenericModel,
         OST_TitleBlocks,
         OST_SpotElevations,
-        OST_PipingSystemTags,
+        OST_PipeTags,
         OST_Viewers,
         OST_FabricationHangers,
         OST_FabricationHangerAdvanceSteel,

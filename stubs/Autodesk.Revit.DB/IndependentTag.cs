@@ -24,11 +24,11 @@ namespace Autodesk.Revit.DB
                 ?? throw new Autodesk.Revit.Exceptions.ArgumentException("The reference does not point at an element.", "referenceToTag");
             if (host.category != BuiltInCategory.OST_PipeCurves)
                 throw new Autodesk.Revit.Exceptions.ArgumentException("The stand-in tags only pipes.", "referenceToTag");
-            FamilySymbol type = document.AllElements.OfType<FamilySymbol>().FirstOrDefault(s => s.category == BuiltInCategory.OST_PipingSystemTags)
+            FamilySymbol type = document.AllElements.OfType<FamilySymbol>().FirstOrDefault(s => s.category == BuiltInCategory.OST_PipeTags)
                 ?? throw new Autodesk.Revit.Exceptions.InvalidOperationException("No tag type of the category is loaded.");
             var tag = new IndependentTag
             {
-                category = BuiltInCategory.OST_PipingSystemTags, typeId = type.Id, taggedId = host.Id,
+                category = BuiltInCategory.OST_PipeTags, typeId = type.Id, taggedId = host.Id,
                 OwnerViewId = ownerDBViewId, head = pnt
             };
             return document.AddElement(tag);

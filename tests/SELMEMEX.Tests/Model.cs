@@ -34,7 +34,7 @@ namespace SELMEMEX.Tests
             E(Sanitary, "PipingSystemType", "Sanitary", new { materialId = Copper, lineColor = new[] { 128, 64, 0 } }),
             E(Copper, "Material", "Copper", new { color = new[] { 200, 120, 50 } }),
             E(Fiberglass, "ElementType", "Fiberglass", new { category = "OST_PipeInsulations", familyName = "Pipe Insulation" }),
-            E(SizeTag, "FamilySymbol", "Size Tag", new { category = "OST_PipingSystemTags" }),
+            E(SizeTag, "FamilySymbol", "Size Tag", new { category = "OST_PipeTags" }),
         };
 
         /// <summary>A pipe from a to b (feet) on level 1; outer diameter 1.1 times the diameter.</summary>

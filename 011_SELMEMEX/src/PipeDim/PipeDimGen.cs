@@ -128,7 +128,7 @@ namespace SELMEMEX.PipeDim
                                 long temp = idOfType.Value;
                                 if (tag2.GetTaggedLocalElementIds().Count > 0)
                                 {
-                                    if (tag2.Category.BuiltInCategory == BuiltInCategory.OST_PipingSystemTags)
+                                    if (tag2.Category.BuiltInCategory == BuiltInCategory.OST_PipeTags)
                                     {
                                         tag2.ChangeTypeId(idOfType);
                                     }
@@ -167,11 +167,11 @@ namespace SELMEMEX.PipeDim
         /// </summary>
         public static List<FamilySymbol> ListaPipeTagFamilija(Document doc)
         {
-            Category pipeTagCategory = Category.GetCategory(doc, BuiltInCategory.OST_PipingSystemTags);
+            Category pipeTagCategory = Category.GetCategory(doc, BuiltInCategory.OST_PipeTags);
             var collector = new FilteredElementCollector(doc);
             var pipeTagFamilies = collector
                     .OfClass(typeof(FamilySymbol))
-                    .OfCategory(BuiltInCategory.OST_PipingSystemTags)
+                    .OfCategory(BuiltInCategory.OST_PipeTags)
                     .Cast<FamilySymbol>()
                     .ToList();
             return pipeTagFamilies;

@@ -166,7 +166,7 @@ namespace SELMEMEX.TagBranch
                 {
                     XYZ head = firstHead + view.UpDirection.Multiply(i * (textHeight + verticalOffset));
                     IndependentTag tag = IndependentTag.Create(doc, view.Id, new Reference(order[i].Pipe), false, TagMode.TM_ADDBY_CATEGORY, TagOrientation.Horizontal, head);
-                    if (tag.GetTaggedLocalElementIds().Count > 0 && tag.Category.BuiltInCategory == BuiltInCategory.OST_PipingSystemTags)
+                    if (tag.GetTaggedLocalElementIds().Count > 0 && tag.Category.BuiltInCategory == BuiltInCategory.OST_PipeTags)
                     {
                         tag.ChangeTypeId(pipeTag.Id);
                     }
