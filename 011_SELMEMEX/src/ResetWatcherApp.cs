@@ -5,9 +5,10 @@ using Autodesk.Revit.DB;
 public class ResetWatcherApp : IExternalApplication
 {
     /// <summary>
-    /// One flag covers every view, so switching views compares states across different views.
+    /// One flag tracks the active view; it is reseeded whenever the active view or document changes.
     /// </summary>
     private bool? _prevIsActive = null;
+    private string _prevViewKey = null;
 
     public Result OnStartup(UIControlledApplication app)
     {
@@ -33,11 +34,13 @@ public class ResetWatcherApp : IExternalApplication
         // get current state
         bool current = av.TemporaryViewModes.IsModeActive(TemporaryViewMode.TemporaryHideIsolate);
 
-        // The first tick only seeds the baseline, so a view already off at startup never triggers
-        // the notice.
-        if (_prevIsActive == null)
+        // The first tick, and the first tick after a view or document switch, only seeds the
+        // baseline, so a view already off at startup never triggers the notice.
+        string viewKey = av.Document.Title + "|" + av.UniqueId;
+        if (_prevIsActive == null || viewKey != _prevViewKey)
         {
             _prevIsActive = current;
+            _prevViewKey = viewKey;
             return;
         }
 
