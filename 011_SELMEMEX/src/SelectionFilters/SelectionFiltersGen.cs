@@ -81,9 +81,8 @@ namespace SELMEMEX.SelectionFilters
             public bool AllowElement(Element elem)
             {
                 bool _section = false;
-                // Throws if the element has no partition parameter, since AsValueString is called
-                // without a null check.
-                string partType = elem.get_Parameter(BuiltInParameter.ELEM_PARTITION_PARAM).AsValueString();
+                // Elements with no partition parameter yield null here and are not allowed.
+                string partType = elem.get_Parameter(BuiltInParameter.ELEM_PARTITION_PARAM)?.AsValueString();
                 if (partType == "Section")
                 {
                     _section = true;
