@@ -73,7 +73,8 @@ namespace SELMEMEX.SplitBranch
                     XYZ endPoint0_1 = new XYZ(endPoint0.X, endPoint0.Y, 0);
                     XYZ endPoint1_1 = new XYZ(endPoint1.X, endPoint1.Y, 0);
                     // Line.CreateBound throws if both ends project to the same plan point, as with
-                    // a riser, and that fails the command.
+                    // a riser, so such a pipe is skipped.
+                    if (endPoint0_1.IsAlmostEqualTo(endPoint1_1)) continue;
                     Line lineCheck = Line.CreateBound(endPoint0_1, endPoint1_1);
                     ElementId pipeId = pipe.Id;
                     SetComparisonResult setComparisonResult = lineCheck.Intersect(refLine1, out intersectionResult);
@@ -170,6 +171,7 @@ namespace SELMEMEX.SplitBranch
                         XYZ endPoint1 = endCenterline.GetEndPoint(1);
                         XYZ endPoint0_1 = new XYZ(endPoint0.X, endPoint0.Y, 0);
                         XYZ endPoint1_1 = new XYZ(endPoint1.X, endPoint1.Y, 0);
+                        if (endPoint0_1.IsAlmostEqualTo(endPoint1_1)) continue;
                         Line lineCheck = Line.CreateBound(endPoint0_1, endPoint1_1);
                         ElementId pipeId = pipe.Id;
                         SetComparisonResult setComparisonResult = lineCheck.Intersect(refLine, out intersectionResult);
@@ -326,6 +328,7 @@ namespace SELMEMEX.SplitBranch
                         XYZ endPoint1 = endCenterline.GetEndPoint(1);
                         XYZ endPoint0_1 = new XYZ(endPoint0.X, endPoint0.Y, 0);
                         XYZ endPoint1_1 = new XYZ(endPoint1.X, endPoint1.Y, 0);
+                        if (endPoint0_1.IsAlmostEqualTo(endPoint1_1)) continue;
                         Line lineCheck = Line.CreateBound(endPoint0_1, endPoint1_1);
                         ElementId pipeId = pipe.Id;
                         SetComparisonResult setComparisonResult = lineCheck.Intersect(refLine1, out intersectionResult);
