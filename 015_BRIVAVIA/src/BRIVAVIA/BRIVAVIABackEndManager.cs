@@ -888,7 +888,10 @@ namespace BRIVAVIA
                 }
             }
 
-            WriteServerDxfsCache();
+            if (sServerDXFs != null && sServerDXFs.data != null)
+                WriteServerDxfsCache();
+            else
+                sServerDXFs = LoadServerDxfsFromCache() ?? new BRIVAVIAServerDXFs();
         }
 
         private static List<BRIVAVIAServerSolution> GetServerSolutionsFromOneTableId(string inTableId, string inInternalTableId)
@@ -964,7 +967,7 @@ namespace BRIVAVIA
 
                                         if (varId.ToLower() != "id" && varId.ToLower() != "origine" && varId.ToLower() != "ajoute" && varId.ToLower() != "annule")
                                         {
-                                            if (lIndex <= lIds.Count)
+                                            if (lIndex >= lIds.Count)
                                             {
                                                 BRIVAVIAServerProperty lProperty = sServerCatalogProperties.Find((BRIVAVIAServerProperty x) => x.colonne == varId && x.table == inTableId);
                                                 EBException.ThrowIfNull(lProperty, "Cannot find server property referenced by server solution", new EBParameter("table id", inTableId), new EBParameter("Column", varId));
@@ -975,7 +978,8 @@ namespace BRIVAVIA
                                         }
                                         else if (varId.ToLower() == "ajoute" || varId.ToLower() == "annule") // to avoid force the first 4 params in catalog
                                         {
-                                            lIds.Add("");
+                                            if (lIndex >= lIds.Count)
+                                                lIds.Add("");
                                         }
                                         else if (varId.ToLower() != "origine")
                                         {
@@ -1093,6 +1097,9 @@ namespace BRIVAVIA
 
             var lCodePartiOuvrage = inSolution.Parameters.Find(x => x.Key == "D01A30C3-5B7F-4C2E-A174-EEA9AD82E397"); // C'est le code Partie d'ouvrage, pas l'id !
             if (string.IsNullOrEmpty(lCodePartiOuvrage.Value))
+                return;
+
+            if (sServerDXFs == null || sServerDXFs.data == null)
                 return;
 
             var lDXFLine = sServerDXFs.data.ToList().Find(x => x.FamilyId == lParamFamilleID.Value && x.FamilyTypeId == lCodePartiOuvrage.Value);
