@@ -154,12 +154,11 @@ namespace BRIVAVIA
                 {
                     XmlDocument xmlDocument = new XmlDocument();
                     xmlDocument.Load(columnsFilePath);
+                    ClearCheckedColumns();
 
-                    XmlNodeList nodeList = xmlDocument.ChildNodes;
-                    // The first child of the document is assumed to be the root element; an XML
-                    // declaration before it would leave no Column nodes and give an empty
-                    // selection.
-                    foreach (XmlNode node in nodeList[0].ChildNodes)
+                    // The Column nodes are read from the root element, so an XML declaration
+                    // before it is skipped.
+                    foreach (XmlNode node in xmlDocument.DocumentElement.ChildNodes)
                     {
                         if (node.Name == "Column")
                         {
@@ -226,9 +225,7 @@ namespace BRIVAVIA
                 XmlDocument xmlDocument = new XmlDocument();
                 xmlDocument.Load(resourcesFolderPath);
 
-                XmlNodeList nodeList = xmlDocument.ChildNodes;
-
-                foreach (XmlNode rootNode in nodeList[0].ChildNodes)
+                foreach (XmlNode rootNode in xmlDocument.DocumentElement.ChildNodes)
                 {
                     if (rootNode.Name == "DefaultColumns")
                     {
