@@ -653,7 +653,7 @@ namespace BRIVAVIA
 
 
             //found the right searchGroup
-            foreach (XmlNode SearchGroupContainerNode in inXmlDocument.ChildNodes[0].ChildNodes)
+            foreach (XmlNode SearchGroupContainerNode in inXmlDocument.DocumentElement.ChildNodes)
             {
                 if (SearchGroupContainerNode.Name == "SearchGroups")
                 {
