@@ -238,7 +238,7 @@ public partial class BRIVAVIADocument : EBRevitDocument
 
                 // For board layers the layer's own material1 is never added. It is replaced by
                 // zero, one or two board sheets depending on the name.
-                if (gabaritName.Contains("BA13") || gabaritName.Contains("BA15") || gabaritName.Contains("BA 15F") || gabaritName.Contains("BA18") || gabaritName.Contains("BA 18"))
+                if (gabaritName != null && (gabaritName.Contains("BA13") || gabaritName.Contains("BA15") || gabaritName.Contains("BA 15F") || gabaritName.Contains("BA18") || gabaritName.Contains("BA 18")))
                 {
                     var nbMaterialParement = 0;
                     // Only the CBC_1 and CBC_2 prefixes produce sheets. Any other board name
@@ -556,10 +556,10 @@ public partial class BRIVAVIADocument : EBRevitDocument
 
             // The parement value is expected as "<count> <type>", for example "2 BA13", which
             // gives nLayers = 2 and the type "BA13". If the first character is not a digit,
-            // TryParse sets nLayers to 0, not 1.
+            // nLayers falls back to 1.
             var strLayersIdentifier = strParemetExtName.Substring(0, 1);
             var nLayers = 1;
-            _ = int.TryParse(strLayersIdentifier, out nLayers);
+            if (!int.TryParse(strLayersIdentifier, out nLayers)) nLayers = 1;
 
             var strMaterialType = strParemetExtName.Substring(2);
             strMaterialType = strMaterialType.Replace(" ", "");
