@@ -229,9 +229,11 @@ namespace BRIVAVIA
                 // starts at index 2. A string shorter than 2 characters makes Substring throw.
                 string n = gabaritInternalParement.Substring(0, 1);
                 int nb = 1;
-                // If the first character is not a digit, TryParse sets nb to 0, not 1, and the
-                // division below then yields infinity.
-                int.TryParse(n, out nb);
+                // If the first character is not a digit, nb keeps the default of 1.
+                if (!int.TryParse(n, out nb))
+                {
+                    nb = 1;
+                }
 
                 string type = gabaritInternalParement.Substring(2);
 
@@ -546,10 +548,13 @@ namespace BRIVAVIA
 
                 BRIVAVIAMaterial interParementMaterial = new BRIVAVIAMaterial();
                 // The same "<count><separator><type>" parsing as in the standard variant: a string
-                // shorter than 2 characters throws, and a non-digit count gives nb = 0.
+                // shorter than 2 characters throws, and a non-digit count gives nb = 1.
                 string n= gabaritInternalParement.Substring(0, 1);
                 int nb=1;
-                int.TryParse(n, out nb);
+                if (!int.TryParse(n, out nb))
+                {
+                    nb = 1;
+                }
 
                 string type= gabaritInternalParement.Substring(2);
            
