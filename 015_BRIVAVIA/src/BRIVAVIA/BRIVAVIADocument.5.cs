@@ -147,9 +147,9 @@ namespace BRIVAVIA
 
 
                 string workingWallThicknessStr = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "C02A1919-424D-4D7C-89B3-FE7C9C0129A7");
-                // The guard tests the rain-screen gap string, not the working wall string, so an
-                // empty working wall value with a present gap makes the parse throw.
-                if (!string.IsNullOrEmpty(interstiticeThicknessStr))
+                // The guard tests the working wall string, so an empty working wall value skips
+                // the layer.
+                if (!string.IsNullOrEmpty(workingWallThicknessStr))
                 {
                     double workingWallThickness = 0;
                     EBException.ThrowIfFalse(EBDouble.FromString(workingWallThicknessStr, out workingWallThickness), "Cannot get double value from string",
@@ -168,7 +168,7 @@ namespace BRIVAVIA
             {
                
                     string workingWallThicknessStr = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "C02A1919-424D-4D7C-89B3-FE7C9C0129A7");
-                    if (!string.IsNullOrEmpty(interstiticeThicknessStr))
+                    if (!string.IsNullOrEmpty(workingWallThicknessStr))
                 {
                         double workingWallThickness = 0;
                         EBException.ThrowIfFalse(EBDouble.FromString(workingWallThicknessStr, out workingWallThickness), "Cannot get double value from string",
@@ -212,7 +212,7 @@ namespace BRIVAVIA
             if(solName=="Isolant en âme et voile travaillant intérieur et extérieur")
             {
                 string workingWallThicknessStr = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "C02A1919-424D-4D7C-89B3-FE7C9C0129A7");
-                if (!string.IsNullOrEmpty(interstiticeThicknessStr))
+                if (!string.IsNullOrEmpty(workingWallThicknessStr))
                 {
                     double workingWallThickness = 0;
                     EBException.ThrowIfFalse(EBDouble.FromString(workingWallThicknessStr, out workingWallThickness), "Cannot get double value from string",
@@ -345,9 +345,8 @@ namespace BRIVAVIA
                 // Substring throw.
                 string first = heightBottomFullHeonStr.Substring(0, 1);
                 int multiplier = 1;
-                // If the first character is not a digit, TryParse sets multiplier to 0, and the
-                // division below then yields an infinite thickness.
-                int.TryParse(first, out multiplier);
+                // If the first character is not a digit, multiplier falls back to 1.
+                if (!int.TryParse(first, out multiplier)) multiplier = 1;
                 string val = heightBottomFullHeonStr.Substring(2);
                 // The comparison is exact and case-sensitive; any other board text adds the layer
                 // without setting its template name.
