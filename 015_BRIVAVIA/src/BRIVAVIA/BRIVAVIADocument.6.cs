@@ -221,11 +221,11 @@ namespace BRIVAVIA
                 BRIVAVIAMaterial panneauMaterial = new BRIVAVIAMaterial();
                 // The cladding text is expected to start with a panel count digit, then one
                 // separator character, then the type, for example "2 BA13". The string must be at
-                // least two characters long for Substring(2). A non-digit first character makes
-                // TryParse store 0 in nbPanneaux, and the division below then throws.
+                // least two characters long for Substring(2). A non-digit first character is read
+                // as a count of one.
                 string sNbPanneaux = sParamParementInterieur.Substring(0, 1);
                 int nbPanneaux = 1;
-                int.TryParse(sNbPanneaux, out nbPanneaux);
+                if (!int.TryParse(sNbPanneaux, out nbPanneaux)) nbPanneaux = 1;
                 // Spaces are removed and case is lowered, so "BA 13" and "ba13" match alike. An
                 // unknown type leaves GabaritName unset.
                 string sTypePanneaux = sParamParementInterieur.Substring(2).Replace(" ", "").ToLower();
@@ -488,7 +488,7 @@ namespace BRIVAVIA
                 //Panneau intérieur = "PLACO  13 hydrofuge/hydrofuge " ou "PLACO 18 hydrofuge/hydrofuge"
                 string sNbPanneaux = sParamParementInterieur.Substring(0, 1);
                 int nbPanneaux = 1;
-                int.TryParse(sNbPanneaux, out nbPanneaux);
+                if (!int.TryParse(sNbPanneaux, out nbPanneaux)) nbPanneaux = 1;
                 string sTypePanneaux = sParamParementInterieur.Substring(2).Replace(" ", "").ToLower();
                 if (sTypePanneaux == "ba13") panneauMaterial.GabaritName = sGabaritInternalParementBA13MaterialName;
                 if (sTypePanneaux == "ba13f") panneauMaterial.GabaritName = sGabaritInternalParementBA13MaterialName;
@@ -647,7 +647,7 @@ namespace BRIVAVIA
                 //Panneau intérieur = "PLACO  13 hydrofuge/hydrofuge " ou "PLACO 18 hydrofuge/hydrofuge"
                 string sNbPanneaux = sParamParementThickness.Substring(0, 1);
                 int nbPanneaux = 1;
-                int.TryParse(sNbPanneaux, out nbPanneaux);
+                if (!int.TryParse(sNbPanneaux, out nbPanneaux)) nbPanneaux = 1;
                 string sTypePanneaux = sParamParementThickness.Substring(2);
                 sTypePanneaux = sTypePanneaux.Replace(" ", "");
                 sTypePanneaux = sTypePanneaux.ToLower();

@@ -164,10 +164,8 @@ namespace BRIVAVIA
                     string thicknessStr = placostyleStr.Substring(0, 1);
 
                     int multFactor = 1;
-                    // TryParse writes 0 on failure, so a non-digit first character leaves
-                    // multFactor at 0 and the division below yields infinity rather than keeping
-                    // the default of 1.
-                    int.TryParse(thicknessStr, out multFactor);
+                    // A non-digit first character keeps the default of 1.
+                    if (!int.TryParse(thicknessStr, out multFactor)) multFactor = 1;
 
                     // Cleanup the layer name
                     string layerName = placostyleStr.Substring(2);
@@ -522,7 +520,7 @@ namespace BRIVAVIA
                     string thicknessStr = placostyleStr.Substring(0, 1);
 
                     int multFactor = 1;
-                    int.TryParse(thicknessStr, out multFactor);
+                    if (!int.TryParse(thicknessStr, out multFactor)) multFactor = 1;
 
                     // Cleanup the layer name
                     string layerName = placostyleStr.Substring(2);
