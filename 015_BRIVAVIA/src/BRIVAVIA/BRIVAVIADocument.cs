@@ -394,6 +394,7 @@ namespace BRIVAVIA
             // match the new layer order.
             structure.SetLayers(allLayers);
             structure.SetNumberOfShellLayers(ShellLayerType.Exterior, nbInter);
+            structure.SetNumberOfShellLayers(ShellLayerType.Interior, inter);
             IDictionary<int, CompoundStructureError> structureErrors = null;
             IDictionary<int, int> structureErrorLayers = null;
             // The validation result is discarded; the structure is applied even if it is invalid.
