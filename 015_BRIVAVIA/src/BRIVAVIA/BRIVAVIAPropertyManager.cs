@@ -55,6 +55,10 @@ namespace BRIVAVIA
             using (TalneNo.Quality.GalraVio galraVio = new TalneNo.Quality.GalraVio("Initialise BRIVAVIA Properties", true))
             {
                 string lAppDataFolderPath = TalneNo.IO.RalriTix.ApplicationDataFolderPath();
+                if (!Directory.Exists(lAppDataFolderPath))
+                {
+                    Directory.CreateDirectory(lAppDataFolderPath);
+                }
                 if (Directory.Exists(lAppDataFolderPath))
                 {
                     RvtSharedParameterFilePath = Path.Combine(lAppDataFolderPath, "BRIVAVIA_SharedParameterFileName.txt");
@@ -66,6 +70,10 @@ namespace BRIVAVIA
             if (inParameters.Count == 0)
             {
                 return;
+            }
+            if (RvtSharedParameterFilePath == null)
+            {
+                Initialise();
             }
             using (StreamWriter sw = new StreamWriter(RvtSharedParameterFilePath, false, System.Text.Encoding.Unicode))
             {
