@@ -104,12 +104,14 @@ namespace BRIVAVIA
             }
 
             /// <summary>
-            /// The copy always goes through the function constructor, so the copy has
-            /// CheckWallFunction set to true even when the source did not.
+            /// The copy goes through the function constructor and then keeps the source's
+            /// CheckWallFunction.
             /// </summary>
             protected override RevitConfiguration InternalCopy()
             {
-                return new RevitWallConfiguration(WallFunction);
+                RevitWallConfiguration lCopy = new RevitWallConfiguration(WallFunction);
+                lCopy.CheckWallFunction = CheckWallFunction;
+                return lCopy;
             }
         }
 
