@@ -111,12 +111,13 @@ namespace BRIVAVIA
 
             // prendre la taille des solives
             string poidsSolivesStr = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "77B14F13-28AF-4BF2-B262-174DC0887BD0");
-            int solivesHeight = 220;
+            double solivesHeight = 220;
             if (!string.IsNullOrEmpty(poidsSolivesStr))
             {
-                // int.Parse throws on a decimal or malformed value, unlike the EBDouble parsing
-                // used elsewhere. An empty value keeps 220 mm.
-                solivesHeight = int.Parse(poidsSolivesStr);
+                // Parsed with EBDouble like the other thickness properties. An empty value keeps
+                // 220 mm.
+                EBException.ThrowIfFalse(EBDouble.FromString(poidsSolivesStr, out solivesHeight), "Cannot get double value from string",
+                  new EBParameter("Parameter Guid", "77B14F13-28AF-4BF2-B262-174DC0887BD0"), new EBParameter("Value", poidsSolivesStr));
             }
 
             BRIVAVIAParoisLayer olayer = new BRIVAVIAParoisLayer();
@@ -1413,9 +1414,8 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sRoofId)
             {
-                // If Famille matches no entry, imagePath stays the resources folder itself, and
-                // the Bitmap constructor will then fail. Unlike the later branches, there is no
-                // File.Exists check here.
+                // If Famille matches no entry, imagePath stays the resources folder itself,
+                // File.Exists returns false, and the code falls through to the drawn preview.
                 string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
                 if (inSolution.Famille == "Charpente industrielle 1")
                 {
@@ -1449,7 +1449,10 @@ namespace BRIVAVIA
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_roof_trad_t4.png");
                 }
-                return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(imagePath));
+                if (File.Exists(imagePath))
+                {
+                    return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(imagePath));
+                }
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sInteriorWallID)
             {
