@@ -41,6 +41,8 @@ namespace BRIVAVIA.Dialogs.Controls
         public void SetData(BRIVAVIABackEndManager.BRIVAVIAServerSolution inSolution, bool isImpair)
         {
             mSolution = inSolution;
+            mPreview = null;
+            Img_Solution.Source = null;
 
             StackPanel_Parameters.Children.Clear();
 
