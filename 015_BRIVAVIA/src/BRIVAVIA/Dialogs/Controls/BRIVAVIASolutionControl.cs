@@ -401,7 +401,8 @@ namespace BRIVAVIA.Dialogs.Controls
             mAdvancedSolutionGrid.OpenAdvancedSolution();
 
             Grid.SetRow(mAdvancedSolutionGrid, 1);
-            BRIVAVIASolutionGrid.Children.Add(mAdvancedSolutionGrid);
+            if (!BRIVAVIASolutionGrid.Children.Contains(mAdvancedSolutionGrid))
+               BRIVAVIASolutionGrid.Children.Add(mAdvancedSolutionGrid);
             brivavia_solutions_border.Tag = "advanced";
             mAdvancedSolutionShowed = true;
          }
