@@ -86,6 +86,14 @@ namespace BRIVAVIA.Dialogs.Controls.SpecificControls
                 else
                 {
                     lLabelValue = Value.ToString();
+                    // Keep any exponent aside so only the mantissa is truncated.
+                    string lExponent = "";
+                    int lExpPos = lLabelValue.IndexOfAny(new char[] { 'E', 'e' });
+                    if (lExpPos != -1)
+                    {
+                        lExponent = lLabelValue.Substring(lExpPos);
+                        lLabelValue = lLabelValue.Substring(0, lExpPos);
+                    }
                     int lDotPos = lLabelValue.IndexOf('.');
 
                     if (lDotPos != -1)
@@ -94,6 +102,7 @@ namespace BRIVAVIA.Dialogs.Controls.SpecificControls
                         lCurrentPrecision = System.Math.Min(lCurrentPrecision, lLabelValue.Length - lDotPos - 1);
                         lLabelValue = lLabelValue.Substring(0, lLabelValue.IndexOf('.') + lCurrentPrecision + 1);
                     }
+                    lLabelValue += lExponent;
                 }
                 // adding unit string
                 if (!string.IsNullOrEmpty(UnitString))
