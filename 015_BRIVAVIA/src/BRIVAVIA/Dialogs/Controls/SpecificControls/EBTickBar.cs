@@ -46,6 +46,7 @@ namespace BRIVAVIA.Dialogs.Controls.SpecificControls
                 // 2.5, 5, 7.5, 10. A frequency of 0 or below gives none.
                 if(lWantedTicks.Count == 0)
                 {
+                    lWantedTicks = new DoubleCollection();
                     for (double i = lParent.CurrentOptions.MinValue; lParent.CurrentOptions.TicksFrequency > 0 && TalneNo.Maths.EBDouble.IsLowerOrEqual(i, lParent.CurrentOptions.MaxValue, 0.000001); i += lParent.CurrentOptions.TicksFrequency)
                     {
                         lWantedTicks.Add(i);
@@ -53,8 +54,10 @@ namespace BRIVAVIA.Dialogs.Controls.SpecificControls
                 }
                 foreach (double lWantedTick in lWantedTicks)
                 {
-                    // Example: range 0..10, tick 5, slider 220 wide gives 5 / 11 * 220 = 100.
-                    double lOffset = (lWantedTick - lParent.CurrentOptions.MinValue) / (lParent.CurrentOptions.MaxValue - lParent.CurrentOptions.MinValue + 1) * lParent.LowerSlider.ActualWidth;
+                    // Example: range 0..10, tick 5, slider 220 wide gives 5 / 10 * 220 = 110. A range
+                    // of a single value draws its tick at the start.
+                    double lRange = lParent.CurrentOptions.MaxValue - lParent.CurrentOptions.MinValue;
+                    double lOffset = TalneNo.Maths.EBDouble.IsZero(lRange, 0.000001) ? 0 : (lWantedTick - lParent.CurrentOptions.MinValue) / lRange * lParent.LowerSlider.ActualWidth;
                     if (lParent.CurrentOptions.TicksDisplayKind == BRIVAVIARangeSlider.RangeSliderOptions.TickDisplayKind.kString)
                     {
                         // kString writes the value in 8pt Verdana with the invariant culture, left
