@@ -120,7 +120,7 @@ namespace BRIVAVIA
 
             // After the three solution fields, each layer takes a group of three columns: name,
             // thickness and function.
-            for (int i = 3; i < values.Length; i = i + 3)
+            for (int i = 3; i + 2 < values.Length; i = i + 3)
             {
                 BRIVAVIALayer layer = new BRIVAVIALayer();
 
@@ -183,7 +183,7 @@ namespace BRIVAVIA
                 layer.ForceIfZeroThickness = false;
 
                 bool CreateAlways = false;
-                String createAlways = values[i + 3].ToLower();
+                String createAlways = i + 3 < values.Length ? values[i + 3].ToLower() : "";
                 if (createAlways == "true")
                 {
                     layer.ForceIfZeroThickness = CreateAlways;
