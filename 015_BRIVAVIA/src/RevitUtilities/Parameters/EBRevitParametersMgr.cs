@@ -125,11 +125,11 @@ namespace RevitUtilities.Parameters
                         {
                             // Insert is used for a first binding and ReInsert when one already
                             // exists. Both need an open transaction on the document.
-                            lRvtBindingMap.Insert(lSharedParamDef, lCategoryBind, SpecTypeId.String.Text);
+                            lRvtBindingMap.Insert(lSharedParamDef, lCategoryBind, GroupTypeId.Data);
                         }
                         else
                         {
-                            lRvtBindingMap.ReInsert(lSharedParamDef, lCategoryBind, SpecTypeId.String.Text);
+                            lRvtBindingMap.ReInsert(lSharedParamDef, lCategoryBind, GroupTypeId.Data);
                         }
                     }
                 }
