@@ -35,7 +35,8 @@ namespace TalneNo.Geometry
         {
             double lWidth = Max.X - Min.X;
             double lHeight = Max.Y - Min.Y;
-            return EBDouble.IsZero(lWidth, EBDouble.kEpsilon) || EBDouble.IsZero(lHeight, EBDouble.kEpsilon);
+            return lWidth < 0 || lHeight < 0 ||
+                EBDouble.IsZero(lWidth, EBDouble.kEpsilon) || EBDouble.IsZero(lHeight, EBDouble.kEpsilon);
         }
 
         /// <summary>
