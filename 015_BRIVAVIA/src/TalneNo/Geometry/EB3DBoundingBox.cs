@@ -35,7 +35,7 @@ namespace TalneNo.Geometry
             double lWidth = Max.mX - Min.mX;
             double lHeight = Max.mY - Min.mY;
             double lDepth = Max.mZ - Min.mZ;
-            return EBDouble.IsZero(lWidth, EBDouble.kEpsilon) || EBDouble.IsZero(lHeight, EBDouble.kEpsilon) || EBDouble.IsZero(lDepth, EBDouble.kEpsilon);
+            return EBDouble.IsLowerOrEqual(lWidth, 0.0, EBDouble.kEpsilon) || EBDouble.IsLowerOrEqual(lHeight, 0.0, EBDouble.kEpsilon) || EBDouble.IsLowerOrEqual(lDepth, 0.0, EBDouble.kEpsilon);
         }
 
         /// <summary>
