@@ -81,24 +81,30 @@ namespace TalneNo.Network
 
                 // GetResponse throws for error statuses, so those failures end in the catch block
                 // and return an empty string.
-                HttpWebResponse response = (HttpWebResponse)httpWReq.GetResponse();
-                EBException.ThrowIfNull(response, "EBServerRequest.RequestTo : no response from server",
+                using (HttpWebResponse response = (HttpWebResponse)httpWReq.GetResponse())
+                {
+                    EBException.ThrowIfNull(response, "EBServerRequest.RequestTo : no response from server",
                         new EBParameter("Server URL", inServerURL),
                         new EBParameter("Request Parameter", inParameter),
                         new EBParameter("Method", inMethod)
                         );
 
-                Stream responseStream = response.GetResponseStream();
-                EBException.ThrowIfNull(responseStream, "EBServerRequest.RequestTo : no response stream",
-                        new EBParameter("Server URL", inServerURL),
-                        new EBParameter("Request Parameter", inParameter),
-                        new EBParameter("Method", inMethod)
-                        );
+                    using (Stream responseStream = response.GetResponseStream())
+                    {
+                        EBException.ThrowIfNull(responseStream, "EBServerRequest.RequestTo : no response stream",
+                            new EBParameter("Server URL", inServerURL),
+                            new EBParameter("Request Parameter", inParameter),
+                            new EBParameter("Method", inMethod)
+                            );
 
-                StreamReader sr = new System.IO.StreamReader(responseStream, Encoding.UTF8);
-                string result = sr.ReadToEnd();
+                        using (StreamReader sr = new System.IO.StreamReader(responseStream, Encoding.UTF8))
+                        {
+                            string result = sr.ReadToEnd();
 
-                return result;
+                            return result;
+                        }
+                    }
+                }
             }
             catch (Exception lExc)
             {
