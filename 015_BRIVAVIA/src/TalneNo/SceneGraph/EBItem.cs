@@ -114,7 +114,7 @@ namespace TalneNo.SceneGraph
         }
 
         /// <summary>
-        /// Only clears the root's direct children. Deeper items keep their selection state.
+        /// Clears the selection state of every item below the root, at any depth.
         /// </summary>
         public static void UnSelectAllItems(EBItem rootItem)
         {
@@ -123,6 +123,7 @@ namespace TalneNo.SceneGraph
                 foreach (var it in rootItem.Childs)
                 {
                     it.SetSelected(false);
+                    UnSelectAllItems(it);
                 }
             }
         }
@@ -272,8 +273,8 @@ namespace TalneNo.SceneGraph
         }
 
         /// <summary>
-        /// FrontShader is dereferenced without a check, so a built mesh needs a front shader whose
-        /// materials already exist.
+        /// A built mesh without a front shader gets no front material, as in Precompute. A front
+        /// shader's materials must already exist.
         /// </summary>
         public override void SetSelected(bool value)
         {
@@ -283,7 +284,10 @@ namespace TalneNo.SceneGraph
                 {
                     // This replaces the MaterialGroup set in Precompute with the shader's plain
                     // material.
-                    mGeometry.Material = FrontShader.mSelectedMaterial;
+                    if (FrontShader != null)
+                    {
+                        mGeometry.Material = FrontShader.mSelectedMaterial;
+                    }
                     if (BackShader != null)
                     {
                         mGeometry.BackMaterial = BackShader.mSelectedMaterial;
@@ -291,7 +295,10 @@ namespace TalneNo.SceneGraph
                 }
                 else
                 {
-                    mGeometry.Material = FrontShader.mMaterial;
+                    if (FrontShader != null)
+                    {
+                        mGeometry.Material = FrontShader.mMaterial;
+                    }
                     if (BackShader != null)
                     {
                         mGeometry.BackMaterial = BackShader.mMaterial;
@@ -309,7 +316,10 @@ namespace TalneNo.SceneGraph
 
             if (value)
             {
-                mGeometry.Material = FrontShader.mHilightedMaterial;
+                if (FrontShader != null)
+                {
+                    mGeometry.Material = FrontShader.mHilightedMaterial;
+                }
                 if (BackShader != null)
                 {
                     mGeometry.BackMaterial = BackShader.mHilightedMaterial;
@@ -317,7 +327,10 @@ namespace TalneNo.SceneGraph
             }
             else
             {
-                mGeometry.Material = FrontShader.mMaterial;
+                if (FrontShader != null)
+                {
+                    mGeometry.Material = FrontShader.mMaterial;
+                }
                 if (BackShader != null)
                 {
                     mGeometry.BackMaterial = BackShader.mMaterial;
