@@ -156,6 +156,10 @@ namespace TalneNo.SceneGraph
                 {
                     lIntegerList.Add(lValue);
                 }
+                else if (entry == "1" || entry == "-1")
+                {
+                    lIntegerList.Add(entry == "1");
+                }
             }
 
             InternalSetValue(lIntegerList);
@@ -170,8 +174,7 @@ namespace TalneNo.SceneGraph
                 string lstr = "";
                 foreach (var item in lList)
                 {
-                    // Writes "1" or "-1", which Boolean.TryParse rejects, so a saved list reloads
-                    // empty.
+                    // Writes "1" or "-1", which SetValue reads back as true or false.
                     lstr += item ? "1" : "-1";
                     if ((count + 1) < lList.Count)
                         lstr += ",";
@@ -436,9 +439,12 @@ namespace TalneNo.SceneGraph
                 System.Windows.Media.Color lColor = (System.Windows.Media.Color)PropertyInfo.GetValue(Owner);
 
 
-                // Writes bytes from 0 to 255 in r,g,b,a order, while SetValue expects 0 to 1. For
-                // example 255 becomes 255*255, and the byte cast does not keep that.
-                return lColor.R.ToString() + "," + lColor.G.ToString() + "," + lColor.B.ToString() + "," + lColor.A.ToString();
+                // Writes values from 0 to 1 in r,g,b,a order, as SetValue expects. G17 keeps every
+                // digit, so SetValue's scaling by 255 gives back the same bytes.
+                using (var lLocalisationScope = new TalneNo.Globalisation.EBCultureScope(""))
+                {
+                    return (lColor.R / 255.0).ToString("G17") + "," + (lColor.G / 255.0).ToString("G17") + "," + (lColor.B / 255.0).ToString("G17") + "," + (lColor.A / 255.0).ToString("G17");
+                }
             }
 
             return null;
