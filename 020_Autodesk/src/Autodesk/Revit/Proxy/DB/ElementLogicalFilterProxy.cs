@@ -47,7 +47,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: true);
+                    base.Dispose(disposing: true);
                 }
             }
             else
@@ -60,7 +60,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    base.Dispose(A_0: false);
+                    base.Dispose(disposing: false);
                 }
             }
         }
