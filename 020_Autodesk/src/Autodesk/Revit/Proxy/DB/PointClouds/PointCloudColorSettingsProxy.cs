@@ -121,5 +121,8 @@ namespace Autodesk.Revit.Proxy.DB.PointClouds {
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+    ~PointCloudColorSettingsProxy() {
+      Dispose(false);
+    }
   }
 }
