@@ -60,12 +60,12 @@ namespace Autodesk.Revit.Proxy.DB
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                // An unavailable PrintToFile reads as false, although the setter treats the same
-                // state as a virtual printer that always prints to file.
+                // An unavailable PrintToFile reads as true, matching the setter, which treats the
+                // same state as a virtual printer that always prints to file.
                 if (!m_bPrintToFile.HasValue)
                 {
                     GC.KeepAlive(this);
-                    return false;
+                    return true;
                 }
 
                 bool retval = m_bPrintToFile.Value;
