@@ -34,6 +34,9 @@ namespace Autodesk.Revit.Proxy.DB {
     private void xxFinalize() {
       ReleaseUnmanagedResources(false);
     }
+    ~RevitLinkGraphicsSettingsProxy() {
+      Dispose(false);
+    }
     /// <summary>
     /// Dispose frees immediately. The finalizer hands the pointer to the object from bhsd or frees
     /// it when bhpy returns true. The field is cleared so later calls do nothing.
