@@ -101,5 +101,10 @@ namespace Autodesk.Revit.Proxy.DB
       // The native object is already released, so finalization is skipped.
       GC.SuppressFinalize(this);
     }
+
+    ~RevitLinkLoadResultProxy()
+    {
+      Dispose(false);
+    }
   }
 }
