@@ -29,7 +29,7 @@ namespace Autodesk.Revit.Proxy
 			{
 				// Creates a separate native copy from other, so each proxy owns and frees its own
 				// object.
-				m_pOwnedObject = global::Module1.CreateDirectShapeRefOptions(other);
+				m_pOwnedObject = global::Module1.CreateDirectShapeRefOptions(other.getNativeObjectAsDirectShapeRefOptions());
 				System.GC.KeepAlive(this);
 				return;
 			}
