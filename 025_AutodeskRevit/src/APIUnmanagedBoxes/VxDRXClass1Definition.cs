@@ -20,7 +20,7 @@ internal struct NativeValueBox8
 	{
 		// The target is zeroed before the copy, so ioy sees empty storage rather than stale bits.
 		// A null target is ignored.
-		if (target != null)
+		if (target != null && target != source)
 		{
 			*(long*)target = 0L;
 			Module1.ioy(target, source);
