@@ -35,9 +35,9 @@ namespace NorraLin
 
                         if (param != null)
                         {
-                            // Parameters not stored as double, such as text or integer ones, are
-                            // recorded as 0.
-                            double paramValue = param.StorageType == StorageType.Double ? param.AsDouble() : 0;
+                            // Integer parameters, such as yes/no ones, are read as their integer value;
+                            // other parameters not stored as double, such as text ones, are recorded as 0.
+                            double paramValue = param.StorageType == StorageType.Double ? param.AsDouble() : param.StorageType == StorageType.Integer ? param.AsInteger() : 0;
                             parameterValues[paramName] = paramValue;
                             resultBuilderInvisible.AppendLine($"{paramName}: {paramValue}");
                         }
