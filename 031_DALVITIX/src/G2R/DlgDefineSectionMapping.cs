@@ -42,6 +42,7 @@ namespace DALVITIX.G2R
 
         internal FamilySymbol symbol;
         internal SectionMappingResult result;
+        private string savedShape;
         internal Mode mode { get; private set; }
         internal Method method { get; private set; }
 
@@ -50,6 +51,9 @@ namespace DALVITIX.G2R
             symbol = fs;
             result = smr;
             this.mode = mode;
+            // Binding cbxShape below selects the first shape through its handler, so the saved
+            // shape is kept here for OnLoad.
+            savedShape = smr.GenSection.shape;
             // Symbol info is read before InitializeComponent. GetRexRevitFamilyInfo uses no
             // controls, and it also changes transaction state.
             if(symbol != null)
@@ -485,8 +489,13 @@ namespace DALVITIX.G2R
             if (symbol != null)
             {
                 // The shape must be guessed before PopulateDataGridView1, because the grid's combo
-                // items depend on the shape index.
+                // items depend on the shape index. In Modify a saved shape is kept.
                 GuessGenSectionShape();
+                if (mode == Mode.Modify && !String.IsNullOrEmpty(savedShape))
+                {
+                    result.GenSection.shape = savedShape;
+                    cbxShape.SelectedIndex = GetShapeIndex();
+                }
                 PopulateDataGridView1();
                 cbxFamily.Items.Add(symbol.Family.Name);
                 cbxFamily.SelectedIndex = 0;
@@ -685,10 +694,13 @@ namespace DALVITIX.G2R
                 ExCmdRvt2DALVITIX.RvtDoc.Regenerate();
                 IsActivated = true;
             }
-            REXSectionParamDescription param =
-                (new RVTFamilyConverter(ExCmdRvt2DALVITIX.RvtCmdContext, false).GetFamily(symbol, ECategoryType.SectionParam)
-                    as REXFamilyType_ParamSection)
-                .Parameters;
+            REXFamilyType_ParamSection paramSection =
+                new RVTFamilyConverter(ExCmdRvt2DALVITIX.RvtCmdContext, false).GetFamily(symbol, ECategoryType.SectionParam)
+                    as REXFamilyType_ParamSection;
+            // A type that is not a parametric section is Unknown, which falls back to "SB".
+            if (paramSection == null)
+                return ESectionType.Unknown;
+            REXSectionParamDescription param = paramSection.Parameters;
             ESectionType estyp = param.SectionType;
 
             Contour_Section contour = param.GetContour(true);
@@ -1398,9 +1410,10 @@ namespace DALVITIX.G2R
 
             if (dlg1.ShowDialog() == DialogResult.OK)
             {
-                // The row being edited is still in the grid, so keeping its current section
-                // parameter counts as a duplicate here.
-                if (ExistDuplicateParamPair(dlg1.RvtParamSelected, dlg1.GenParamSelected))
+                // The row being edited is still in the grid, so the duplicate check runs only
+                // when its section parameter changes.
+                if (dlg1.GenParamSelected != row.Cells[1].Value.ToString()
+                    && ExistDuplicateParamPair(dlg1.RvtParamSelected, dlg1.GenParamSelected))
                 {
                     MessageBox.Show("Coincident Mapping already exists.");
                     return;
