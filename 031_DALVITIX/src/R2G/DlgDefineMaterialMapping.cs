@@ -292,6 +292,7 @@ namespace DALVITIX.R2G
                                                   EventArgs e)
         {
             // need to regenerate the standard collection
+            cbxGenMatl.Items.Clear();
             if (cbxType.SelectedIndex == 0) // steel
             {
                 cbxStandard.Items.Clear();
