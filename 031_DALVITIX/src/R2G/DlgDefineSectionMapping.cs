@@ -33,6 +33,7 @@ namespace DALVITIX.R2G
 	{
 		internal Autodesk.Revit.DB.FamilySymbol symbol;
 		internal SectionMappingResult result;
+		private string savedShape;
 
 		Dictionary<string, List<FamilySymbol>> _fsList ;
 		List<FamilySymbol> loaded_fam_types;
@@ -101,6 +102,9 @@ namespace DALVITIX.R2G
 			this.symbol = fs;
 			this.result = smr;
 			this.mode = mode;
+			// Binding cbxShape below selects the first shape through its handler, so the saved
+			// shape is kept here for OnLoad.
+			this.savedShape = smr.GenSection.shape;
 
 			// This runs before InitializeComponent and must touch no control. It only reads the
 			// family document and fills the lists used later by OnLoad.
@@ -152,8 +156,13 @@ namespace DALVITIX.R2G
 			if (symbol != null)
 			{
 				// The shape has to be guessed before the grid is filled. The grid's combo choices
-				// come from the shape's option list.
+				// come from the shape's option list. In Modify a saved shape is kept.
 				GuessGenSectionShape();
+				if (this.mode == Mode.Modify && !string.IsNullOrEmpty(savedShape))
+				{
+					result.GenSection.shape = savedShape;
+					cbxShape.SelectedIndex = GetShapeIndex();
+				}
 								
 				PopulateDataGridView1();
 				
@@ -377,8 +386,11 @@ namespace DALVITIX.R2G
 				return ESectionType.None;
 
 			// This cast assumes a parametric-section family type. Any other REXFamilyType gives
-			// null here.
-			REXSectionParamDescription rexSectionParamDesc = (rexType as REXFamilyType_ParamSection).Parameters;
+			// null here and is reported as None.
+			REXFamilyType_ParamSection rexParamSection = rexType as REXFamilyType_ParamSection;
+			if (rexParamSection == null)
+				return ESectionType.None;
+			REXSectionParamDescription rexSectionParamDesc = rexParamSection.Parameters;
 			_ = rexSectionParamDesc.Dimensions;
 			ESectionType sectionType = rexSectionParamDesc.SectionType;
 			_ = rexSectionParamDesc.Tapered;
@@ -718,9 +730,10 @@ namespace DALVITIX.R2G
 			else// name mapping
 			{
 				// Name mapping needs both a code and a section name. Either one null or empty
-				// rejects OK.
+				// rejects OK, and so does an unselected section name combo.
 				if (result.GenSection.code == null || result.GenSection.code == string.Empty ||
-					result.GenSection.name == null || result.GenSection.name == string.Empty)
+					result.GenSection.name == null || result.GenSection.name == string.Empty ||
+					cbxName.SelectedIndex == -1)
 				{
 					MessageBox.Show("Invalid DB Type Mapping.");
 					return;
@@ -1115,9 +1128,10 @@ namespace DALVITIX.R2G
 
 			if (form.ShowDialog() == DialogResult.OK)
 			{ 
-				// The row being edited is also checked. Keeping its own option is therefore
-				// reported as a duplicate.
-				if (ExistDuplicateParamPair(form.RvtParamSelected, form.GenParamSelected))
+				// The row being edited is still in the grid, so the duplicate check runs only
+				// when its option changes.
+				if (form.GenParamSelected != dgvRow.Cells[1].Value.ToString()
+					&& ExistDuplicateParamPair(form.RvtParamSelected, form.GenParamSelected))
 				{
 					MessageBox.Show("Coincident Mapping already exists.");
 					return;
