@@ -161,8 +161,8 @@ namespace DALVITIX
 			if (this.MgtFileText.Modified && this.MgtFileText.Text!="" && this.backupFileText.Text.Trim() =="")
 			{
 				string tempText=this.MgtFileText.Text;
-				// Everything from the first '.' on is dropped, so "model.mgt" becomes "model.rmg".
-				int tempIndex=tempText.IndexOf('.');
+				// Everything from the first '.' in the file name on is dropped, so "model.mgt" becomes "model.rmg".
+				int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
 				StringBuilder newString=new StringBuilder(tempText);
 				if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 				this.backupFileText.Text=newString.Append(".rmg").ToString();
@@ -178,7 +178,7 @@ namespace DALVITIX
 			if (this.backupFileText.Modified && this.backupFileText.Text!="" && this.MgtFileText.Text.Trim() =="")
 			{
 				string tempText=this.backupFileText.Text;
-				int tempIndex=tempText.IndexOf('.');
+				int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
 				StringBuilder newString=new StringBuilder(tempText);
 				if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 				this.MgtFileText.Text=newString.Append(".mgt").ToString();
@@ -205,7 +205,7 @@ namespace DALVITIX
 				// Unlike the MGT browse, this always overwrites the MGT name to match the chosen
 				// backup file.
 				string tempText=this.backupFileText.Text;
-				int tempIndex=tempText.IndexOf('.');
+				int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
 				StringBuilder newString=new StringBuilder(tempText);
 				if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 				this.MgtFileText.Text=newString.Append(".mgt").ToString();
@@ -232,7 +232,7 @@ namespace DALVITIX
 					if ( this.backupFileText.Text.Trim() =="")
 					{
 						string tempText=this.MgtFileText.Text;
-						int tempIndex=tempText.IndexOf('.');
+						int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
 						StringBuilder newString=new StringBuilder(tempText);
 						if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 						this.backupFileText.Text=newString.Append(".rmg").ToString();
