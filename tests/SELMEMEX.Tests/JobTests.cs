@@ -58,7 +58,7 @@ namespace SELMEMEX.Tests
         [Fact]
         public void TagAll_TagsPipeAtSpotElevationWithChosenType_AndReplacesOldTag()
         {
-            JObject bigTag = E(9, "FamilySymbol", "Big Tag", new { category = "OST_PipingSystemTags" });
+            JObject bigTag = E(9, "FamilySymbol", "Big Tag", new { category = "OST_PipeTags" });
             bigTag["parameters"] = new JArray(P("TEXT_SIZE", "Double", 5 * Mm));
             UIApplication app = OpenWith(Bank(10, 0), One(bigTag), One(Spot(20, 10, new[] { 5.0, 0, 3 }, new[] { 4.0, 0.5, 3 })));
             var view = app.Get<View>(Plan);
@@ -168,6 +168,18 @@ namespace SELMEMEX.Tests
         }
 
         [Fact]
+        public void EvenlyDistribute_InSection_SpacesStackedPipesVertically()
+        {
+            UIApplication app = OpenWith(new[] { 3.0, 3.3, 3.7, 2.6 }.Select((z, i) => Model.Pipe(10 + i, new[] { 0, 0, z }, new[] { 10, 0, z })),
+                One(E(23, "ViewSection", "Section", new { origin = new[] { 0.0, -5, 0 }, right = new[] { 1.0, 0, 0 }, up = new[] { 0.0, 0, 1 }, viewDirection = new[] { 0.0, -1, 0 } })));
+            var pipes = new[] { 10L, 11, 12, 13 }.Select(id => app.Get<Pipe>(id)).ToList();
+
+            EvenlyDistributeGen.EvenlyDistribute(app.Doc(), app.Get<View>(23), pipes, pipes[0], 0.5);
+
+            Assert.Equal(new[] { 3, 3.5, 4.0, 2.5 }, pipes.Select(p => Math.Round(p.Z(), 9)));
+        }
+
+        [Fact]
         public void PipeClearance_UsesMatchingRuleElseDefaultClearance()
         {
             UIApplication app = OpenWith(One(Model.Pipe(10, new[] { 0, 0, 3.0 }, new[] { 10, 0, 3.0 }, 20 * Mm)),
@@ -184,6 +196,21 @@ namespace SELMEMEX.Tests
             Assert.Equal(-(od20 / 2 + od20 / 2 + 50 * Mm), pipes[2].Axis().GetEndPoint(0).Y, 9);
         }
 
+        [Fact]
+        public void PipeClearance_CommaDecimalCulture_RuleStillMatches()
+        {
+            UIApplication app = OpenWith(Bank(10, 0, 1));
+            var rules = new EvanlyDistributeViewModel();
+            rules.AddCriteria(">=", "20", "", "", "0", "100");
+            var pipes = new[] { 10L, 11 }.Select(id => app.Get<Pipe>(id)).ToList();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { EvenlyDistributeInsulGen.EvenlyDistributeInsul(app.Doc(), app.Get<View>(Plan), pipes, pipes[0], 50 * Mm, rules); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
+            Assert.Equal(0.11 + 100 * Mm, pipes[1].Axis().GetEndPoint(0).Y, 9);
+        }
+
         [Theory]
         [InlineData("SELMEMEX.SplitBranch.SplitBranchTool", "3,0.5,0", 3, 10, 3.0, 0.0)]
         [InlineData("SELMEMEX.SplitBranch.SplitBranchVertical", "3,0.5,0", 2, 10, 3.0, 0.0)]
@@ -198,6 +225,16 @@ namespace SELMEMEX.Tests
 
             Assert.Equal(3 + newPipes, new FilteredElementCollector(app.Doc()).OfClass(typeof(Pipe)).GetElementCount());
             Assert.True(app.Get<Pipe>(splitId).Axis().GetEndPoint(1).IsAlmostEqualTo(new XYZ(x, y, 3), 1e-9));
+        }
+
+        [Fact]
+        public void SplitPipeBranch_RiserInSelection_SkippedAndRestStillSplit()
+        {
+            UIApplication app = OpenWith(One(Model.Pipe(15, new[] { 1, 0.5, 0.0 }, new[] { 1, 0.5, 6.0 })), Bank(10, 0, 1));
+
+            Assert.Equal(Result.Succeeded, Run(app, "SELMEMEX.SplitBranch.SplitBranchVertical", "15,10,11", "3,0.5,0"));
+
+            Assert.Equal(5, new FilteredElementCollector(app.Doc()).OfClass(typeof(Pipe)).GetElementCount());
         }
 
         [Fact]
