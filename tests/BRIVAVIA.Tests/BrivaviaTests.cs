@@ -134,6 +134,26 @@ public class BrivaviaTests
         Assert.Equal("table4.table5", Assert.Single(roofs).ParoisId);
     }
 
+    [Fact]
+    public void A_drawing_table_the_server_fails_to_send_is_read_from_the_cache()
+    {
+        string served = Path.Combine(s.Home, "backend", "api", "v2", "table", "table20", "latest.json");
+        string table = File.ReadAllText(served);
+        File.Delete(served);
+        try
+        {
+            // As a new start of the add-in whose drawing table request fails.
+            sServerDXFs = new BRIVAVIAServerDXFs();
+            BRIVAVIABackEndManager.Initialise();
+        }
+        finally { File.WriteAllText(served, table); }
+
+        BRIVAVIAServerSolution wall = GetServerSolutions(BRIVAVIAParoisManager.sInteriorWallID)[0].Copy();
+        wall.DxfURL = null;
+        LinkToDXF(wall);
+        Assert.Equal(s.Prefix + "dxf/MI01-A.dxf", wall.DxfURL);
+    }
+
     [Theory]
     [InlineData("table3", "MI01-A - 1 BA13 - EI30 min - 45 dB - 216 mm_CBCId 1", typeof(WallType), "13 CBC_BA13,145 CBC_StructurePorteuse,45 CBC_Isolant,13 CBC_BA13")]
     [InlineData("table6", "PI01-A - 235 mm_CBCId 1", typeof(FloorType), "22 CBC_Panneau,200 CBC_Isolant,13 CBC_BA13")]
@@ -245,6 +265,22 @@ public class FilterRuleTests
         List<BRIVAVIAColumnsMgr.BRIVAVIAColumn> columns = BRIVAVIAColumnsMgr.GetSelectedColumns(walls[0]);
         Assert.Equal("#GLOBAL_THICKNESS", columns.Last().mKey);
         Assert.True(columns.Single(c => c.mKey == "D01A30C3-5B7F-4C2E-A174-EEA9AD82E397").mForcedChecked);
+    }
+
+    [Fact]
+    public void The_saved_columns_of_a_type_replace_those_of_the_type_shown_before()
+    {
+        string file = Path.Combine(RalriTix.ApplicationDataFolderPath(), "Config", "columns_table6.xml");
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllText(file, "<Columns><Column>D01A30C3-5B7F-4C2E-A174-EEA9AD82E397</Column></Columns>");
+        try
+        {
+            BRIVAVIAColumnsMgr.ClearCheckedColumns();
+            BRIVAVIAColumnsMgr.GetSelectedColumns(walls[0]);
+            List<BRIVAVIAColumnsMgr.BRIVAVIAColumn> columns = BRIVAVIAColumnsMgr.GetSelectedColumns(GetServerSolutions("table6")[0]);
+            Assert.Equal(new[] { "D01A30C3-5B7F-4C2E-A174-EEA9AD82E397 table6" }, columns.Select(c => c.mKey + " " + c.ParoisId));
+        }
+        finally { File.Delete(file); }
     }
 
     [Fact]
