@@ -66,6 +66,25 @@ public class DialogTests
     }
 
     [Fact]
+    public void BackupNameFollowsAnMgtNameTypedInAFolderWithADot()
+    {
+        var form = new StartExportMgtForm();
+        form.setDefaultUnits(new[] { "kn", "m" });
+
+        Ui.Run(form, Ui.On<StartExportMgtForm>(f =>
+        {
+            TextBox mgt = Ui.Find<TextBox>(f, "MgtFileText");
+            mgt.Focus();
+            mgt.Text = @"C:\p.v1\m.mgt";
+            mgt.Modified = true;
+            Ui.Find<TextBox>(f, "backupFileText").Focus();
+            Ui.Click(f, "okBtn");
+        }));
+
+        Assert.Equal(@"C:\p.v1\m.rmg", form.getBackupFileName());
+    }
+
+    [Fact]
     public void ExportSectionMappingByNameGivesThePickedTypeAndDbSection()
     {
         Model("IBeam");
@@ -88,6 +107,22 @@ public class DialogTests
         Assert.Equal(new[] { "b", "d", "tf", "tw" }, values.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
         Assert.Equal(203.2, (double)values.Rows[0].Cells[1].Value, 1);
         Assert.Equal(TransactionStatus.Started, ExCmdRvt2DALVITIX.myTransaction.GetStatus());
+    }
+
+    [Fact]
+    public void ExportSectionMappingModifiedByNameKeepsItsSavedShape()
+    {
+        Document doc = Model("IBeam");
+        var result = new SectionMappingResult { eMappedBy = MappedBy.Custom_Name };
+        result.GenSection.shape = "B";
+        result.GenSection.code = "KS";
+        result.GenSection.name = "B 200x200x9";
+        var dlg = new R2GSection((FamilySymbol)doc.GetElement(new ElementId(3)), result, R2GSection.Mode.Modify);
+
+        DialogResult answer = Ui.Run(dlg, Ui.On<R2GSection>(f => Ui.Click(f, "buttonOK")));
+
+        Assert.Equal(DialogResult.OK, answer);
+        Assert.Equal(new[] { "B", "KS", "B 200x200x9" }, new[] { dlg.result.GenSection.shape, dlg.result.GenSection.code, dlg.result.GenSection.name });
     }
 
     [Fact]
@@ -137,6 +172,42 @@ public class DialogTests
     }
 
     [Fact]
+    public void ImportParameterRowEditedToAnotherTypeParameterKeepsItsDimension()
+    {
+        Document doc = Model("I_Beam");
+        var dlg = new G2RSection((FamilySymbol)doc.GetElement(new ElementId(3)), new SectionMappingResult(), G2RSection.Mode.Resolve);
+
+        DialogResult answer = Ui.Run(dlg,
+            Ui.On<G2RSection>(f =>
+            {
+                Ui.Find<RadioButton>(f, "radioButton2").PerformClick();
+                DataGridView grid = Ui.Find<DataGridView>(f, "dataGridView1");
+                string[] dims = { "B", "H", "tf", "tw" };
+                for (int i = 0; i < dims.Length; i++) grid.Rows[i].Cells[1].Value = dims[i];
+                grid.ClearSelection();
+                grid.Rows[3].Selected = true;
+                Ui.Click(f, "buttonModRow");
+            }),
+            Ui.On<DlgDefineParamMapping>(p => { Ui.Select(p, "cbxRvt", "tf"); Ui.Click(p, "buttonOK"); }),
+            Ui.On<G2RSection>(f => Ui.Click(f, "buttonOK")));
+
+        Assert.Equal(DialogResult.OK, answer);
+        Assert.Equal(new[] { "b:B", "d:H", "tf:tf", "tf:tw" }, dlg.result.parameters.Select(t => t.Item1 + ":" + t.Item2));
+    }
+
+    [Fact]
+    public void ImportSectionMappingOfATypeWithoutAParametricSectionFallsBackToSolidRectangle()
+    {
+        Document doc = Model("IBeam");
+        var dlg = new G2RSection((FamilySymbol)doc.GetElement(new ElementId(5)), new SectionMappingResult(), G2RSection.Mode.Resolve);
+
+        DialogResult answer = Ui.Run(dlg, Ui.On<G2RSection>(f => Ui.Click(f, "buttonOK")));
+
+        Assert.Equal(DialogResult.OK, answer);
+        Assert.Equal("SB", dlg.result.GenSection.shape);
+    }
+
+    [Fact]
     public void MaterialMappingGivesThePickedMaterialAndAnalysisMaterial()
     {
         Model("IBeam");
@@ -155,6 +226,29 @@ public class DialogTests
         Assert.Equal("Steel ASTM A992", dlg.matl.Name);
         Assert.Equal(MappedBy.Custom_Name, dlg.result.eMappedBy);
         Assert.Equal(new[] { "Steel", "ASTM(S)", "A992" }, new[] { dlg.result.GenMaterial.type, dlg.result.GenMaterial.standard, dlg.result.GenMaterial.db });
+    }
+
+    [Fact]
+    public void MaterialTypeChangedAfterADbPickTakesTheNewTypesPick()
+    {
+        Model("IBeam");
+        var dlg = new DlgDefineMaterialMapping(null, null);
+
+        DialogResult answer = Ui.Run(dlg, Ui.On<DlgDefineMaterialMapping>(f =>
+        {
+            Ui.Select(f, "cbxRvtMatl", "Concrete 4000");
+            Ui.Select(f, "cbxType", "Steel");
+            Ui.Select(f, "cbxStandard", "ASTM(S)");
+            Ui.Select(f, "cbxGenMatl", "A992");
+            Ui.Select(f, "cbxType", "Concrete");
+            Ui.MouseClick(f, "buttonOK");
+            Ui.Select(f, "cbxStandard", "ASTM(RC)");
+            Ui.Select(f, "cbxGenMatl", "Grade C4000");
+            Ui.MouseClick(f, "buttonOK");
+        }));
+
+        Assert.Equal(DialogResult.OK, answer);
+        Assert.Equal(new[] { "Concrete", "ASTM(RC)", "Grade C4000" }, new[] { dlg.result.GenMaterial.type, dlg.result.GenMaterial.standard, dlg.result.GenMaterial.db });
     }
 
     [Fact]

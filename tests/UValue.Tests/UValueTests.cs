@@ -38,6 +38,23 @@ public class UValueTests
     }
 
     [Fact]
+    public void AWallWhoseCoverIsAYesNoParameterSetToYesIsCounted()
+    {
+        string model = "{\"title\":\"walls\",\"elements\":[" +
+            "{\"id\":1,\"class\":\"WallType\",\"name\":\"T1\",\"parameters\":[" + P("Thermal Resistance (R)", 2.5) + "," + P("RSI", 0.13) + "," + P("RSE", 0.04) + "]}," +
+            "{\"id\":10,\"class\":\"Wall\",\"name\":\"W1\",\"typeId\":1,\"parameters\":[{\"name\":\"COVER\",\"type\":\"Integer\",\"value\":1}," + P("Area", 10) + "]}]}";
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, model);
+        var uiapp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
+        var doc = uiapp.OpenAndActivateDocument(path).Document;
+
+        FinderResult result = new ParameterFinder().UValueAverage(uiapp, doc);
+
+        Assert.Equal(10, result.totalAreaSum, 9);
+        Assert.Equal(10 / (2.5 + 0.13 + 0.04), result.totalUAreaSum, 9);
+    }
+
+    [Fact]
     public void ExportAsksForAFileAndWritesTheRows()
     {
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
