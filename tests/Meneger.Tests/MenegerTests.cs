@@ -112,6 +112,7 @@ public class MenegerTests
         Assert.Equal("X1=AR 1 W1=KR 1 V2=KR 2", Pages(doc));
         Assert.Equal("KR|2", Sheets(doc).First(s => s.Name == "V").ParametersMap[Memory].AsString());
         Assert.Equal("2", Sheets(doc).First(s => s.Name == "W").LookupParameter("Листов").AsString());
+        Assert.Equal("1", Sheets(doc).First(s => s.Name == "X").LookupParameter("Листов").AsString());
     }
 
     [Fact]

@@ -46,6 +46,7 @@ namespace RevitMcpServer.Tests
 
                 JsonNode unknown = await client.CallToolAsync("isolate_pipe_systems", new JsonObject { ["systems"] = new JsonArray("CW", "XX") });
                 string text = (string)unknown["content"]![0]!["text"]!;
+                Assert.DoesNotContain("Isolation completed", text);
                 JsonNode lists = JsonNode.Parse(text.Substring(text.IndexOf("Result: ") + 8))!;
                 Assert.Equal("[\"XX\"]|[\"CW\"]|[\"CW\",\"HW\"]",
                     string.Join("|", lists["notFoundInModel"]!.ToJsonString(), lists["foundInModel"]!.ToJsonString(), lists["allInModel"]!.ToJsonString()));
