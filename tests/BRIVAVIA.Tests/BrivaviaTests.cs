@@ -270,7 +270,7 @@ public class FilterRuleTests
     [Fact]
     public void The_saved_columns_of_a_type_replace_those_of_the_type_shown_before()
     {
-        string file = Path.Combine(RalriTix.ApplicationDataFolderPath(), "Config", "columns_table6.xml");
+        string file = Path.Combine(EBFolders.ApplicationDataFolderPath(), "Config", "columns_table6.xml");
         Directory.CreateDirectory(Path.GetDirectoryName(file));
         File.WriteAllText(file, "<Columns><Column>D01A30C3-5B7F-4C2E-A174-EEA9AD82E397</Column></Columns>");
         try

@@ -61,8 +61,8 @@ namespace BRIVAVIA
             // The ribbon, back end and idling handler are set up only when the base application
             // starts; on failure the add-in still reports success to Revit, so it loads without
             // any tab.
-            Result desmondResult = mEBRevitapplication.OnStartup(application, appSettings);
-            if (desmondResult == Result.Succeeded)
+            Result startupResult = mEBRevitapplication.OnStartup(application, appSettings);
+            if (startupResult == Result.Succeeded)
             {
                 // Create Ribbon tab
                 EBRevitRibbonTab lRvtRibbonTab = EBRevitRibbonTab.CreateRibbonTab(BRIVAVIAApplication.sApplicationName);
@@ -139,7 +139,7 @@ namespace BRIVAVIA
         private void Application_Idling(object sender, IdlingEventArgs e)
         {
             // Manage new version information display
-            string dataFolderPath = RalriTix.ApplicationDataFolderPath();
+            string dataFolderPath = EBFolders.ApplicationDataFolderPath();
             string backEndFlagFilePath = Path.Combine(dataFolderPath, "BRIVAVIA_DisplayUpdates.txt");
             // Only one notice is handled per tick: after the about dialog the method returns, and
             // the table notice waits for a later idle call.

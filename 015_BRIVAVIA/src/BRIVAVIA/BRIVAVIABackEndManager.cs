@@ -28,7 +28,7 @@ namespace BRIVAVIA
         {
             var lURL = "https://api.timber-catalog.example/api/v2/";
 
-            var lPath = Path.Combine(RalriTix.ApplicationDataFolderPath(), "server.txt");
+            var lPath = Path.Combine(EBFolders.ApplicationDataFolderPath(), "server.txt");
             if (File.Exists(lPath))
                 lURL = File.ReadAllText(lPath);
 
@@ -37,7 +37,7 @@ namespace BRIVAVIA
 
         public static string GetCacheFolderPath()
         {
-            var lCachePath = Path.Combine(RalriTix.ApplicationDataFolderPath(), "bddcache");
+            var lCachePath = Path.Combine(EBFolders.ApplicationDataFolderPath(), "bddcache");
             if (!Directory.Exists(lCachePath))
                 Directory.CreateDirectory(lCachePath);
 
@@ -307,7 +307,7 @@ namespace BRIVAVIA
             }
             else
             {
-                using (GalraVio lWorkflow = new GalraVio("Request BRIVAVIA Tables Updates", true))
+                using (EBWorkflow lWorkflow = new EBWorkflow("Request BRIVAVIA Tables Updates", true))
                 {
                     sServerTables = new List<BRIVAVIAServerTableUpdate>();
                     try
@@ -415,7 +415,7 @@ namespace BRIVAVIA
 
             if (lNeedsAnUpdate)
             {
-                var filename = Path.Combine(RalriTix.ApplicationDataFolderPath(), "BRIVAVIA_DisplayTablesUpdates.txt");
+                var filename = Path.Combine(EBFolders.ApplicationDataFolderPath(), "BRIVAVIA_DisplayTablesUpdates.txt");
                 if (!File.Exists(filename))
                     File.Create(filename).Close();
             }
@@ -597,7 +597,7 @@ namespace BRIVAVIA
         {
             sServerCatalogProperties = new List<BRIVAVIAServerProperty>();
 
-            using (GalraVio lWorkflow = new GalraVio("Request BRIVAVIA Server Catalog", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow("Request BRIVAVIA Server Catalog", true))
             {
                 try
                 {
@@ -914,7 +914,7 @@ namespace BRIVAVIA
                 return lRes;
             }
 
-            using (GalraVio lWorkflow = new GalraVio($"Request table {inTableId}", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"Request table {inTableId}", true))
             {
                 try
                 {
@@ -1137,11 +1137,11 @@ namespace BRIVAVIA
 
         public static List<BRIVAVIAServerSolution> TmpGetPanelsMaterialsSolutions()
         {
-            using (GalraVio lWorkflow = new GalraVio($"TmpGetPanelsMaterialsSolutions", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"TmpGetPanelsMaterialsSolutions", true))
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd", "brivavia_panels_materials.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "bdd", "brivavia_panels_materials.txt")))
                 {
                     BRIVAVIASolution[]? deserialized = JsonConvert.DeserializeObject<BRIVAVIASolution[]>(streamReader.ReadToEnd());
 
@@ -1166,11 +1166,11 @@ namespace BRIVAVIA
 
         public static List<BRIVAVIAServerSolution> TmpGetStructuralWoodMaterialsSolutions()
         {
-            using (GalraVio lWorkflow = new GalraVio($"TmpGetStructuralWoodMaterialsSolutions", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"TmpGetStructuralWoodMaterialsSolutions", true))
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd\\brivavia_structural_wood_materials.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "bdd\\brivavia_structural_wood_materials.txt")))
                 {
                     BRIVAVIASolution[]? deserialized = JsonConvert.DeserializeObject<BRIVAVIASolution[]>(streamReader.ReadToEnd());
 
@@ -1195,11 +1195,11 @@ namespace BRIVAVIA
 
         public static List<BRIVAVIAServerSolution> TmpGetITEPrefabNoFireSolutions()
         {
-            using (GalraVio lWorkflow = new GalraVio($"TmpGetITEPrefabNoFireSolutions", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"TmpGetITEPrefabNoFireSolutions", true))
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_prefabnofire.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_prefabnofire.txt")))
                 {
                     BRIVAVIAServerSolutions? deserialized = JsonConvert.DeserializeObject<BRIVAVIAServerSolutions>(streamReader.ReadToEnd());
                     streamReader.Close();
@@ -1211,11 +1211,11 @@ namespace BRIVAVIA
 
         public static List<BRIVAVIAServerSolution> TmpGetFOBNoFireSolutions()
         {
-            using (GalraVio lWorkflow = new GalraVio($"TmpGetFOBNoFireSolutions", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"TmpGetFOBNoFireSolutions", true))
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd\\tmp_fob_nofire.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "bdd\\tmp_fob_nofire.txt")))
                 {
                     BRIVAVIAServerSolutions? deserialized = JsonConvert.DeserializeObject<BRIVAVIAServerSolutions>(streamReader.ReadToEnd());
                     streamReader.Close();
@@ -1227,11 +1227,11 @@ namespace BRIVAVIA
 
         public static List<BRIVAVIAServerSolution> TmpGetITEPrefabFireSolutions()
         {
-            using (GalraVio lWorkflow = new GalraVio($"TmpGetITEPrefabFireSolutions", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"TmpGetITEPrefabFireSolutions", true))
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_prefabfire.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_prefabfire.txt")))
                 {
                     BRIVAVIAServerSolutions? deserialized = JsonConvert.DeserializeObject<BRIVAVIAServerSolutions>(streamReader.ReadToEnd());
                     streamReader.Close();
@@ -1243,11 +1243,11 @@ namespace BRIVAVIA
 
         public static List<BRIVAVIAServerSolution> TmpGetITEInSituSolutions()
         {
-            using (GalraVio lWorkflow = new GalraVio($"TmpGetITEInSituSolutions", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"TmpGetITEInSituSolutions", true))
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_insitu.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_insitu.txt")))
                 {
                     BRIVAVIAServerSolutions? deserialized = JsonConvert.DeserializeObject<BRIVAVIAServerSolutions>(streamReader.ReadToEnd());
                     streamReader.Close();
@@ -1258,11 +1258,11 @@ namespace BRIVAVIA
         }
         public static List<BRIVAVIAServerSolution> TmpGetITEExternalParementsInSituSolutions()
         {
-            using (GalraVio lWorkflow = new GalraVio($"TmpGetITEExternalParementsInSituSolutions", true))
+            using (EBWorkflow lWorkflow = new EBWorkflow($"TmpGetITEExternalParementsInSituSolutions", true))
             {
                 List<BRIVAVIAServerSolution> lSolutions = new List<BRIVAVIAServerSolution>();
 
-                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_insitu_external_parements.txt")))
+                using (System.IO.StreamReader streamReader = new System.IO.StreamReader(System.IO.Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "bdd\\tmp_ite_insitu_external_parements.txt")))
                 {
                     BRIVAVIAServerSolutions? deserialized = JsonConvert.DeserializeObject<BRIVAVIAServerSolutions>(streamReader.ReadToEnd());
                     streamReader.Close();

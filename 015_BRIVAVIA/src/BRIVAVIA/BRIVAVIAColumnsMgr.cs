@@ -118,11 +118,11 @@ namespace BRIVAVIA
 
         private static string GetUserSelectedColumnsPath(string inParoiId)
         {
-            string appDataPath = RalriTix.ApplicationDataFolderPath();
-            RalriTix.CreateDirectoryIfNotExists(appDataPath);
+            string appDataPath = EBFolders.ApplicationDataFolderPath();
+            EBFolders.CreateDirectoryIfNotExists(appDataPath);
 
             string configFolderPath = Path.Combine(appDataPath, "Config" );
-            RalriTix.CreateDirectoryIfNotExists(configFolderPath);
+            EBFolders.CreateDirectoryIfNotExists(configFolderPath);
 
             // The file name includes the ParoisId, giving one saved column file per construction
             // type.
@@ -217,7 +217,7 @@ namespace BRIVAVIA
         {
             List<BRIVAVIAColumn> result = new List<BRIVAVIAColumn>();
 
-            string resourcesFolderPath = RalriTix.ApplicationResourcesFolderPath();
+            string resourcesFolderPath = EBFolders.ApplicationResourcesFolderPath();
             resourcesFolderPath = Path.Combine(resourcesFolderPath, "xml");
             resourcesFolderPath = Path.Combine(resourcesFolderPath, inParoiId + ".xml");
             if (File.Exists(resourcesFolderPath))

@@ -639,7 +639,7 @@ namespace BRIVAVIA
         public List<BRIVAVIAParameterGroup> GetParametersGroup(string inParoiId)
         {
             List<BRIVAVIAParameterGroup> ret = new List<BRIVAVIAParameterGroup>();
-            string inBRIVAVIAConfigurationsPath = RalriTix.ApplicationResourcesFolderPath();
+            string inBRIVAVIAConfigurationsPath = EBFolders.ApplicationResourcesFolderPath();
 
             inBRIVAVIAConfigurationsPath = Path.Combine(inBRIVAVIAConfigurationsPath, "xml");
             inBRIVAVIAConfigurationsPath = Path.Combine(inBRIVAVIAConfigurationsPath, inParoiId + ".xml");

@@ -224,7 +224,7 @@ namespace BRIVAVIA
             // that already exist.
             var existingMaterials = FindAllElements<Material>(BuiltInCategory.OST_Materials);
             EBLog.LogMessage("Get list of materials in current document", new EBParameter("Materials number", existingMaterials.Count.ToString()));
-            string gabaritPath = Path.Combine(RalriTix.ApplicationResourcesFolderPath(), sGabaritName);
+            string gabaritPath = Path.Combine(EBFolders.ApplicationResourcesFolderPath(), sGabaritName);
             // Stops before opening anything when the template is missing from the resources
             // folder.
             EBException.ThrowIfFalse(File.Exists(gabaritPath), "ImportMaterialsFromGabarit : gabarit file not founded", new EBParameter("Gabarit path", gabaritPath));
@@ -553,7 +553,7 @@ namespace BRIVAVIA
             var thickness = BRIVAVIASolution.GetThickness(inSolution);
             var rvtConfiguration = BRIVAVIASolution.GetRevitConfiguration(inSolution.ParoisId, inSolution.Name, inSolution);
 
-            using (new GalraVio("Apply Solution " + ModifiedTypeName, true))
+            using (new EBWorkflow("Apply Solution " + ModifiedTypeName, true))
             {
                 List<Element> eltsInDoc = FindAllElements<Element>(rvtConfiguration.BuiltInCategory);
 
@@ -632,7 +632,7 @@ namespace BRIVAVIA
                             // reused type makes its name longer each time.
                             eltType.Name += " - ITE " + inSolution.Name + " " + thickness + " mm";
 
-                            using (new GalraVio("New Type Created. Creates all Parameters", true))
+                            using (new EBWorkflow("New Type Created. Creates all Parameters", true))
                             {
                                 // Charge le fichier de Parameter partagé
                                 using (EBRevitSharedParameterAccessor accessorShared = new EBRevitSharedParameterAccessor(RvtDocument.Application, BRIVAVIAPropertyManager.Get().RvtSharedParameterFilePath))
@@ -660,7 +660,7 @@ namespace BRIVAVIA
                             // Other element types get parameters only.
                             if (eltType is HostObjAttributes)
                             {
-                                using (new GalraVio("Create the wall layer structure", true))
+                                using (new EBWorkflow("Create the wall layer structure", true))
                                 {
                                     UpdateLayerStructure(inSolution, eltType as HostObjAttributes);
                                 }

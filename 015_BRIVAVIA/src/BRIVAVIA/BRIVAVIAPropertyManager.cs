@@ -52,9 +52,9 @@ namespace BRIVAVIA
 
         public void Initialise()
         {
-            using (TalneNo.Quality.GalraVio galraVio = new TalneNo.Quality.GalraVio("Initialise BRIVAVIA Properties", true))
+            using (TalneNo.Quality.EBWorkflow galraVio = new TalneNo.Quality.EBWorkflow("Initialise BRIVAVIA Properties", true))
             {
-                string lAppDataFolderPath = TalneNo.IO.RalriTix.ApplicationDataFolderPath();
+                string lAppDataFolderPath = TalneNo.IO.EBFolders.ApplicationDataFolderPath();
                 if (!Directory.Exists(lAppDataFolderPath))
                 {
                     Directory.CreateDirectory(lAppDataFolderPath);

@@ -1382,7 +1382,7 @@ namespace BRIVAVIA
             {
                 // Wooden floors always show one fixed picture, whatever the solution. The Bitmap
                 // constructor throws if the file is not there.
-                return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(Path.Combine(TalneNo.IO.RalriTix.ApplicationResourcesFolderPath(), "img\\brivavia_parquets_types_icon.png")));
+                return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(Path.Combine(TalneNo.IO.EBFolders.ApplicationResourcesFolderPath(), "img\\brivavia_parquets_types_icon.png")));
 
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sWoodSidingID)
@@ -1406,17 +1406,17 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sRoofTerrasseId && inSolution.Name == "Toitures-terrasses inaccessibles")
             {
-                return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(Path.Combine(TalneNo.IO.RalriTix.ApplicationResourcesFolderPath(), "img\\brivavia_roof_floor_unaccessible.png")));
+                return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(Path.Combine(TalneNo.IO.EBFolders.ApplicationResourcesFolderPath(), "img\\brivavia_roof_floor_unaccessible.png")));
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sRoofTerrasseId && inSolution.Name == "Toitures-terrasses accessibles")
             {
-                return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(Path.Combine(TalneNo.IO.RalriTix.ApplicationResourcesFolderPath(), "img\\brivavia_roof_floor_accessible.png")));
+                return TalneNo.UI.Tools.EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(Path.Combine(TalneNo.IO.EBFolders.ApplicationResourcesFolderPath(), "img\\brivavia_roof_floor_accessible.png")));
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sRoofId)
             {
                 // If Famille matches no entry, imagePath stays the resources folder itself,
                 // File.Exists returns false, and the code falls through to the drawn preview.
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (inSolution.Famille == "Charpente industrielle 1")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_roof_t1.png");
@@ -1456,7 +1456,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sInteriorWallID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (inSolution.Name == "Mur simple ossature")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_interior_wall_w1.png");
@@ -1507,7 +1507,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sPlatelagesId)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (inSolution.Name == "Lames sur porteurs linéaires - Conception courante")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_platelage_family_1.png");
@@ -1564,7 +1564,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sIntermediateFloorID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "PI01")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_intermediar_floor_f1.png");
@@ -1585,7 +1585,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sPlanchersCLT)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "PI04")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_intermediar_floor_f4.png");
@@ -1597,7 +1597,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sMursInterieurCLT)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "MI05")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_interior_wall_MI05.png");
@@ -1609,7 +1609,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sBaseFloorID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "PB01")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_base_floor_f1.png");
@@ -1625,7 +1625,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sITEInSituID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "ITE01")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_ite01.png");
@@ -1645,7 +1645,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sITEPrefabFireID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "ITEPF01")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_itepf01.png");
@@ -1669,7 +1669,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sITEPrefabNoFireID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "ITEP01")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_itep01.png");
@@ -1689,7 +1689,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sFacadeWallNoFireID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 if (solutionCode == "FOB01")
                 {
                     imagePath = Path.Combine(imagePath, "img\\brivavia_fob_nofire_fob01.png");
@@ -1717,7 +1717,7 @@ namespace BRIVAVIA
             }
             else if (inSolution.ParoisId == BRIVAVIAParoisManager.sExteriorWallNoFireID)
             {
-                string imagePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+                string imagePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                 // The file name comes from the solution code property in lower case. If that
                 // property came back null, ToLower would throw.
                 imagePath = Path.Combine(imagePath, "img\\" + solutionCode.ToLower() + ".png");

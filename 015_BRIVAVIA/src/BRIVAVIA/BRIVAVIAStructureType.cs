@@ -24,7 +24,7 @@ namespace BRIVAVIA
 		{
 			if (AllStructureTypes.Count == 0)
 			{
-				string lApplicationFolder = RalriTix.ApplicationResourcesFolderPath();
+				string lApplicationFolder = EBFolders.ApplicationResourcesFolderPath();
 
 				if (Directory.Exists(lApplicationFolder))
 				{

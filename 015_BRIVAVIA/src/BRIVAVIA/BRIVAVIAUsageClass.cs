@@ -26,7 +26,7 @@ namespace BRIVAVIA
 			// looked up again on every call.
 			if (AllUsagesClass.Count == 0)
 			{
-				string lApplicationFolder = RalriTix.ApplicationResourcesFolderPath();
+				string lApplicationFolder = EBFolders.ApplicationResourcesFolderPath();
 
 				if (Directory.Exists(lApplicationFolder))
 				{

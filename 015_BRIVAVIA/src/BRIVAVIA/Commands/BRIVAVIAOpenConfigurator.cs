@@ -35,7 +35,7 @@ namespace BRIVAVIA.Commands
         }
         protected void OpenConfigurator(string inParoisId, UIApplication inRvtUiApplication, string inWindowsTitle)
         {
-            using(new GalraVio("Opening brivavia configuration dialog for parois " + inParoisId, false))
+            using(new EBWorkflow("Opening brivavia configuration dialog for parois " + inParoisId, false))
             {
                 // After Closed has reset the field, a new window is built, since a closed WPF
                 // window cannot be shown again.
@@ -53,8 +53,8 @@ namespace BRIVAVIA.Commands
                 BRIVAVIAPropertyManager.Get().Update(inParoisId);
                 sCurrentDlg.ForceParoisKind(inParoisId);
                 sCurrentDlg.Title = inWindowsTitle;
-                RalriTix.AssemblyPath(GetType());
-                System.Windows.Media.Imaging.BitmapImage lBitMapImage = new System.Windows.Media.Imaging.BitmapImage(new Uri(Path.Combine(RalriTix.ApplicationResourcesFolderPath(), "img\\goto_catalogue-bois-constructions-logo.png")));
+                EBFolders.AssemblyPath(GetType());
+                System.Windows.Media.Imaging.BitmapImage lBitMapImage = new System.Windows.Media.Imaging.BitmapImage(new Uri(Path.Combine(EBFolders.ApplicationResourcesFolderPath(), "img\\goto_catalogue-bois-constructions-logo.png")));
                 sCurrentDlg.Icon = lBitMapImage;
                 // Show is non-modal, so this command returns while the dialog stays open.
                 sCurrentDlg.Show();

@@ -125,7 +125,7 @@ namespace BRIVAVIA.Dialogs
             mCurrentSolutions = BRIVAVIABackEndManager.GetServerSolutions(mCurrentParoisId);
             mAllServerTableSolutions = mCurrentSolutions;
 
-            string lResourcesDirPath = RalriTix.ApplicationResourcesFolderPath();
+            string lResourcesDirPath = EBFolders.ApplicationResourcesFolderPath();
             
             // Clear of current parameters
             if (CurrentParameterGroupControls != null)
@@ -242,7 +242,7 @@ namespace BRIVAVIA.Dialogs
         {
             // The image path is joined by plain concatenation, so inImagePath must start with a
             // backslash.
-            return EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(RalriTix.ApplicationResourcesFolderPath() + inImagePath));
+            return EBBitmapToImageSourceConverter.BitmapToBitmapSource(new System.Drawing.Bitmap(EBFolders.ApplicationResourcesFolderPath() + inImagePath));
         }
 
         void Item_ParoisKindClicked(BRIVAVIAParoisKindListBoxItem inParoiKindItem)

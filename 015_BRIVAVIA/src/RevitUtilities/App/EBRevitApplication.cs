@@ -33,7 +33,7 @@ namespace RevitUtilities.App
 
         public Result OnShutdown(UIControlledApplication inRvtUIApplication)
         {
-            using (new EBU.Quality.GalraVio("EBRevitApplication.OnShutdown", true))
+            using (new EBU.Quality.EBWorkflow("EBRevitApplication.OnShutdown", true))
             {
                 try
                 {

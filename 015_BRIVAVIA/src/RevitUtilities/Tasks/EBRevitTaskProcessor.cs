@@ -47,7 +47,7 @@ namespace RevitUtilities.Tasks
                     mTasks.RemoveAt(0);
                 }
 
-                using (new GalraVio("Task " + lTask.Name(), true))
+                using (new EBWorkflow("Task " + lTask.Name(), true))
                 {
                     try
                     {

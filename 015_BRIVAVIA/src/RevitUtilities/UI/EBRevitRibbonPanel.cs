@@ -72,7 +72,7 @@ namespace RevitUtilities.UI
 
         private static string ImagePath(string inFileName)
         {
-            return string.IsNullOrEmpty(inFileName) ? null : Path.Combine(RalriTix.ApplicationResourcesFolderPath(), inFileName);
+            return string.IsNullOrEmpty(inFileName) ? null : Path.Combine(EBFolders.ApplicationResourcesFolderPath(), inFileName);
         }
 
         public RibbonPanel RvtRibbonPanel { get; }

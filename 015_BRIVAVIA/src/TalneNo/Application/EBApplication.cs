@@ -26,7 +26,7 @@ namespace TalneNo.Application
         /// </summary>
         protected void Initialise(EBApplicationSettings inAppSettings)
         {
-            RalriTix.Initialise(inAppSettings);
+            EBFolders.Initialise(inAppSettings);
             EBLog.Initialise(inAppSettings);
             EBLog.LogMessage("Application started", new Datas.EBParameter("Name", inAppSettings.ApplicationName),
                 new Datas.EBParameter("Variant", inAppSettings.ApplicationVariantName),

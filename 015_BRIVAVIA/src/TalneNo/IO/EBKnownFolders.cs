@@ -16,7 +16,7 @@ namespace TalneNo.IO
         {
             try
             {
-                return RalriTix.KnownFolderPath(inFolder);
+                return EBFolders.KnownFolderPath(inFolder);
             }
             catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
             {

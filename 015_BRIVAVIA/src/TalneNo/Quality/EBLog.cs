@@ -25,10 +25,10 @@ namespace TalneNo.Quality
                 return;
 
             // now create or replace log file
-            string sLocalDataFolderPath = RalriTix.ApplicationDataFolderPath();
-            RalriTix.CreateDirectoryIfNotExists(sLocalDataFolderPath);
+            string sLocalDataFolderPath = EBFolders.ApplicationDataFolderPath();
+            EBFolders.CreateDirectoryIfNotExists(sLocalDataFolderPath);
             string sLogPath = Path.Combine(sLocalDataFolderPath, "Log");
-            RalriTix.CreateDirectoryIfNotExists(sLogPath);
+            EBFolders.CreateDirectoryIfNotExists(sLogPath);
             CurrentLogFile = Path.Combine(sLogPath, "Log.txt");
 
             

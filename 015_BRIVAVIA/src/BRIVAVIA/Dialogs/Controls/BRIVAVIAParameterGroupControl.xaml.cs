@@ -83,7 +83,7 @@ namespace BRIVAVIA.Dialogs.Controls
         /// </summary>
         public void SetData( BRIVAVIAParameterGroup inGroup, bool addButtons = true )
         {
-            var path = RalriTix.ApplicationResourcesFolderPath();
+            var path = EBFolders.ApplicationResourcesFolderPath();
 
             Clear();
 
@@ -263,7 +263,7 @@ namespace BRIVAVIA.Dialogs.Controls
                 btn.BorderThickness = new Thickness(1);
                 btn.ToolTip = "Réinitialiser tous les filtres";
                 btn.Margin = new Thickness(0, 4, 0, 4);
-                var path1 = RalriTix.ApplicationResourcesFolderPath();
+                var path1 = EBFolders.ApplicationResourcesFolderPath();
 
                 Image i = new Image();
 

@@ -260,7 +260,7 @@ namespace BRIVAVIA.Dialogs.Controls
                SimpleSolutionGridItem.Children.Add(mDxfButton);
 
                
-               string lDxfIconFilePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+               string lDxfIconFilePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                lDxfIconFilePath = System.IO.Path.Combine(lDxfIconFilePath, @"img\brivavia_dxf_icon.png");
                BitmapImage lDxfIconImage = new BitmapImage();
                lDxfIconImage.BeginInit();
@@ -268,7 +268,7 @@ namespace BRIVAVIA.Dialogs.Controls
                lDxfIconImage.EndInit();
 
 
-               lDxfIconFilePath = TalneNo.IO.RalriTix.ApplicationResourcesFolderPath();
+               lDxfIconFilePath = TalneNo.IO.EBFolders.ApplicationResourcesFolderPath();
                lDxfIconFilePath = System.IO.Path.Combine(lDxfIconFilePath, @"img\brivavia_dxf_icon_disabled.png");
                BitmapImage lDxfIconDisabledImage = new BitmapImage();
                lDxfIconDisabledImage.BeginInit();
@@ -367,8 +367,8 @@ namespace BRIVAVIA.Dialogs.Controls
          lBox.Owner = this.mParentWindow;
          lBox.Title = "Catalogue Bois Construction";
          Type lType = this.GetType();
-         String lAssemblyLocation = TalneNo.IO.RalriTix.AssemblyPath(lType);
-         BitmapImage lTopLogoSource = new BitmapImage(new Uri(System.IO.Path.Combine(TalneNo.IO.RalriTix.ApplicationResourcesFolderPath(), @"img\goto_catalogue-bois-constructions-logo.png")));
+         String lAssemblyLocation = TalneNo.IO.EBFolders.AssemblyPath(lType);
+         BitmapImage lTopLogoSource = new BitmapImage(new Uri(System.IO.Path.Combine(TalneNo.IO.EBFolders.ApplicationResourcesFolderPath(), @"img\goto_catalogue-bois-constructions-logo.png")));
          lBox.Icon = lTopLogoSource;
          lBox.ShowDialog();
          var lClickedBox = lBox.ClickedButtonIndex;

@@ -108,7 +108,7 @@ namespace BRIVAVIA
         private void CreateOrSetParameter(ElementType inRvtType, string inGuid, string inValue, EBRevitSharedParameterAccessor inSharedParameterAccessor, RevitConfiguration inRevitConfiguration)
         {
 
-            using GalraVio lWorkflow = new GalraVio("CreateOrSetParameter", true);
+            using EBWorkflow lWorkflow = new EBWorkflow("CreateOrSetParameter", true);
             EBLog.LogMessage("Parameter to create or set", new EBParameter("Guid", inGuid), new EBParameter("Value", inValue));
             EBLog.LogMessage("Find BRIVAVIA Property Definition");
 
@@ -163,7 +163,7 @@ namespace BRIVAVIA
         private void SetValue(Parameter inRvtParameter, string inValue, BRIVAVIABackEndManager.BRIVAVIAServerProperty inBrivaviaProperty)
         {
 
-            using GalraVio lWorkflow = new GalraVio("SetValue", true);
+            using EBWorkflow lWorkflow = new EBWorkflow("SetValue", true);
 
             EBLog.LogMessage("Set Parameter Value", new EBParameter("Name", inBrivaviaProperty.nom),
                 new EBParameter("GUID", inBrivaviaProperty.guid),

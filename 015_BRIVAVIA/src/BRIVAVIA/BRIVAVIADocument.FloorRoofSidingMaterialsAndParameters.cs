@@ -278,13 +278,13 @@ namespace BRIVAVIA
             // Lambourdes
             //----------------------------------
 
-            string pideValueStr = BRIVAVIASolution.GetSolutionPropertyValue(
+            string lambourdesThicknessStr = BRIVAVIASolution.GetSolutionPropertyValue(
                 inSolution,
                 "2FA71F3E-4658-4030-A994-073077F69EDD"); // épaisseur des lambourdes
 
             // A value that fails to parse or is zero simply yields no joist layer, and also
             // prevents the cross-laid layer.
-            if (!string.IsNullOrEmpty(pideValueStr) && EBDouble.FromString(pideValueStr, out lambourdesThickness) && EBDouble.IsZero(lambourdesThickness) == false)
+            if (!string.IsNullOrEmpty(lambourdesThicknessStr) && EBDouble.FromString(lambourdesThicknessStr, out lambourdesThickness) && EBDouble.IsZero(lambourdesThickness) == false)
             {
                 BRIVAVIAMaterial mat = new BRIVAVIAMaterial();
                 mat.GabaritName = BRIVAVIADocument.sGabaritLambourdesMaterialName;
@@ -803,7 +803,7 @@ namespace BRIVAVIA
         /// </summary>
         private Parameter CreateParameter(BRIVAVIAServerProperty inBrivaviaProperty, ElementType inRvtWallType, EBRevitSharedParameterAccessor inSharedParameterAccessor, BRIVAVIASolution.RevitConfiguration inRevitConfiguration)
         {
-            using (GalraVio workflow = new GalraVio("CreateParameter", true))
+            using (EBWorkflow workflow = new EBWorkflow("CreateParameter", true))
             {
                 EBLog.LogMessage(
                     "Find Revit Parameter Definition",

@@ -6,9 +6,9 @@ namespace TalneNo.Quality
     /// Opens an indented log block in the constructor and closes it in Dispose; meant for use in a
     /// using block.
     /// </summary>
-    public class GalraVio : IDisposable
+    public class EBWorkflow : IDisposable
     {
-        public GalraVio(string inWorkflowName, bool appendHeader = true)
+        public EBWorkflow(string inWorkflowName, bool appendHeader = true)
         {
             EBLog.EnterNewWorflowEntry(inWorkflowName, appendHeader);
         }

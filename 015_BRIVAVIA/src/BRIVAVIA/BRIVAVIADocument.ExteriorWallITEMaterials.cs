@@ -246,7 +246,7 @@ namespace BRIVAVIA
             // Vide
             string thicknessAirBetweenStructStr = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "83CB69D0-65D8-4FBD-8BB8-9E30D9B2E469");
             string heightVidePlafondStr= BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "78BDF282-588F-466C-8B37-6CAF10008BD5");
-            string heightBottomFullHeonStr = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "C2131721-62B6-4B30-A440-A3F4BFD93E12");
+            string internalParementStr = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "C2131721-62B6-4B30-A440-A3F4BFD93E12");
             string structInsideThicknessStr = BRIVAVIASolution.GetInternalParementThickness(inSolution);
             string isIteInSitu = BRIVAVIASolution.GetSolutionPropertyValue(inSolution, "E7E60E9C-D67C-489A-B1BA-D07EC162DC3F");
             // Families 4 and 8 never get this void layer.
@@ -320,7 +320,7 @@ namespace BRIVAVIA
                 }
             }
 
-            if (!string.IsNullOrEmpty(heightBottomFullHeonStr) && !string.IsNullOrEmpty(structInsideThicknessStr))
+            if (!string.IsNullOrEmpty(internalParementStr) && !string.IsNullOrEmpty(structInsideThicknessStr))
             {
                 double structInsideThickness = 0;
                 EBException.ThrowIfFalse(EBDouble.FromString(structInsideThicknessStr, out structInsideThickness), "Cannot get double value from string",
@@ -343,11 +343,11 @@ namespace BRIVAVIA
                 // The first character is read as the layer count and the text from the third
                 // character on as the board type; a string shorter than two characters makes
                 // Substring throw.
-                string first = heightBottomFullHeonStr.Substring(0, 1);
+                string first = internalParementStr.Substring(0, 1);
                 int multiplier = 1;
                 // If the first character is not a digit, multiplier falls back to 1.
                 if (!int.TryParse(first, out multiplier)) multiplier = 1;
-                string val = heightBottomFullHeonStr.Substring(2);
+                string val = internalParementStr.Substring(2);
                 // The comparison is exact and case-sensitive; any other board text adds the layer
                 // without setting its template name.
                 if (val == "BA13")

@@ -36,7 +36,7 @@ namespace BRIVAVIA
             string thickness = BRIVAVIASolution.GetThickness(inSolution);
             BRIVAVIASolution.RevitConfiguration cfg = BRIVAVIASolution.GetRevitConfiguration(inSolution.ParoisId, inSolution.Name, inSolution);
 
-            using (GalraVio workflow = new GalraVio("Apply Solution " + name))
+            using (EBWorkflow workflow = new EBWorkflow("Apply Solution " + name))
             {
                 // Collected once before the transaction, so types duplicated later in the loop are
                 // not in this list. A later entry that names a type created earlier in the same
@@ -113,7 +113,7 @@ namespace BRIVAVIA
                             // becomes "Mur A - ITE S1 100 mm".
                             newType.Name = newType.Name + " - ITE " + inSolution.Name + " " + thickness + " mm";
 
-                            using (new GalraVio("New Type Created. Creates all Parameters"))
+                            using (new EBWorkflow("New Type Created. Creates all Parameters"))
                             {
                                 using (var accessor = new EBRevitSharedParameterAccessor(RvtDocument.Application, BRIVAVIAPropertyManager.Get().RvtSharedParameterFilePath))
                                 {
@@ -138,7 +138,7 @@ namespace BRIVAVIA
                             // only for host types.
                             if (newType is HostObjAttributes)
                             {
-                                using (new GalraVio("Create the wall layer structure"))
+                                using (new EBWorkflow("Create the wall layer structure"))
                                 {
                                     UpdateLayerStructure(inSolution, newType as HostObjAttributes);
                                 }
@@ -165,7 +165,7 @@ namespace BRIVAVIA
             string thickness = BRIVAVIASolution.GetThickness(inSolution);
             BRIVAVIASolution.RevitConfiguration cfg = BRIVAVIASolution.GetRevitConfiguration(inSolution.ParoisId, inSolution.Name, inSolution);
 
-            using (GalraVio workflow = new GalraVio("Apply Solution " + name))
+            using (EBWorkflow workflow = new EBWorkflow("Apply Solution " + name))
             {
                 List<Element> allElements = FindAllElements<Element>(cfg.BuiltInCategory);
 
@@ -220,7 +220,7 @@ namespace BRIVAVIA
 
                             newType.Name = newType.Name + " - ITE " + inSolution.Name + " " + thickness + " mm";
 
-                            using (new GalraVio("New Type Created. Creates all Parameters"))
+                            using (new EBWorkflow("New Type Created. Creates all Parameters"))
                             {
                                 using (var accessor = new EBRevitSharedParameterAccessor(RvtDocument.Application, BRIVAVIAPropertyManager.Get().RvtSharedParameterFilePath))
                                 {
@@ -240,7 +240,7 @@ namespace BRIVAVIA
 
                             if (newType is HostObjAttributes)
                             {
-                                using (new GalraVio("Create the wall layer structure"))
+                                using (new EBWorkflow("Create the wall layer structure"))
                                 {
                                     UpdateLayerStructure(inSolution, newType as HostObjAttributes);
                                 }
@@ -266,7 +266,7 @@ namespace BRIVAVIA
             string name = BRIVAVIASolution.GetRevitTypeName(inSolution);
             BRIVAVIASolution.RevitConfiguration cfg = BRIVAVIASolution.GetRevitConfiguration(inSolution.ParoisId, inSolution.Name, inSolution);
 
-            using (GalraVio workflow = new GalraVio("Apply Solution " + name))
+            using (EBWorkflow workflow = new EBWorkflow("Apply Solution " + name))
             {
                 List<Element> allElements = FindAllElements<Element>(cfg.BuiltInCategory);
 
@@ -320,7 +320,7 @@ namespace BRIVAVIA
                         }
                         if (newType != null)
                         {
-                            using (new GalraVio("New Type Created. Creates all Parameters"))
+                            using (new EBWorkflow("New Type Created. Creates all Parameters"))
                             {
                                 using (var accessor = new EBRevitSharedParameterAccessor(RvtDocument.Application, BRIVAVIAPropertyManager.Get().RvtSharedParameterFilePath))
                                 {
@@ -340,7 +340,7 @@ namespace BRIVAVIA
 
                             if (newType is HostObjAttributes)
                             {
-                                using (new GalraVio("Create the wall layer structure"))
+                                using (new EBWorkflow("Create the wall layer structure"))
                                 {
                                     UpdateLayerStructure(inSolution, newType as HostObjAttributes);
                                 }
@@ -365,7 +365,7 @@ namespace BRIVAVIA
             string name = BRIVAVIASolution.GetRevitTypeName(inSolution);
             BRIVAVIASolution.RevitConfiguration cfg = BRIVAVIASolution.GetRevitConfiguration(inSolution.ParoisId, inSolution.Name, inSolution);
 
-            using (GalraVio workflow = new GalraVio("Apply Solution " + name))
+            using (EBWorkflow workflow = new EBWorkflow("Apply Solution " + name))
             {
                 List<Element> allElements = FindAllElements<Element>(cfg.BuiltInCategory);
 
@@ -421,7 +421,7 @@ namespace BRIVAVIA
                             // type lengthens its name.
                             newType.Name = newType.Name + " - Bardage " + inSolution.Name;
 
-                            using (new GalraVio("New Type Created. Creates all Parameters"))
+                            using (new EBWorkflow("New Type Created. Creates all Parameters"))
                             {
                                 using (var accessor = new EBRevitSharedParameterAccessor(RvtDocument.Application, BRIVAVIAPropertyManager.Get().RvtSharedParameterFilePath))
                                 {
@@ -441,7 +441,7 @@ namespace BRIVAVIA
 
                             if (newType is HostObjAttributes)
                             {
-                                using (new GalraVio("Create the wall layer structure"))
+                                using (new EBWorkflow("Create the wall layer structure"))
                                 {
                                     UpdateLayerStructure(inSolution, newType as HostObjAttributes);
                                 }
@@ -466,7 +466,7 @@ namespace BRIVAVIA
             string name = BRIVAVIASolution.GetRevitTypeName(inSolution);
             BRIVAVIASolution.RevitConfiguration cfg = BRIVAVIASolution.GetRevitConfiguration(inSolution.ParoisId, inSolution.Name ,inSolution);
 
-            using (GalraVio workflow = new GalraVio("Apply Solution " + name))
+            using (EBWorkflow workflow = new EBWorkflow("Apply Solution " + name))
             {
 
                 EBLog.LogMessage("Check if type already exists in the current revit document");
@@ -526,7 +526,7 @@ namespace BRIVAVIA
                                 if (newType == null)
                                     break;
 
-                                using (new GalraVio("New Type Created. Creates all Parameters"))
+                                using (new EBWorkflow("New Type Created. Creates all Parameters"))
                                 {
                                     using (var accessor = new EBRevitSharedParameterAccessor(RvtDocument.Application, BRIVAVIAPropertyManager.Get().RvtSharedParameterFilePath))
                                     {
@@ -549,7 +549,7 @@ namespace BRIVAVIA
                                 // still get their parameters but no layer structure.
                                 if (!(newType is HostObjAttributes))
                                     break;
-                                using (new GalraVio("Create the wall layer structure"))
+                                using (new EBWorkflow("Create the wall layer structure"))
                                 {
                                     // Here CreateLayerStructure builds the layers, whereas the
                                     // newer methods call UpdateLayerStructure.

@@ -9,7 +9,7 @@ namespace TalneNo.IO
     /// Static holder for the application's folder paths. Every getter returns "" until Initialise
     /// has run.
     /// </summary>
-    public class RalriTix
+    public class EBFolders
     {
         /// <summary>
         /// The Known folder flags (https://msdn.microsoft.com/en-us/library/windows/desktop/dd378447.aspx)
