@@ -17,33 +17,31 @@ namespace Resurs
         /// <returns>найденный элемент</returns>
         public Parameter poObject(ItemCollection spisok, Parameter poisk)
         {
-            // Not read or filled below this line; the search walks the view directly.
-            List<Object> spArr = new List<Object>();// коллекция для хранения элементов
             // The search moves the view's current position and leaves it on the match, or past the
             // end when nothing matches.
             spisok.MoveCurrentToFirst();// перейти к первому элементу
-            Parameter idd = null;// найденный элемент
-            Parameter dd = spisok.CurrentItem as Parameter;// элемент в коллекции
+            Parameter found = null;// найденный элемент
+            Parameter current = spisok.CurrentItem as Parameter;// элемент в коллекции
             // Items that are not Parameter are skipped, and parameters match by integer id rather
             // than by reference.
-            if (dd != null && dd.Id.IntegerValue == poisk.Id.IntegerValue)
+            if (current != null && current.Id.IntegerValue == poisk.Id.IntegerValue)
             {// если искомый элемент
-                idd = dd;
+                found = current;
             }
             else
             {
                 while (spisok.MoveCurrentToNext())
                 {// идти дальше по коллекции
-                    dd = spisok.CurrentItem as Parameter;
-                    if (dd != null && dd.Id.IntegerValue == poisk.Id.IntegerValue)
+                    current = spisok.CurrentItem as Parameter;
+                    if (current != null && current.Id.IntegerValue == poisk.Id.IntegerValue)
                     {// если искомый элемент
-                        idd = dd;
+                        found = current;
                         break;
                     }
                 }
             }
             // Null when the list is empty or no item carries the same id.
-            return idd;// вернуть найденный
+            return found;// вернуть найденный
         }
     }
 }

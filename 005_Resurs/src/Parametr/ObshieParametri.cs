@@ -40,8 +40,8 @@ namespace Resurs.Parametr
             // Saved before the path is replaced so that VernStarij can put the user's file back
             // afterwards.
             this.FileObshParam = this.vnDocument.Application.SharedParametersFilename;// родной файл параметров
-            string folderPath = System.Reflection.Assembly.GetExecutingAssembly().Location;// получение пути к папке с .dll 
-            string stroka = Path.GetDirectoryName(folderPath);// строка для пути нового файла
+            string assemblyPath = System.Reflection.Assembly.GetExecutingAssembly().Location;// получение пути к папке с .dll 
+            string stroka = Path.GetDirectoryName(assemblyPath);// строка для пути нового файла
             // The temporary file sits next to the add-in assembly, so that folder must be
             // writable.
             stroka = Path.Combine(stroka, "RevitParameters.txt");// путь к новому файлу
@@ -52,9 +52,9 @@ namespace Resurs.Parametr
             {// если файл существует
                 File.Delete(stroka);// удаление файла
             }
-            FileStream aa = File.Create(stroka);// создание файла
+            FileStream stream = File.Create(stroka);// создание файла
             // The stream is closed at once so Revit can open the file itself.
-            aa.Close();// закрыть
+            stream.Close();// закрыть
             vnDocument.Application.SharedParametersFilename = stroka;// свойство пути к файлу с параметрами для новой семьи
         }
         /// <summary>
@@ -71,16 +71,16 @@ namespace Resurs.Parametr
             DefinitionFile sharedParameters = vnDocument.Application.OpenSharedParameterFile();// открытие файла данных созданного параметра
             CategorySet categories = vnDocument.Application.Create.NewCategorySet();// набор категорий, к которым добавять параметр
             categories.Insert(cat);// добавить категорию
-            InstanceBinding ehk = vnDocument.Application.Create.NewInstanceBinding(categories);// параметр экземпляра с получением категории
+            InstanceBinding binding = vnDocument.Application.Create.NewInstanceBinding(categories);// параметр экземпляра с получением категории
             // Safe only because SozdFailParam has just emptied the file.
             DefinitionGroup dg = sharedParameters.Groups.Create("apiGroup");// создание группы общих параметров
-            ExternalDefinitionCreationOptions parovMu = new ExternalDefinitionCreationOptions(ImaParam, ParameterType.Text);// параметры создаваемой внешней определённости
-            parovMu.Visible=vidimost;// свойство видимости параметра
-            Definition ok = dg.Definitions.Create(parovMu);// определение
-            BindingMap moki=vnDocument.ParameterBindings;// карта привязок параметров
+            ExternalDefinitionCreationOptions options = new ExternalDefinitionCreationOptions(ImaParam, ParameterType.Text);// параметры создаваемой внешней определённости
+            options.Visible=vidimost;// свойство видимости параметра
+            Definition definition = dg.Definitions.Create(options);// определение
+            BindingMap bindings=vnDocument.ParameterBindings;// карта привязок параметров
             // The binding is stored in the document, so the parameter stays in the family after
             // the temporary file path is dropped.
-            moki.Insert(ok, ehk);// параметра в карту параметров
+            bindings.Insert(definition, binding);// параметра в карту параметров
             // Not reached if an earlier step throws, which leaves the temporary file set as the
             // application's shared-parameter file.
             this.VernStarij();// метод возврата к исходному файлу параметров

@@ -33,7 +33,7 @@ namespace ListManager
                 
                 // Sizes are grouped by exact double equality on the title block height and width,
                 // in internal units.
-                var formats = Formats.Keys.Cast<FormatedViewSheetSet.SheetFormat>().Where(fvs => fvs.Height == height && fvs.Width == width);
+                var formats = Formats.Keys.Where(fvs => fvs.Height == height && fvs.Width == width);
                 FormatedViewSheetSet.SheetFormat sheetFormat;
                 if (formats.Count() > 0)
                 {    
@@ -86,10 +86,10 @@ namespace ListManager
         /// <summary> Gets the height of a sheet </summary>
         public double GetSheetHeight(ViewSheet sheet)
         {
-            FamilyInstance sheetbook = GetSheetbook(sheet);
+            FamilyInstance titleBlock = GetTitleBlock(sheet);
 
             double height = 0;
-            Parameter titleBlockHeight = sheetbook.get_Parameter(BuiltInParameter.SHEET_HEIGHT);
+            Parameter titleBlockHeight = titleBlock.get_Parameter(BuiltInParameter.SHEET_HEIGHT);
             if (titleBlockHeight != null)
             {
                 height = titleBlockHeight.AsDouble();
@@ -99,10 +99,10 @@ namespace ListManager
         /// <summary> Gets the width of a sheet </summary>
         public double GetSheetWidth(ViewSheet sheet)
         {
-            FamilyInstance sheetbook = GetSheetbook(sheet);
+            FamilyInstance titleBlock = GetTitleBlock(sheet);
 
             double width = 0;
-            Parameter titleBlockWidth = sheetbook.get_Parameter(BuiltInParameter.SHEET_WIDTH);
+            Parameter titleBlockWidth = titleBlock.get_Parameter(BuiltInParameter.SHEET_WIDTH);
             if (titleBlockWidth != null)
             {
                 width = titleBlockWidth.AsDouble();
@@ -110,9 +110,9 @@ namespace ListManager
             return width;
         }
 
-        private FamilyInstance GetSheetbook(ViewSheet sheet)
+        private FamilyInstance GetTitleBlock(ViewSheet sheet)
         {
-            FamilyInstance sheetbook = null;
+            FamilyInstance titleBlock = null;
 
             ICollection<Element> titleBlocksOnSheet = new FilteredElementCollector(sheet.Document, sheet.Id)
                                       .OfCategory(BuiltInCategory.OST_TitleBlocks)
@@ -137,13 +137,13 @@ namespace ListManager
                         height = curHeight;
                         width = curWidth;
 
-                        sheetbook = elt as FamilyInstance;
+                        titleBlock = elt as FamilyInstance;
                     }
 
                 }
             }
 
-            return sheetbook;
+            return titleBlock;
         }
     }
 }

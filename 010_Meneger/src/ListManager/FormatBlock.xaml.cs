@@ -24,8 +24,6 @@ namespace ListManager
         {
             this.InitializeComponent();
 
-            var printersList = new PrinterSettings();
-
             var installedPrinters = PrinterSettings.InstalledPrinters;
 
             this.PrintersCombobox.ItemsSource = installedPrinters;

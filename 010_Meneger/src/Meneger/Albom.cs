@@ -121,10 +121,9 @@ namespace Meneger
             string next = "1";
             while (!back)
             {
-                var list1 = listi.Cast<ListProperties>();
-                var list2 = list1.Where(l => l.Stranica == next);
+                var naStranice = listi.Where(l => l.Stranica == next);
 
-                if (list2.Count() == 0)
+                if (naStranice.Count() == 0)
                 {
                     list.Stranica = next;
                     back = true;
@@ -156,13 +155,12 @@ namespace Meneger
                 }
 
 
-                var list1 = listi.Cast<ListProperties>();
-                var list2 = list1.Where(l => l.Stranica == list.Stranica && !l.Equals(list));
+                var dubli = listi.Where(l => l.Stranica == list.Stranica && !l.Equals(list));
 
 
-                if (list2.Count() > 0)
+                if (dubli.Count() > 0)
                 {
-                    StranicaVishe(TipSdviga.Sdvig, list2.First());
+                    StranicaVishe(TipSdviga.Sdvig, dubli.First());
                     // Set to -1 so the loop increment brings the scan back to index 0 after the
                     // list has been changed.
                     index = -1;
@@ -182,11 +180,11 @@ namespace Meneger
         {
 
             // Throws if the sheet has no page.
-            string next = list.Stranica.ToString();
+            string next = list.Stranica;
 
             next = SleduushajaStranica(next);
 
-            string vr = next.ToString();
+            string vr = next;
 
             List<ListProperties> sdvinut = new List<ListProperties>();
             List<string> nomSdvig = new List<string>();
@@ -201,17 +199,14 @@ namespace Meneger
                     {
                         sdvinut.Add(lis);
                         next = SleduushajaStranica(next);
-                        nomSdvig.Add(next.ToString());
+                        nomSdvig.Add(next);
 
                     }
                     else
                     {
-                        var v1 = list;
-                        var v2 = lis;
-
-                        v1.Stranica = "<temp>";
-                        v2.Stranica = PredidushajaStranica(next);
-                        v1.Stranica = next;
+                        list.Stranica = "<temp>";
+                        lis.Stranica = PredidushajaStranica(next);
+                        list.Stranica = next;
 
                         break;
                     }
@@ -245,11 +240,11 @@ namespace Meneger
         public void StranicaNizhe(TipSdviga sdvig, ListProperties list)
         {
 
-            string previus = list.Stranica.ToString();
+            string previus = list.Stranica;
 
             previus = PredidushajaStranica(previus);
 
-            string vr = previus.ToString();
+            string vr = previus;
 
             List<ListProperties> sdvinut = new List<ListProperties>();
 
@@ -269,12 +264,9 @@ namespace Meneger
                     }
                     else
                     {
-                        var v1 = list;
-                        var v2 = lis;
-
-                        v1.Stranica = "<temp>";
-                        v2.Stranica = SleduushajaStranica(previus);
-                        v1.Stranica = previus;
+                        list.Stranica = "<temp>";
+                        lis.Stranica = SleduushajaStranica(previus);
+                        list.Stranica = previus;
 
                         break;
                     }
@@ -571,7 +563,7 @@ namespace Meneger
             string strokaParametrov = "";
 
             string[] obrabpar = (project_param.AsString() ?? "").Split(RazdAlbPr);
-            bool bul = false;
+            bool najden = false;
 
             for (int i = 0; i < obrabpar.Length; i++)
             {
@@ -586,7 +578,7 @@ namespace Meneger
                         strokaParametrov = strokaParametrov + RazdAlbPr + StrokaParametrov;
                     }
 
-                    bul = true;
+                    najden = true;
                     continue;
                 }
 
@@ -601,7 +593,7 @@ namespace Meneger
             }
 
             // An album with no stored record is appended to the end.
-            if (!bul)
+            if (!najden)
             {
                 if (strokaParametrov == "")
                 {

@@ -224,14 +224,14 @@ namespace Meneger
                 collector_sheet.OfClass(typeof(ViewSheet));
 
                 List<Element> sheetList = collector_sheet.ToList();
-                List<string> alma = new List<string>();
+                List<string> imenaAlbomov = new List<string>();
                 foreach (ViewSheet listShet in sheetList)
                 {
                     Parameter albom = listShet.ParametersMap[Nastr.AlbomPar.Definition.Name];
                     string stralb = albom.AsString();
-                    if (!alma.Contains(stralb))
+                    if (!imenaAlbomov.Contains(stralb))
                     {
-                        alma.Add(stralb);
+                        imenaAlbomov.Add(stralb);
                         if (stralb != null) albomi.Add(new Albom(stralb, Nastr, vnDocument));
 
                         else albomi.Add(new Albom(Neprisoed, Nastr, vnDocument));

@@ -73,7 +73,7 @@ namespace Meneger
         /// </summary>
         public void RefreshNumber()
         {
-            var strImia = " managerProm";
+            var parkingNumber = " managerProm";
             string zamenStr;
             if (this.albom.Name != neprisoed)
             {
@@ -92,10 +92,10 @@ namespace Meneger
                 // on a temporary number, then takes this sheet's old number: the two swap.
                 if (listi.Count() > 0)
                 {
-                    var rasm = listi.First();
-                    rasm.SheetNumber = strImia;
+                    var holder = listi.First();
+                    holder.SheetNumber = parkingNumber;
                     this.sht.SheetNumber = zamenStr;
-                    rasm.SheetNumber = promNomer;
+                    holder.SheetNumber = promNomer;
                 }
                 else
                 {
@@ -112,22 +112,22 @@ namespace Meneger
         {
             if (!this.obnovlenStranica)
             {
-                Parameter stranicaBill = this.sht.ParametersMap[nastrojka.NomStranici.Definition.Name];
-                stranicaBill.Set(this.stranica);
+                Parameter parStranica = this.sht.ParametersMap[nastrojka.NomStranici.Definition.Name];
+                parStranica.Set(this.stranica);
                 this.RefreshNumber();
                 this.obnovlenStranica = true;
             }
 
             if (!this.obnovlenAlbom)
             {
-                Parameter albomparBill = this.sht.ParametersMap[nastrojka.AlbomPar.Definition.Name];
+                Parameter parAlbom = this.sht.ParametersMap[nastrojka.AlbomPar.Definition.Name];
                 if (this.albom.Name != neprisoed)
                 {
-                    albomparBill.Set(this.albom.Name);
+                    parAlbom.Set(this.albom.Name);
                 }
                 else
                 {
-                    albomparBill.Set(string.Empty);
+                    parAlbom.Set(string.Empty);
                 }
 
                 this.RefreshNumber();
@@ -136,8 +136,8 @@ namespace Meneger
 
             for (int n = 0; n < nastrojka.ParAlboma.Count; n++)
             {
-                Parameter bill = this.sht.ParametersMap[nastrojka.ParAlboma[n].Definition.Name];
-                bill.Set(this.albom.ParametriAlboma[n].Znachenie);
+                Parameter par = this.sht.ParametersMap[nastrojka.ParAlboma[n].Definition.Name];
+                par.Set(this.albom.ParametriAlboma[n].Znachenie);
             }
 
             Parameter kol = this.sht.ParametersMap[nastrojka.KolvoListov.Definition.Name];
@@ -190,9 +190,8 @@ namespace Meneger
             // left to the caller. The album is rewritten on the next ObnovitList.
             set
             {
-                Albom bill = value;
                 Albom prom = this.albom;
-                this.albom = bill;
+                this.albom = value;
                 prom.Listi.Remove(this);
                 this.obnovlenAlbom = false;
             }

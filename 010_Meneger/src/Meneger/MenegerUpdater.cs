@@ -61,7 +61,7 @@ namespace Meneger
                 Parameter param = vnDocument.ProjectInformation.ParametersMap[indeks + Opcii];
                 nastrojka.StrokaParametrov = param.AsString();
 
-                bool Peredoprejd = false;
+                bool preduprezhden = false;
 
                 //Создаем коллекции для отслеживания измененных параметров на листах в одном менеджере....
                 //Что бы по тому как поменялись параметры можно было их опознать или присвоить 
@@ -191,7 +191,7 @@ namespace Meneger
                                     {
                                         ispravitIzmenSP = false;
                                     }
-                                    Peredoprejd = false;
+                                    preduprezhden = false;
                                 }
                                 if (ispravitIzmenSP)
                                 {
@@ -214,11 +214,11 @@ namespace Meneger
                                     albom = new Albom(_alb, nastrojka, vnDocument);
                                 }
                                 
-                                if (!Peredoprejd)
+                                if (!preduprezhden)
                                 {
                                     TaskDialog.Show("Менеджер листов", "Присваивание параматру страницы альбома" + nastrojka.NomStranici.Definition.Name + 
                                         "Одновременно нескольким листам одного значения не допускается!");
-                                    Peredoprejd = true;
+                                    preduprezhden = true;
                                 }
                                                    
                                 foreach (ListProperties list in albom.Listi)

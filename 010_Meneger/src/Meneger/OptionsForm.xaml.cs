@@ -76,8 +76,8 @@ namespace Meneger
         // In Standart mode the saved string is read first so the album, page and count properties
         // can be resolved against the freshly filled lists.
         AlbParamlistBox.Items.Clear();
-        var optionsParamene = vnDocument.ProjectInformation.ParametersMap[indeks + opcii];
-        sohrNastr.StrokaParametrov = optionsParamene.AsString();
+        var optionsParam = vnDocument.ProjectInformation.ParametersMap[indeks + opcii];
+        sohrNastr.StrokaParametrov = optionsParam.AsString();
         this.AlbomComboBox.SelectedItem = indeksKoll.poObject(this.AlbomComboBox.Items, sohrNastr.AlbomPar);
         // All three lookups search AlbomComboBox.Items; this works only while the three combo
         // boxes still hold the same items, which holds before any selection has been made.
@@ -184,9 +184,9 @@ namespace Meneger
         parlist.Add(parametr);
       }
       this.sohrNastr.ParAlboma = parlist;
-      var optionsParamene = vnDocument.ProjectInformation.ParametersMap[indeks + opcii];
+      var optionsParam = vnDocument.ProjectInformation.ParametersMap[indeks + opcii];
       // The setter of ParAlboma and the other properties builds the string that is stored here.
-      optionsParamene.Set(sohrNastr.StrokaParametrov);
+      optionsParam.Set(sohrNastr.StrokaParametrov);
       this.DialogResult = true;
       this.Close();
     }

@@ -29,8 +29,7 @@ namespace ListManager.ListManager
     /// </summary>
     public string GetXML()
     {
-      var xml = "";
-      return xml;
+      return "";
     }
   }
   public interface IStringGenerator

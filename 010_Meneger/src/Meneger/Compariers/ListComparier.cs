@@ -25,7 +25,7 @@ namespace Meneger.Compariers
             string stry = y.Stranica;
 
             int inx = 0;
-            int iny = 0;
+            int chisloX = 0;
             int chisloY = 0;
             int position = 0;
             
@@ -37,8 +37,8 @@ namespace Meneger.Compariers
                 // the full run read so far.
                 string numberX = strx.Substring(position - inx, inx + 1);
                 string numberY = stry.Substring(position - inx, inx + 1);
-                // The numeric value of x's run is kept in iny, and y's in chisloY.
-                if (int.TryParse(numberX, out iny))
+                // The numeric value of x's run is kept in chisloX, and y's in chisloY.
+                if (int.TryParse(numberX, out chisloX))
                 {
                     if (!int.TryParse(numberY, out chisloY))
                     {
@@ -55,22 +55,22 @@ namespace Meneger.Compariers
                             if (position + 1 == stry.Length)
                             {
                                 
-                                vozvr = iny - chisloY;
+                                vozvr = chisloX - chisloY;
                                 break;
                             }
                             else
                             {
                                 string pobol = stry.Substring(position - inx, inx + 2);
-                                int popobol = 0;
-                                if (int.TryParse(pobol, out popobol))
+                                int chisloPobol = 0;
+                                if (int.TryParse(pobol, out chisloPobol))
                                 {
 
-                                    vozvr = iny - popobol;
+                                    vozvr = chisloX - chisloPobol;
                                     break;
                                 }
                                 else
                                 {
-                                    vozvr = iny - chisloY;
+                                    vozvr = chisloX - chisloY;
                                     if (vozvr != 0)
                                     {
                                         break;
@@ -92,16 +92,16 @@ namespace Meneger.Compariers
                             if(position + 1 == stry.Length) //Проверка конца строки второго значения
                             {
                                 string pobol = strx.Substring(position - inx, inx + 2);
-                                int popobol = 0;
-                                if (int.TryParse(pobol, out popobol))
+                                int chisloPobol = 0;
+                                if (int.TryParse(pobol, out chisloPobol))
                                 {
 
-                                    vozvr = popobol - chisloY;
+                                    vozvr = chisloPobol - chisloY;
                                     break;
                                 }
                                 else
                                 {
-                                    vozvr = iny - chisloY;
+                                    vozvr = chisloX - chisloY;
                                     if (vozvr != 0)
                                     {
                                         break;
@@ -141,9 +141,9 @@ namespace Meneger.Compariers
                     {
                         // A digit run has just ended in both strings, so the values gathered so
                         // far decide the order.
-                        if (iny != 0 || chisloY != 0)
+                        if (chisloX != 0 || chisloY != 0)
                         {
-                            vozvr = iny - chisloY;
+                            vozvr = chisloX - chisloY;
                             break;
                         }
                         else
@@ -159,7 +159,7 @@ namespace Meneger.Compariers
                             {
                                 // Run state is reset so the next digit run starts fresh.
                                 inx = 0;
-                                iny = 0;
+                                chisloX = 0;
                                 chisloY = 0;
 
                                 // x has ended and y is longer, so x goes first, unless the loop
