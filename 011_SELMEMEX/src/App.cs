@@ -385,14 +385,14 @@ namespace SELMEMEX
             PushButton pipeSizeBtn = pipeSizeDimPanel.AddItem(pipeSizeBtnData) as PushButton;
             PushButton tagBranchBtn = pipeSizeDimPanel.AddItem(tagBranchBtnData) as PushButton;
             PushButton matchElevBtn = pipeEditPanel.AddItem(matchElevBtnData) as PushButton;
-            PushButton aligmElevationBtn = pipeEditPanel.AddItem(alignBranchBtnData) as PushButton;
+            PushButton alignBranchBtn = pipeEditPanel.AddItem(alignBranchBtnData) as PushButton;
             PushButton matchPipeAxisElevationBtn = pipeEditPanel.AddItem(matchPipeAxisElevationBtnData) as PushButton;
             // Align Section is placed on the View panel, not the Edit panel, even though it is
             // declared with the edit tools.
             PushButton alignSectionBtn = visibilityPanel.AddItem(alignSectionBtnData) as PushButton;
             PushButton evenlyDistributeBtn = pipeEditPanel.AddItem(evenlyDistributeBtnData) as PushButton;
             PushButton evenlyDistributeInsulBtn = pipeEditPanel.AddItem(evanDistPerInsulBtnData) as PushButton;
-            PushButton branchInsytectBtn = splitBranchPanel.AddItem(branchIntersectBtnData) as PushButton;
+            PushButton branchIntersectBtn = splitBranchPanel.AddItem(branchIntersectBtnData) as PushButton;
             // AddStackedItems returns the items in argument order, so indexes 0, 1 and 2 are
             // vertical, horizontal and per line.
             IList<RibbonItem> splitBranchStackedBtns = splitBranchPanel.AddStackedItems(branchIntersectVerBtnData, branchIntersectHorBtnData, branchIntersectLinBtnData);
@@ -413,14 +413,14 @@ namespace SELMEMEX
             SetF1Help(pipeSizeBtn, assemblyPath, "pipe-size-tag");
             SetF1Help(tagBranchBtn, assemblyPath, "tag-branch");
             SetF1Help(matchElevBtn, assemblyPath, "align-pipe-elevation");
-            SetF1Help(aligmElevationBtn, assemblyPath, "align-branch");
+            SetF1Help(alignBranchBtn, assemblyPath, "align-branch");
             SetF1Help(matchPipeAxisElevationBtn, assemblyPath, "match-pipe-axis");
             SetF1Help(alignSectionBtn, assemblyPath, "align-section");
             SetF1Help(evenlyDistributeBtn, assemblyPath, "evenly-distribute");
             SetF1Help(evenlyDistributeInsulBtn, assemblyPath, "pipe-clearance");
             SetF1Help(isolateBySystemBtn, assemblyPath, "isolate-by-system-type");
             SetF1Help(unisolateBySystemBtn, assemblyPath, "reset-pipe-isolation");
-            SetF1Help(branchInsytectBtn, assemblyPath, "split-pipe-branch-perpendicular");
+            SetF1Help(branchIntersectBtn, assemblyPath, "split-pipe-branch-perpendicular");
             SetF1Help(insulationBySizeBtn, assemblyPath, "insulation-by-size-system");
             SetF1Help(togglePipeInsulationBtn, assemblyPath, "toggle-insulation-visibility");
             SetF1Help(writeNavisColorsBtn, assemblyPath, "match-system-colors");

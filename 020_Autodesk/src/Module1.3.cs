@@ -561,7 +561,7 @@ internal partial class Module1
   internal static unsafe AjiNode* AllocateAoeBlock(AjiAllocator* h, ulong nObjects) => (AjiNode*) AllocateMemory(nObjects, 16UL);
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool EqualsRb(AwqHandle* h, ParameterNameHandle* _Left, ParameterNameHandle* _Right) => string.CompareOrdinal(GetStringFromHandle((ParameterNameBox*) _Left), GetStringFromHandle((ParameterNameBox*) _Right)) < 0;
+  internal static unsafe bool LessRb(AwqHandle* h, ParameterNameHandle* _Left, ParameterNameHandle* _Right) => string.CompareOrdinal(GetStringFromHandle((ParameterNameBox*) _Left), GetStringFromHandle((ParameterNameBox*) _Right)) < 0;
 
   internal static unsafe AqjPointer* ToAqjFromAws(NativeBlock16Bytes061* h) => (AqjPointer*) h;
 

@@ -93,16 +93,16 @@ namespace SELMEMEX.AlignSection
 
 
 
-                    using (Transaction Trrans = new Transaction(doc, "Align section"))
+                    using (Transaction trans = new Transaction(doc, "Align section"))
                     {
-                        Trrans.Start();
+                        trans.Start();
 
                         // Only the plan offset is applied, so the section keeps its own height.
                         XYZ delta = transPoint - WorkSectionOriginT;
                         ElementTransformUtils.MoveElement(doc, WorkingSection.Id, delta);
                         WorkingSection.Location.Rotate(axis, deltaAngle);
 
-                        Trrans.Commit(); 
+                        trans.Commit(); 
                     }
                 }
             }

@@ -38,19 +38,19 @@ namespace SELMEMEX.AlignSlopedPipeHeight
                 CoorZPrvaTacka = -50;
             else
                 CoorZPrvaTacka = 50;
-            XYZ Mime_P_I_ = new XYZ(PrvaTackaMoveCevi.X, PrvaTackaMoveCevi.Y, 0);
-            XYZ Mime_P_I_1 = new XYZ(PrvaTackaMoveCevi.X, PrvaTackaMoveCevi.Y, PrvaTackaMoveCevi.Z + CoorZPrvaTacka);
+            XYZ Sonda_P_I_ = new XYZ(PrvaTackaMoveCevi.X, PrvaTackaMoveCevi.Y, 0);
+            XYZ Sonda_P_I_1 = new XYZ(PrvaTackaMoveCevi.X, PrvaTackaMoveCevi.Y, PrvaTackaMoveCevi.Z + CoorZPrvaTacka);
 
             XYZ DrugaTackaMoveCevi = curveMV.GetEndPoint(1);
             if (DrugaTackaMoveCevi.Z < 0)
                 CoorZDruga = -50;
             else
                 CoorZDruga = 50;
-            XYZ Mime_P_II = new XYZ(DrugaTackaMoveCevi.X, DrugaTackaMoveCevi.Y, 0);
-            XYZ Mime_P_II_1 = new XYZ(DrugaTackaMoveCevi.X, DrugaTackaMoveCevi.Y, DrugaTackaMoveCevi.Z + CoorZDruga);
+            XYZ Sonda_P_II = new XYZ(DrugaTackaMoveCevi.X, DrugaTackaMoveCevi.Y, 0);
+            XYZ Sonda_P_II_1 = new XYZ(DrugaTackaMoveCevi.X, DrugaTackaMoveCevi.Y, DrugaTackaMoveCevi.Z + CoorZDruga);
 
-            Curve line1 = Line.CreateBound(Mime_P_I_, Mime_P_I_1);
-            Curve line2 = Line.CreateBound(Mime_P_II, Mime_P_II_1);
+            Curve line1 = Line.CreateBound(Sonda_P_I_, Sonda_P_I_1);
+            Curve line2 = Line.CreateBound(Sonda_P_II, Sonda_P_II_1);
 
             
 

@@ -165,7 +165,7 @@ namespace SELMEMEX.EvenlyDistribute
 
                     // The sample nearest the other pipe sets both its sort key and the line along
                     // which it is moved.
-                    DistAndMovePoint cevi = DistAndMovePointLista.ToList().OrderBy(item => item.distance).First();
+                    DistAndMovePoint cevi = DistAndMovePointLista.OrderBy(item => item.distance).First();
                     pipeAndDist.pipe = pipe;
                     pipeAndDist.shortestDistance = cevi.distance;
                     pipeAndDist.startMovePoint = cevi.startMovePoint;

@@ -73,8 +73,8 @@ namespace SELMEMEX.EvenlyDistributeInsul
             {
 
 
-                bool DaLiJeUnosGlupi = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(firstPipeSize, doc);
-                if (DaLiJeUnosGlupi == false) //da nije unet glupi unos za razlike u formatu
+                bool DaLiJeUnosDobar = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(firstPipeSize, doc);
+                if (DaLiJeUnosDobar == false) //da nije unet glupi unos za razlike u formatu
                 {
                     ret = false;
                     warningText = warningText + "Wrong data format for first pipe size.";
@@ -95,8 +95,8 @@ namespace SELMEMEX.EvenlyDistributeInsul
             {
 
 
-                bool DaLiJeUnosGlupi = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(secondPipeSize, doc);
-                if (DaLiJeUnosGlupi == false) //da nije unet glupi unos za razlike u formatu
+                bool DaLiJeUnosDobar = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(secondPipeSize, doc);
+                if (DaLiJeUnosDobar == false) //da nije unet glupi unos za razlike u formatu
                 {
                     ret = false;
                     warningText = warningText + "Wrong data format for second pipe size.";
@@ -117,8 +117,8 @@ namespace SELMEMEX.EvenlyDistributeInsul
             {
 
 
-                bool DaLiJeUnosGlupi = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(insulationThickness, doc);
-                if (DaLiJeUnosGlupi == false) //da nije unet glupi unos za razlike u formatu
+                bool DaLiJeUnosDobar = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(insulationThickness, doc);
+                if (DaLiJeUnosDobar == false) //da nije unet glupi unos za razlike u formatu
                 {
                     ret = false;
                     warningText = warningText + "Wrong data format for insulation thickness.";
@@ -140,8 +140,8 @@ namespace SELMEMEX.EvenlyDistributeInsul
             {
 
 
-                bool DaLiJeUnosGlupi = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(distance, doc);
-                if (DaLiJeUnosGlupi == false) //da nije unet glupi unos za razlike u formatu
+                bool DaLiJeUnosDobar = SELMEMEX.zajednicki.Konverzija.DaLiJeDobarTekstPipeSize(distance, doc);
+                if (DaLiJeUnosDobar == false) //da nije unet glupi unos za razlike u formatu
                 {
                     ret = false;
                     warningText = warningText + "Wrong data format for distance.";

@@ -16,15 +16,15 @@ namespace SELMEMEX.EvenlyDistributeInsul
         public static void EvenlyDistributeInsul(Document doc, View view ,List<Pipe> selectedPipes, Pipe referentPipe, double defaultDistance, EvanlyDistributeViewModel listaKriterijuma)
         {
             /*Poziva metodu MovePipesData za sve elemente u selektovanoj listi */
-            List<PipeAndDistanceInsul> grupaDesno = MovePipesDataInsul(doc, view, selectedPipes, referentPipe);
+            List<PipeAndDistanceInsul> sveCevi = MovePipesDataInsul(doc, view, selectedPipes, referentPipe);
 
             /*Cev sa najvecim rastojanjem*/
-            PipeAndDistanceInsul referentCev = grupaDesno.Last();
+            PipeAndDistanceInsul referentCev = sveCevi.Last();
 
             /*Proverava da li su po trasi te cevi desno ili levo */
             List<PipeAndDistanceInsul> grupaDesnoKorekcija = new List<PipeAndDistanceInsul>();
             List<PipeAndDistanceInsul> grupaLevoKorekcija = new List<PipeAndDistanceInsul>();
-            foreach (PipeAndDistanceInsul grupa in grupaDesno)
+            foreach (PipeAndDistanceInsul grupa in sveCevi)
                {
                 PipeAndDistanceInsul cevOrjentacija = ProveraOrjentacijeInsul(view,grupa, referentPipe);
                  
@@ -182,7 +182,6 @@ namespace SELMEMEX.EvenlyDistributeInsul
                     /*Uzimanje minimalne razdaljine*/
                     DistAndMovePointInsul minDist = razdaljine
                                 .OrderBy(item => item.distance)
-                                .ToList()
                                 .First();
 
                     /*Upisivanje svih potrebnih vrednosti u privremeni objekat*/
@@ -204,8 +203,7 @@ namespace SELMEMEX.EvenlyDistributeInsul
             }
             /*Sortirana lista*/
             ulazneZaSortiranje = rezultat.OrderBy(item => item.shortestDistance).ToList();
-            List<PipeAndDistanceInsul> listaCevif = ulazneZaSortiranje;
-            return listaCevif;
+            return ulazneZaSortiranje;
         }
 
         /// <summary>
@@ -234,9 +232,7 @@ namespace SELMEMEX.EvenlyDistributeInsul
                             // The reference pipe is not in either list, so a temporary record
                             // holds its size and insulation to act as the first neighbour.
                             PipeAndDistanceInsul prvaCev = new PipeAndDistanceInsul();
-                            PipeAndDistanceInsul drugaCev = new PipeAndDistanceInsul();
-
-                            drugaCev = grupaDesno[i];
+                            PipeAndDistanceInsul drugaCev = grupaDesno[i];
                             prvaCev.diameter = referentPipe.Diameter;
                             double pipeOD = referentPipe.get_Parameter(BuiltInParameter.RBS_PIPE_OUTER_DIAMETER).AsDouble();
                             double insulation = referentPipe.get_Parameter(BuiltInParameter.RBS_REFERENCE_INSULATION_THICKNESS).AsDouble();
@@ -258,11 +254,8 @@ namespace SELMEMEX.EvenlyDistributeInsul
                         }
                         else
                         {
-                            PipeAndDistanceInsul prvaCev = new PipeAndDistanceInsul();
-                            PipeAndDistanceInsul drugaCev = new PipeAndDistanceInsul();
-
-                            prvaCev = grupaDesno[i - 1];
-                            drugaCev = grupaDesno[i];
+                            PipeAndDistanceInsul prvaCev = grupaDesno[i - 1];
+                            PipeAndDistanceInsul drugaCev = grupaDesno[i];
 
                             double distance = Distanca(doc, prvaCev, drugaCev, listaKriterijuma,defaultDistance);
                             double distanceTranslation = prvaCev.pipeOD/2 + prvaCev.insThickness + drugaCev.pipeOD/2 + drugaCev.insThickness + distance;
@@ -288,8 +281,7 @@ namespace SELMEMEX.EvenlyDistributeInsul
                         if (i == 0)
                         {
                             PipeAndDistanceInsul prvaCev = new PipeAndDistanceInsul();
-                            PipeAndDistanceInsul drugaCev = new PipeAndDistanceInsul();
-                            drugaCev = grupaLevo[i];
+                            PipeAndDistanceInsul drugaCev = grupaLevo[i];
 
 
                             prvaCev.diameter = referentPipe.Diameter;
@@ -308,11 +300,8 @@ namespace SELMEMEX.EvenlyDistributeInsul
                         }
                         else
                         {
-                            PipeAndDistanceInsul prvaCev = new PipeAndDistanceInsul();
-                            PipeAndDistanceInsul drugaCev = new PipeAndDistanceInsul();
-
-                            prvaCev = grupaLevo[i - 1];
-                            drugaCev = grupaLevo[i];
+                            PipeAndDistanceInsul prvaCev = grupaLevo[i - 1];
+                            PipeAndDistanceInsul drugaCev = grupaLevo[i];
 
                             double distance = Distanca(doc, prvaCev, drugaCev, listaKriterijuma,defaultDistance);
                             double distanceTranslation = prvaCev.pipeOD/2 +prvaCev.insThickness + drugaCev.pipeOD/2 +drugaCev.insThickness + distance;
@@ -382,21 +371,20 @@ namespace SELMEMEX.EvenlyDistributeInsul
         {
             double distance = 0;
             bool isDefaultDistance = true;
-            PipeAndDistanceInsul referentCev = new PipeAndDistanceInsul();
 
             List<double> rastojanja = new List<double>();
             foreach (EvenlyDistributeDataModel razmak in listaKriterijuma.Kriterijumi)
             {
                 /*Ukoliko ima dve velicine u jednom kriterijumu*/
-                string dataTable;
-                string dataTable2;
+                string izrazPrva;
+                string izrazDruga;
 
                 // Rules are matched on nominal diameter and insulation thickness, not on outer
-                // diameter, despite the variable names.
-                string pipeOD = prvaCev.diameter.ToString(CultureInfo.InvariantCulture);
-                string pipeOD2 = prvaCev.insThickness.ToString(CultureInfo.InvariantCulture);
-                string pipeOD3 = drugaCev.diameter.ToString(CultureInfo.InvariantCulture);
-                string pipeOD4 = drugaCev.insThickness.ToString(CultureInfo.InvariantCulture);
+                // diameter.
+                string prvaCevPrecnik = prvaCev.diameter.ToString(CultureInfo.InvariantCulture);
+                string prvaCevIzolacija = prvaCev.insThickness.ToString(CultureInfo.InvariantCulture);
+                string drugaCevPrecnik = drugaCev.diameter.ToString(CultureInfo.InvariantCulture);
+                string drugaCevIzolacija = drugaCev.insThickness.ToString(CultureInfo.InvariantCulture);
 
                 // The unit system is checked by its enum name. In imperial mode rule values are
                 // parsed as Revit length strings; otherwise they are read as millimetres with
@@ -422,21 +410,21 @@ namespace SELMEMEX.EvenlyDistributeInsul
                         // from the rule are written straight into the expression. The insulation
                         // test uses exact equality, so it only matches when both sides format to
                         // the same digits.
-                        dataTable = $"{pipeOD}{razmak.FirstOperator}{firstOD} AND "
-                                             + $"{pipeOD}{razmak.SecondOperator}{secondOD} AND "
-                                             + $"{pipeOD2}" + "=" + $"{insulationThickness}";
+                        izrazPrva = $"{prvaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                                             + $"{prvaCevPrecnik}{razmak.SecondOperator}{secondOD} AND "
+                                             + $"{prvaCevIzolacija}" + "=" + $"{insulationThickness}";
 
-                        dataTable2 = $"{pipeOD3}{razmak.FirstOperator}{firstOD} AND "
-                                             + $"{pipeOD3}{razmak.SecondOperator}{secondOD} AND "
-                                             + $"{pipeOD4}" + "=" + $"{insulationThickness}";
+                        izrazDruga = $"{drugaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                                             + $"{drugaCevPrecnik}{razmak.SecondOperator}{secondOD} AND "
+                                             + $"{drugaCevIzolacija}" + "=" + $"{insulationThickness}";
                     }
                     else
                     {
-                        dataTable = $"{pipeOD}{razmak.FirstOperator}{firstOD} AND "
-                         + $"{pipeOD2}" + "=" + $"{insulationThickness}";
+                        izrazPrva = $"{prvaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                         + $"{prvaCevIzolacija}" + "=" + $"{insulationThickness}";
 
-                        dataTable2 = $"{pipeOD3}{razmak.FirstOperator}{firstOD} AND "
-                         + $"{pipeOD4}" + "=" + $"{insulationThickness}";
+                        izrazDruga = $"{drugaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                         + $"{drugaCevIzolacija}" + "=" + $"{insulationThickness}";
                     }
 
                     DataTable dt = new DataTable();
@@ -444,10 +432,10 @@ namespace SELMEMEX.EvenlyDistributeInsul
 
                     // The two pipes in a pair are tested separately, and a rule applies if either
                     // pipe matches it.
-                    bool isItr = (bool)dt.Compute(dataTable, "");
-                    bool isItr2 = (bool)dt2.Compute(dataTable2, "");
+                    bool prvaOdgovara = (bool)dt.Compute(izrazPrva, "");
+                    bool drugaOdgovara = (bool)dt2.Compute(izrazDruga, "");
 
-                    if (isItr || isItr2)
+                    if (prvaOdgovara || drugaOdgovara)
                     {
                         // A Distance that fails to parse leaves distance at 0, and that 0 is still
                         // recorded as a matched clearance.
@@ -466,30 +454,30 @@ namespace SELMEMEX.EvenlyDistributeInsul
                     if (razmak.SecondDiameter != "")
                     {
                         secondOD = UnitUtils.ConvertToInternalUnits(Double.Parse(razmak.SecondDiameter), UnitTypeId.Millimeters).ToString(CultureInfo.InvariantCulture);
-                        dataTable = $"{pipeOD}{razmak.FirstOperator}{firstOD} AND "
-                                             + $"{pipeOD}{razmak.SecondOperator}{secondOD} AND "
-                                             + $"{pipeOD2}" + "=" + $"{insulationThickness}";
+                        izrazPrva = $"{prvaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                                             + $"{prvaCevPrecnik}{razmak.SecondOperator}{secondOD} AND "
+                                             + $"{prvaCevIzolacija}" + "=" + $"{insulationThickness}";
 
-                        dataTable2 = $"{pipeOD3}{razmak.FirstOperator}{firstOD} AND "
-                                             + $"{pipeOD3}{razmak.SecondOperator}{secondOD} AND "
-                                             + $"{pipeOD4}" + "=" + $"{insulationThickness}";
+                        izrazDruga = $"{drugaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                                             + $"{drugaCevPrecnik}{razmak.SecondOperator}{secondOD} AND "
+                                             + $"{drugaCevIzolacija}" + "=" + $"{insulationThickness}";
                     }
                     else
                     {
-                        dataTable = $"{pipeOD}{razmak.FirstOperator}{firstOD} AND "
-                         + $"{pipeOD2}" + "=" + $"{insulationThickness}";
+                        izrazPrva = $"{prvaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                         + $"{prvaCevIzolacija}" + "=" + $"{insulationThickness}";
 
-                        dataTable2 = $"{pipeOD3}{razmak.FirstOperator}{firstOD} AND "
-                         + $"{pipeOD4}" + "=" + $"{insulationThickness}";
+                        izrazDruga = $"{drugaCevPrecnik}{razmak.FirstOperator}{firstOD} AND "
+                         + $"{drugaCevIzolacija}" + "=" + $"{insulationThickness}";
                     }
 
                     DataTable dt = new DataTable();
                     DataTable dt2 = new DataTable();
 
-                    bool isItr = (bool)dt.Compute(dataTable, "");
-                    bool isItr2 = (bool)dt2.Compute(dataTable2, "");
+                    bool prvaOdgovara = (bool)dt.Compute(izrazPrva, "");
+                    bool drugaOdgovara = (bool)dt2.Compute(izrazDruga, "");
 
-                    if (isItr || isItr2)
+                    if (prvaOdgovara || drugaOdgovara)
                     {
                         UnitFormatUtils.TryParse(doc.GetUnits(), SpecTypeId.Length, razmak.Distance, out distance);
                         rastojanja.Add(distance);

@@ -110,27 +110,27 @@ namespace SELMEMEX.EvenlyDistributeInsul
             return Result.Succeeded;
         }
         
-        public static void AddCriteriaToList(EvanlyDistributeViewModel likstaKriterijuma, string firstOperator, string first_pipeSize, string secondOperator, string second_pipeSize, string insulationThicknes, string distance)
+        public static void AddCriteriaToList(EvanlyDistributeViewModel listaKriterijuma, string firstOperator, string first_pipeSize, string secondOperator, string second_pipeSize, string insulationThicknes, string distance)
         {
-            likstaKriterijuma.AddCriteria(firstOperator, first_pipeSize, secondOperator, second_pipeSize, insulationThicknes, distance);
+            listaKriterijuma.AddCriteria(firstOperator, first_pipeSize, secondOperator, second_pipeSize, insulationThicknes, distance);
         }
 
         /// <summary>
         /// Only rows that are EvenlyDistributeDataModel are collected; any other selected grid item
         /// is skipped.
         /// </summary>
-        public static void RemoveCriteriaFromList(EvanlyDistributeViewModel likstaKriterijuma, DataGrid postojecaLista)
+        public static void RemoveCriteriaFromList(EvanlyDistributeViewModel listaKriterijuma, DataGrid postojecaLista)
         {
-            List<EvenlyDistributeDataModel> SelektovaneRijeci = new List<EvenlyDistributeDataModel>();
+            List<EvenlyDistributeDataModel> SelektovaniKriterijumi = new List<EvenlyDistributeDataModel>();
             foreach (object selectedItem in postojecaLista.SelectedItems)
             {
                 EvenlyDistributeDataModel Izolacija = selectedItem as EvenlyDistributeDataModel;
                 if (Izolacija != null)
                 {
-                    SelektovaneRijeci.Add(Izolacija);
+                    SelektovaniKriterijumi.Add(Izolacija);
                 }
             }
-            likstaKriterijuma.RemoveCriteria(SelektovaneRijeci);
+            listaKriterijuma.RemoveCriteria(SelektovaniKriterijumi);
                 
         }
     }

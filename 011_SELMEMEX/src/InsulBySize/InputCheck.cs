@@ -1,5 +1,5 @@
 using Autodesk.Revit.DB;
-using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
+using UnitUtils = Autodesk.Revit.DB.UnitUtils;
 
 
 namespace SELMEMEX.InsulBySize

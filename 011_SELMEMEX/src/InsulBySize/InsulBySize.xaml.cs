@@ -1,6 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
+using UnitUtils = Autodesk.Revit.DB.UnitUtils;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -42,13 +42,13 @@ namespace SELMEMEX.InsulBySize
             string insulationTypeString = InsulTypeypeCombo.SelectedItem.ToString();
             string firstPipeSizeText = firstPipeSize.Text;
             string firstOperator = FirstOperatorCombo.Text;
-            string insulationDiameter = InsulationTickness.Text;
+            string insulationThicknessText = InsulationTickness.Text;
             string secondOperator = SecondOperatorCombo.Text;
             string secondPipeSizeText = SecondPipeSize.Text;
             string warningText = "";
 
             //Check If the values are ok
-            bool correctValue = InputCheck.CheckValue(_doc, firstOperator, firstPipeSizeText, secondOperator, secondPipeSizeText, insulationDiameter, out warningText);
+            bool correctValue = InputCheck.CheckValue(_doc, firstOperator, firstPipeSizeText, secondOperator, secondPipeSizeText, insulationThicknessText, out warningText);
 
             // The id is looked up but never used below; the rule stores the insulation type by
             // name.
@@ -68,13 +68,13 @@ namespace SELMEMEX.InsulBySize
                 {
                     firstPipeSize = SELMEMEX.zajednicki.Konverzija.KonvertToIn(firstPipeSizeText);
                     secondPipeSize = SELMEMEX.zajednicki.Konverzija.KonvertToIn(secondPipeSizeText);
-                    insulationTickness = SELMEMEX.zajednicki.Konverzija.KonvertToIn(insulationDiameter);
+                    insulationTickness = SELMEMEX.zajednicki.Konverzija.KonvertToIn(insulationThicknessText);
                 }
                 else
                 {
                     firstPipeSize = firstPipeSizeText;
                     secondPipeSize = secondPipeSizeText;
-                    insulationTickness = insulationDiameter;
+                    insulationTickness = insulationThicknessText;
                 }
                 InsulBySizeTool.AddFiltersToList(_insulViewModel, sysTypeName, firstOperator, firstPipeSize, secondOperator, secondPipeSize, InsulTypeypeCombo.Text, insulationTickness);
                 // Apply becomes enabled, and the old warnings clear, only after a successful add.

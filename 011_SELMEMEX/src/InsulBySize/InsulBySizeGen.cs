@@ -3,7 +3,7 @@ using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using SELMEMEX;
 using SELMEMEX.zajednicki;
-using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
+using UnitUtils = Autodesk.Revit.DB.UnitUtils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +20,7 @@ namespace SELMEMEX.InsulBySize
         /// Applies one saved rule in the given view and returns one report row; fitting sizes come
         /// from the diameters of the pipes that were matched.
         /// </summary>
-        public static Report SelectAndAddInsulation(Document doc, View CurentView, bool saIzolacijom, string systemTypeName, string prviOperator, string prviPrecnik, string drugiOperator, string drugiPrecnik, bool sveCevi, string insulationTypeString, string insulationDiameter, bool includeFittings, bool overRideInsul)
+        public static Report SelectAndAddInsulation(Document doc, View CurentView, bool saIzolacijom, string systemTypeName, string prviOperator, string prviPrecnik, string drugiOperator, string drugiPrecnik, bool sveCevi, string insulationTypeString, string insulationThickness, bool includeFittings, bool overRideInsul)
         {
             Report reportLine = new Report();
 
@@ -31,7 +31,7 @@ namespace SELMEMEX.InsulBySize
             reportLine.SecondDiameter = drugiPrecnik;
 			
 			reportLine.InsulationType = insulationTypeString;
-			reportLine.InsulationThicknes = insulationDiameter;
+			reportLine.InsulationThicknes = insulationThickness;
 
 
 
@@ -76,12 +76,12 @@ namespace SELMEMEX.InsulBySize
             {
                 listaOdabranihFitinga = Selekcija.FiltriranjeFitingaPoKriterijumu(doc, CurentView, saIzolacijom, systemTypeName, true, listaDiametara);
 
-                failReport = Izoliranje.Addinsulation(doc, listaOdabranihCevi, listaOdabranihFitinga, true, selectedInsulationType, insulationDiameter, overRideInsul);
+                failReport = Izoliranje.Addinsulation(doc, listaOdabranihCevi, listaOdabranihFitinga, true, selectedInsulationType, insulationThickness, overRideInsul);
             }
 
             else
             {
-                failReport = Izoliranje.Addinsulation(doc, listaOdabranihCevi, listaOdabranihFitinga, false, selectedInsulationType, insulationDiameter, overRideInsul);
+                failReport = Izoliranje.Addinsulation(doc, listaOdabranihCevi, listaOdabranihFitinga, false, selectedInsulationType, insulationThickness, overRideInsul);
             }
 
             if (listaOdabranihFitinga.Count() > 0)

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using ElementTypeGroupUtils = Autodesk.Revit.DB.UnitUtils;
+using UnitUtils = Autodesk.Revit.DB.UnitUtils;
 using SELMEMEX;
 using SELMEMEX.zajednicki;
 using Autodesk.Revit.ApplicationServices;

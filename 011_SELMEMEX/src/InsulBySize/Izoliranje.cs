@@ -26,7 +26,7 @@ namespace SELMEMEX.InsulBySize
         {
             var report = new FailReport();
 
-            double x = Konverzija.KrajnjaVrednostPipeSize(doc, inslulDia);
+            double insulThickness = Konverzija.KrajnjaVrednostPipeSize(doc, inslulDia);
             using (Transaction t = new Transaction(doc, "Add insulation"))
             {
                 t.Start();
@@ -43,7 +43,7 @@ namespace SELMEMEX.InsulBySize
                             DeleteInsulPipe(doc, pipe);
                         }
 
-                        PipeInsulation.Create(doc, pipe.Id, insulationType.Id, x);
+                        PipeInsulation.Create(doc, pipe.Id, insulationType.Id, insulThickness);
                         st.Commit();
                     }
                     catch
@@ -72,7 +72,7 @@ namespace SELMEMEX.InsulBySize
                             {
                                 DeleteInsulFitting(doc, fitting);
                             }
-                            PipeInsulation.Create(doc, fitting.Id, insulationType.Id, x);
+                            PipeInsulation.Create(doc, fitting.Id, insulationType.Id, insulThickness);
                             st.Commit();
                         }
                         catch

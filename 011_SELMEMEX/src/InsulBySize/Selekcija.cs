@@ -19,19 +19,18 @@ namespace SELMEMEX.InsulBySize
 
             // These check whether each diameter input is valid. The second diameter is converted
             // only when it passes, otherwise it stays at 0.
-            bool startPrazan = Konverzija.UnosDobarPipeSize(prviPrecnik, doc);
-            bool krajPrazen = Konverzija.UnosDobarPipeSize(drugiPrecnik, doc);
+            bool prviDobar = Konverzija.UnosDobarPipeSize(prviPrecnik, doc);
+            bool drugiDobar = Konverzija.UnosDobarPipeSize(drugiPrecnik, doc);
 
             double prviPrecnikFt = Konverzija.KrajnjaVrednostPipeSize(doc, prviPrecnik);
 
             double drugiPrecnikFt = 0;
-            if (krajPrazen)
+            if (drugiDobar)
             {
                 drugiPrecnikFt = Konverzija.KrajnjaVrednostPipeSize(doc, drugiPrecnik);
             }
 
-            List<Pipe> svecevi = new List<Pipe>();
-            svecevi = FiltriranjePoKriterijumu(doc, CurentView, systemTypeName, prviOperator, prviPrecnikFt, drugiOperator, drugiPrecnikFt,
+            List<Pipe> svecevi = FiltriranjePoKriterijumu(doc, CurentView, systemTypeName, prviOperator, prviPrecnikFt, drugiOperator, drugiPrecnikFt,
             saIzolacijom, sveCevi);
 
 
@@ -70,8 +69,8 @@ namespace SELMEMEX.InsulBySize
                 // "All" means no system filter, so every classification passes.
                 ElementId idkolone = new ElementId(BuiltInParameter.RBS_SYSTEM_CLASSIFICATION_PARAM);
                 FilterRule rule = ParameterFilterRuleFactory.CreateEqualsRule(idkolone, systemTypeName);
-                ElementParameterFilter pratilac = new ElementParameterFilter(rule);
-                filters.Add(pratilac);
+                ElementParameterFilter systemFilter = new ElementParameterFilter(rule);
+                filters.Add(systemFilter);
             }
 
 
@@ -204,8 +203,8 @@ namespace SELMEMEX.InsulBySize
             {
                 ElementId idkolone = new ElementId(BuiltInParameter.RBS_SYSTEM_CLASSIFICATION_PARAM);
                 FilterRule rule = ParameterFilterRuleFactory.CreateEqualsRule(idkolone, systemTypeName);
-                ElementParameterFilter pratilac = new ElementParameterFilter(rule);
-                filters.Add(pratilac);
+                ElementParameterFilter systemFilter = new ElementParameterFilter(rule);
+                filters.Add(systemFilter);
             }
 
 
@@ -267,16 +266,16 @@ namespace SELMEMEX.InsulBySize
                 {
                     double PrecnikTrenutniFitinga = 0;
                     double PrecnikUporedjivanjaFitinga = 0;
-                    double TTPuta = 0;
+                    double najveciPrecnik = 0;
                     ConnectorSet p = q.MEPModel.ConnectorManager.Connectors;
                     foreach (Connector i in p)
                     {
                         // Radius times two gives the diameter. The largest connector wins, so a
                         // reducer from 0.5 ft down to 0.25 ft is matched by 0.5.
-                        double currentRadius = i.Radius * 2;
-                        if (currentRadius > TTPuta)
+                        double currentDiameter = i.Radius * 2;
+                        if (currentDiameter > najveciPrecnik)
                         {
-                            TTPuta = currentRadius;
+                            najveciPrecnik = currentDiameter;
 
                         }
                     }
@@ -286,7 +285,7 @@ namespace SELMEMEX.InsulBySize
 
                         // Both sides are rounded to 5 decimals of a foot, because connector radii
                         // and pipe diameters can differ in the last bits.
-                        if (System.Math.Round(precnikZaPoredjenje, 5) == System.Math.Round(TTPuta, 5))
+                        if (System.Math.Round(precnikZaPoredjenje, 5) == System.Math.Round(najveciPrecnik, 5))
                         {
                             PrecnikUporedjivanjaFitinga = precnikZaPoredjenje;
                         }

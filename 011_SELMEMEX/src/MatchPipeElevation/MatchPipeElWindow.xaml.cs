@@ -14,19 +14,19 @@ namespace SELMEMEX.MatchPipeElevation
         public View _view { get; }
         public Autodesk.Revit.DB.Plumbing.Pipe _referencePipe { get; }
         public System.Collections.Generic.List<Autodesk.Revit.DB.Plumbing.Pipe> _selectedPipes { get; }
-        public ElementId _pipeElevationId { get; }
+        public ElementId _pipeLevelId { get; }
         /// <summary>
         /// Keeps the reference pipe and its level. The value applied is read again from the pipe
         /// when Apply is clicked, not taken from the label.
         /// </summary>
-        public MatchPipeElWindow(UIApplication uiapp, UIDocument uidoc, Document doc, View view, Autodesk.Revit.DB.Plumbing.Pipe referencePipe, ElementId pipeElevationId)
+        public MatchPipeElWindow(UIApplication uiapp, UIDocument uidoc, Document doc, View view, Autodesk.Revit.DB.Plumbing.Pipe referencePipe, ElementId pipeLevelId)
         {
             _uiapp = uiapp;
             _uidoc = uidoc;
             _doc = doc;
             _view = view;
             _referencePipe = referencePipe;
-            _pipeElevationId = pipeElevationId;
+            _pipeLevelId = pipeLevelId;
             InitializeComponent();
             CenterToRevit(_uiapp);
         }
@@ -78,17 +78,17 @@ namespace SELMEMEX.MatchPipeElevation
             if (centerline.IsChecked == true)
             {
                 double centerEl = _referencePipe.get_Parameter(BuiltInParameter.RBS_OFFSET_PARAM).AsDouble();
-                MatchPipeElevGenerator.AlignCenterline(_uidoc, _doc, centerEl, _pipeElevationId);
+                MatchPipeElevGenerator.AlignCenterline(_uidoc, _doc, centerEl, _pipeLevelId);
             }
             else if (bop.IsChecked == true)
             {
                 double bottomEl = _referencePipe.get_Parameter(BuiltInParameter.RBS_PIPE_BOTTOM_ELEVATION).AsDouble();
-                MatchPipeElevGenerator.AlignBOP(_uidoc, _doc, bottomEl, _pipeElevationId);
+                MatchPipeElevGenerator.AlignBOP(_uidoc, _doc, bottomEl, _pipeLevelId);
             }
             else if (top.IsChecked == true)
             {
                 double topEl = _referencePipe.get_Parameter(BuiltInParameter.RBS_PIPE_TOP_ELEVATION).AsDouble();
-                MatchPipeElevGenerator.AlignTOP(_uidoc, _doc, topEl, _pipeElevationId); ;
+                MatchPipeElevGenerator.AlignTOP(_uidoc, _doc, topEl, _pipeLevelId); ;
             }
         }
     }

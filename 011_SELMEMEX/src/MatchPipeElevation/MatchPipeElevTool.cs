@@ -39,7 +39,7 @@ namespace SELMEMEX.MatchPipeElevation
                 double pipeSlope = pipeElSource.get_Parameter(BuiltInParameter.RBS_PIPE_SLOPE).AsDouble();
                 // The reference pipe's level is later written onto every target pipe, so the
                 // copied offsets are measured from the same level.
-                ElementId pipeElevationId = pipeElSource.LevelId;             
+                ElementId pipeLevelId = pipeElSource.LevelId;             
                 // A sloped pipe has no single top, centre or bottom elevation to copy, so any
                 // non-zero slope is rejected.
                 if (pipeSlope != 0)
@@ -47,7 +47,7 @@ namespace SELMEMEX.MatchPipeElevation
                     TaskDialog.Show("Error", "You can only use this command on pipes without slope.");
                     return Result.Cancelled;
                 }
-                MatchPipeElWindow window = new MatchPipeElWindow(uiapp, uidoc, doc, aktivniPogled, pipeElSource, pipeElevationId);
+                MatchPipeElWindow window = new MatchPipeElWindow(uiapp, uidoc, doc, aktivniPogled, pipeElSource, pipeLevelId);
                 // Checking this raises centerlineRadioChecked, so the label shows the centre value
                 // as soon as the dialog opens.
                 window.centerline.IsChecked = true;
@@ -65,12 +65,11 @@ namespace SELMEMEX.MatchPipeElevation
     {
         /// <summary>
         /// Moves picked pipes so their centreline offset equals centerEl, measured from the level
-        /// passed in sourcePipeElemId.
+        /// passed in sourceLevelId.
         /// </summary>
-        public static void AlignCenterline(UIDocument uidoc, Document doc, double centerEl, ElementId sourcePipeElemId)
+        public static void AlignCenterline(UIDocument uidoc, Document doc, double centerEl, ElementId sourceLevelId)
         {
-            List<Autodesk.Revit.DB.Plumbing.Pipe> pipesToElevate = new List<Autodesk.Revit.DB.Plumbing.Pipe>();
-            pipesToElevate = zajednicki.Selekcija.SelektovanjeCevi(uidoc, doc, "Select Pipes");
+            List<Autodesk.Revit.DB.Plumbing.Pipe> pipesToElevate = zajednicki.Selekcija.SelektovanjeCevi(uidoc, doc, "Select Pipes");
 
             using (Transaction t = new Transaction(doc, "Change pipe height"))
             {
@@ -80,11 +79,11 @@ namespace SELMEMEX.MatchPipeElevation
                     // The level is set before the offset so that the offset is applied relative to
                     // the reference level. Reversing the order would keep the number but measure
                     // it from the pipe's old level.
-                    pipeElev.get_Parameter(BuiltInParameter.RBS_START_LEVEL_PARAM).Set(sourcePipeElemId);
+                    pipeElev.get_Parameter(BuiltInParameter.RBS_START_LEVEL_PARAM).Set(sourceLevelId);
                     // The end level parameter can be absent, so it is set only when it exists.
                     if (pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM) != null)
                     {
-                        pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM).Set(sourcePipeElemId);
+                        pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM).Set(sourceLevelId);
                     }
                     pipeElev.get_Parameter(BuiltInParameter.RBS_OFFSET_PARAM).Set(centerEl);
 
@@ -98,20 +97,19 @@ namespace SELMEMEX.MatchPipeElevation
         /// size. Example: with a bottom at 2.5 ft and a target diameter of 0.5 ft, the centre ends
         /// up at 2.75 ft.
         /// </summary>
-        public static void AlignBOP(UIDocument uidoc, Document doc, double bop, ElementId sourcePipeElemId)
+        public static void AlignBOP(UIDocument uidoc, Document doc, double bop, ElementId sourceLevelId)
         {
-            List<Autodesk.Revit.DB.Plumbing.Pipe> pipesToElevate = new List<Autodesk.Revit.DB.Plumbing.Pipe>();
-            pipesToElevate = zajednicki.Selekcija.SelektovanjeCevi(uidoc, doc, "Select Pipes");
+            List<Autodesk.Revit.DB.Plumbing.Pipe> pipesToElevate = zajednicki.Selekcija.SelektovanjeCevi(uidoc, doc, "Select Pipes");
 
             using (Transaction t = new Transaction(doc, "Change pipe height"))
             {
                 t.Start();
                 foreach (Autodesk.Revit.DB.Plumbing.Pipe pipeElev in pipesToElevate)
                 {
-                    pipeElev.get_Parameter(BuiltInParameter.RBS_START_LEVEL_PARAM).Set(sourcePipeElemId);
+                    pipeElev.get_Parameter(BuiltInParameter.RBS_START_LEVEL_PARAM).Set(sourceLevelId);
                     if (pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM) != null)
                     {
-                        pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM).Set(sourcePipeElemId);
+                        pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM).Set(sourceLevelId);
                     }
                     pipeElev.get_Parameter(BuiltInParameter.RBS_PIPE_BOTTOM_ELEVATION).Set(bop);  
 
@@ -124,20 +122,19 @@ namespace SELMEMEX.MatchPipeElevation
         /// Top elevation is matched, so a larger target pipe ends up with a lower centreline than a
         /// smaller one.
         /// </summary>
-        public static void AlignTOP(UIDocument uidoc, Document doc, double top, ElementId sourcePipeElemId)
+        public static void AlignTOP(UIDocument uidoc, Document doc, double top, ElementId sourceLevelId)
         {
-            List<Autodesk.Revit.DB.Plumbing.Pipe> pipesToElevate = new List<Autodesk.Revit.DB.Plumbing.Pipe>();
-            pipesToElevate = zajednicki.Selekcija.SelektovanjeCevi(uidoc, doc, "Select Pipes");
+            List<Autodesk.Revit.DB.Plumbing.Pipe> pipesToElevate = zajednicki.Selekcija.SelektovanjeCevi(uidoc, doc, "Select Pipes");
 
             using (Transaction t = new Transaction(doc, "Change pipe height"))
             {
                 t.Start();
                 foreach (Autodesk.Revit.DB.Plumbing.Pipe pipeElev in pipesToElevate)
                 {
-                    pipeElev.get_Parameter(BuiltInParameter.RBS_START_LEVEL_PARAM).Set(sourcePipeElemId);
+                    pipeElev.get_Parameter(BuiltInParameter.RBS_START_LEVEL_PARAM).Set(sourceLevelId);
                     if (pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM) != null)
                     {
-                        pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM).Set(sourcePipeElemId);
+                        pipeElev.get_Parameter(BuiltInParameter.RBS_END_LEVEL_PARAM).Set(sourceLevelId);
                     }
                     pipeElev.get_Parameter(BuiltInParameter.RBS_PIPE_TOP_ELEVATION).Set(top);
 

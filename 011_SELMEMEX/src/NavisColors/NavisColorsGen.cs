@@ -125,7 +125,6 @@ namespace SELMEMEX.NavisColors
                 // Example: "Domestic Cold Water" with the suffix becomes "Domestic Cold
                 // Water_BIM-IT Colors". The same text is used as the description.
                 string newTypeName = typeName + additionaltext;
-                string t = typeName + additionaltext;
                 // Systems without a valid line colour keep their current material.
                 if (lineColor.IsValid)
                 {
@@ -133,7 +132,7 @@ namespace SELMEMEX.NavisColors
                     // duplicated, so running the command again updates colours in place.
                     if (materijali.Find(m => m.Name == newTypeName) == null)
                     {
-                        ElementId materialId = NoviMaterijal(doc, newTypeName, t, genericAsset, lineColor);
+                        ElementId materialId = NoviMaterijal(doc, newTypeName, newTypeName, genericAsset, lineColor);
                         systemType.MaterialId = materialId;
                     }
                     else

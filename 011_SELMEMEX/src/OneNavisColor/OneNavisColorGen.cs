@@ -117,7 +117,6 @@ namespace SELMEMEX.OneNavisColor
 
                 OneNavisColorGen.AllPipeSystemTypes(doc, pypeStyles);
 
-                // JOB 02 WPF WINDOW
                 var dialog = new SelectPipeStyles(pypeStyles, doc, uiApp);
 
                 // Show the dialog

@@ -53,13 +53,13 @@ namespace SELMEMEX.PipeDim
             double r_offset_y = Konverzija.KrajnjaVrednost(_doc, strroffsety);
             double l_offset_y = Konverzija.KrajnjaVrednost(_doc, strloffsety);
             var pipetag = pipeTag.SelectedItem as FamilySymbol;
-            bool boolafter;
+            bool allValid;
             if (checkloffsetx && checkroffsetx && checkroffsety && checkloffsety)
             {
-                boolafter = true;
+                allValid = true;
             }
-            else { boolafter = false; };
-            if (boolafter == true)
+            else { allValid = false; };
+            if (allValid == true)
             {
                 if (pipetag != null)
                 {

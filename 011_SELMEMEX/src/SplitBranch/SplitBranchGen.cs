@@ -256,9 +256,9 @@ namespace SELMEMEX.SplitBranch
                         XYZ vector1 = (endPoint1_1 - endPoint0_1).Normalize();
                         XYZ vector2 = (pointOnCurve1 - refFirstPoint).Normalize();
                         double tackasti = vector1.DotProduct(vector2);
-                        double tacka = vector1.AngleTo(vector2);
+                        double ugao = vector1.AngleTo(vector2);
                         // Converts radians to degrees; for example, 1.5708 rad rounds to 90.
-                        double tackaDeg = Math.Round((tacka * 57.29577951308232));
+                        double ugaoDeg = Math.Round((ugao * 57.29577951308232));
 
                             trans1.Start();
                             // Flattens the picked point only after the first pipe is projected, so

@@ -62,12 +62,12 @@ namespace SELMEMEX.TagBranch
             FamilySymbol pipeTagFS = pipeTag.SelectedItem as FamilySymbol;
             // Any invalid offset skips saving and generation entirely, and the window still
             // closes.
-            bool _tagLineTrue    = true;
+            bool allValid    = true;
             if (leftXTrue && rightXTrue && rightYTrue && leftYTrue && verticalTrue)
-                _tagLineTrue = true;
+                allValid = true;
             else
-                _tagLineTrue = false;
-            if (_tagLineTrue)
+                allValid = false;
+            if (allValid)
             {
                 // With no tag type chosen, the offsets are not saved, and a null tag type is still
                 // passed on to the tag lookup and generator below.

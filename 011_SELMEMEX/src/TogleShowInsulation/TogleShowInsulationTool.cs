@@ -29,7 +29,7 @@ namespace SELMEMEX.TogleShowInsulation
 
                 // When temporary properties are already active, the next run resets them instead
                 // of toggling, and that undoes any hide or show done earlier.
-                bool thiEnabaled = false;
+                bool temporaryPropertiesOn = false;
                 //1. Check if HIDE MECHANICAL INSULATION is On
                 bool hidden = CurentView.GetCategoryHidden(new ElementId(BuiltInCategory.OST_PipeInsulations));
                 // The current view's id is returned only when temporary view properties were
@@ -39,10 +39,10 @@ namespace SELMEMEX.TogleShowInsulation
                 // 2. Check if Temporary View Properties mode is ON
                 if (temporaryViewPropertiesID == CurentView.Id)
                 {
-                    thiEnabaled = true;
+                    temporaryPropertiesOn = true;
                 }
 
-                if (thiEnabaled == false)
+                if (temporaryPropertiesOn == false)
                 {
 
                     if (hidden)
@@ -51,7 +51,7 @@ namespace SELMEMEX.TogleShowInsulation
                         {
                             t.Start();
 
-                            if (!thiEnabaled)
+                            if (!temporaryPropertiesOn)
                             {
                                 // Temporary mode has to be on before SetCategoryHidden, so that
                                 // the change stays temporary.
@@ -67,7 +67,7 @@ namespace SELMEMEX.TogleShowInsulation
                         using (Transaction t = new Transaction(doc, "Hide pipe insulation"))
                         {
                             t.Start();
-                            if (!thiEnabaled)
+                            if (!temporaryPropertiesOn)
                             {
                                 CurentView.EnableTemporaryViewPropertiesMode(CurentView.Id);
                             }

@@ -270,7 +270,7 @@ namespace SELMEMEX.zajednicki
                     entity.Set(systemIdField, systemType.Id);
                     entity.Set(materialIdField, systemType.MaterialId);
                     entity.Set(nameField, systemType.Name);
-                    ((Element)systemType).SetEntity(entity);
+                    systemType.SetEntity(entity);
                 }
 
             } //End if(!hasSavedSnapshot)

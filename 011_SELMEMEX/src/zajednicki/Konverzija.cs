@@ -55,10 +55,7 @@ namespace SELMEMEX.zajednicki
         /// </summary>
         public static double KrajnjaVrednost(Document doc, string vrednost)
         {
-            double value = 0;
-
-            value = ParseInputInFt(vrednost, doc);
-            return value;
+            return ParseInputInFt(vrednost, doc);
         }
         // pipe size  
         public static double ParseInputInFtPipeSize(string input, Document doc) // just for reducers
@@ -105,10 +102,7 @@ namespace SELMEMEX.zajednicki
 
         public static double KrajnjaVrednostPipeSize(Document doc, string vrednost)
         {
-            double value = 0;
-
-            value = ParseInputInFtPipeSize(vrednost, doc);
-            return value;
+            return ParseInputInFtPipeSize(vrednost, doc);
         }
         // Obelizavanje kolegama
         public static bool daliJeUincimaIliNeutralan(string precnik)
