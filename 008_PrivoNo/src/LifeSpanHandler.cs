@@ -41,7 +41,7 @@ namespace PrivoNo
             chromiumWebBrowser.Dispatcher.Invoke(() =>
                {
                    Log.Information("Creating WPF popup browser. TargetUrl: {TargetUrl}", targetUrl);
-                   Window _window = Window.GetWindow(chromiumWebBrowser);
+                   Window ownerWindow = Window.GetWindow(chromiumWebBrowser);
 
                    _Browser = new ChromiumWebBrowser()
                    {
@@ -63,7 +63,7 @@ namespace PrivoNo
                        Width = windowWidth,
                        Height = windowHeight,
                        Content = _Browser,
-                       Owner = _window,
+                       Owner = ownerWindow,
                        Title = targetFrameName,
                        Name = ToElementName(targetFrameName)
                    };

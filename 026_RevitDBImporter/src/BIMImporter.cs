@@ -192,7 +192,7 @@ namespace RevitDBImporter
             {
                 HostObjAttributes existingElementTypeObject = this.getExistingElementTypeObject(this.revitProject);
                 
-                return ((ElementType)existingElementTypeObject).Duplicate(this.buildupToImport.Name) as HostObjAttributes;
+                return existingElementTypeObject.Duplicate(this.buildupToImport.Name) as HostObjAttributes;
             }
             else
             {
@@ -306,7 +306,7 @@ namespace RevitDBImporter
             {
                 InternalDefinition internalDefinition = (InternalDefinition)iterator.Key;
 
-                Parameter parameter = ((Element)typeAsHostObjAttributes).LookupParameter(internalDefinition.Name);
+                Parameter parameter = typeAsHostObjAttributes.LookupParameter(internalDefinition.Name);
 
                 if (parameter != null && !parameter.IsReadOnly)
                 {

@@ -36,7 +36,6 @@ namespace RevitDBImporter
             
             UIApplication uiApp = commandData.Application;
             Autodesk.Revit.DB.Document revitProject = uiApp.ActiveUIDocument.Document;
-            Autodesk.Revit.ApplicationServices.Application app = revitProject.Application;
 
             if (revitProject.GetElement(element.GetTypeId()) is HostObjAttributes)
             {

@@ -44,8 +44,7 @@ namespace RevitDBImporter.RevitDBManager
 
         public MyWebRequest(string url, string method, string data) : this(url, method)
         {
-            string postData = data;
-            byte[] byteArray = Encoding.UTF8.GetBytes(postData);
+            byte[] byteArray = Encoding.UTF8.GetBytes(data);
 
             // Set the ContentType property of the WebRequest.
             this.request.ContentType = "application/x-www-form-urlencoded";

@@ -57,11 +57,11 @@ namespace RevitDBImporter.RevitModelManager
         {
             Parameter areaParameter = element.get_Parameter(BuiltInParameter.HOST_AREA_COMPUTED);
             ForgeTypeId typeId = element.get_Parameter(BuiltInParameter.HOST_AREA_COMPUTED).GetUnitTypeId();
-            double areaInInches = areaParameter.AsDouble();
+            double areaInInternalUnits = areaParameter.AsDouble();
 
-            double areaInMeters = UnitUtils.ConvertFromInternalUnits(areaInInches, typeId);
+            double areaInDisplayUnits = UnitUtils.ConvertFromInternalUnits(areaInInternalUnits, typeId);
 
-            return areaInMeters;
+            return areaInDisplayUnits;
 
         }
 

@@ -12,11 +12,11 @@ namespace RevitDBImporter.ExternalEvents
     {
         public void Execute(UIApplication app)
         {
-            Guid projectUrl = Guid.Empty;
+            Guid projectId = Guid.Empty;
             // Needs an active UI document, since ActiveUIDocument is dereferenced without a check.
-            ProjectidentificationManager.Get(app.ActiveUIDocument.Document, out projectUrl, true);
+            ProjectidentificationManager.Get(app.ActiveUIDocument.Document, out projectId, true);
 
-            string id = projectUrl.ToString();
+            string id = projectId.ToString();
             // Braces are stripped as a safeguard; the default Guid format has none, so the stored
             // id looks like "xxxxxxxx-xxxx-...".
             id = id.Replace("{", String.Empty);
@@ -24,7 +24,7 @@ namespace RevitDBImporter.ExternalEvents
             Common.Constants.CURRENT_PROJECT_ID(id);
 
             // The raw Guid is stored separately from the stripped string id.
-            NewProjectLoadedExternalEventResult.Result = projectUrl;
+            NewProjectLoadedExternalEventResult.Result = projectId;
         }
 
         public string GetName()

@@ -252,10 +252,10 @@ namespace RevitDBImporter.RevitDBManager
             }
             // The UUID is written last, after all property values, and only if the identifier
             // parameter is bound.
-            Parameter hyperlink = material.LookupParameter(Constants.UNIQE_MATERIAL_IDENTIFIER_PARAMETER);
-            if (hyperlink != null)
+            Parameter uuidParameter = material.LookupParameter(Constants.UNIQE_MATERIAL_IDENTIFIER_PARAMETER);
+            if (uuidParameter != null)
             {
-                hyperlink.Set(product.Uuid);
+                uuidParameter.Set(product.Uuid);
             }
         }
 

@@ -62,15 +62,15 @@ namespace RevitDBImporter.RevitDBManager
 
             categorySet.Insert(newCategory);
 
-            Binding binding2 = null;
+            Binding binding = null;
 
             if (instance)
             {
-                binding2 = RevitDocument.Application.Create.NewInstanceBinding(categorySet);
+                binding = RevitDocument.Application.Create.NewInstanceBinding(categorySet);
             }
             else
             {
-                binding2 = RevitDocument.Application.Create.NewTypeBinding(categorySet);
+                binding = RevitDocument.Application.Create.NewTypeBinding(categorySet);
             }
 
             Definition definitionToAdd = CreateDefinition(property);
@@ -81,12 +81,12 @@ namespace RevitDBImporter.RevitDBManager
             if (!ParameterIsBuiltInParameter(property))
             {
                 BuiltInParameterGroup builtInParameterGroup = GetParameterBuiltinGroup(property);
-                bool inserted = RevitDocument.ParameterBindings.Insert(definitionToAdd, binding2, builtInParameterGroup);
+                bool inserted = RevitDocument.ParameterBindings.Insert(definitionToAdd, binding, builtInParameterGroup);
                 // Insert fails when the definition is already bound; ReInsert then replaces that
                 // binding with the merged category set.
                 if (!inserted)
                 {
-                    RevitDocument.ParameterBindings.ReInsert(definitionToAdd, binding2, builtInParameterGroup);
+                    RevitDocument.ParameterBindings.ReInsert(definitionToAdd, binding, builtInParameterGroup);
                 }
             }
             else
