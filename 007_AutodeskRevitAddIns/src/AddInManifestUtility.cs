@@ -119,7 +119,7 @@ namespace Autodesk.RevitAddIns
             {
                 // Load the assembly named "PackageContentsParser"
                 assem = Assembly.Load("PackageContentsParser");
-                if (assem == (Assembly)null)
+                if (assem == null)
                 {
                     return null;
                 }
@@ -138,7 +138,7 @@ namespace Autodesk.RevitAddIns
                 // it should be public
                 findPackageContentsMatchingMethod = rcpType.GetMethod("FindPackageContentsMatching");
 
-                if (findPackageContentsMatchingMethod == (MethodInfo)null)
+                if (findPackageContentsMatchingMethod == null)
                 {
                     return null;
                 }
@@ -281,7 +281,7 @@ namespace Autodesk.RevitAddIns
         /// Add manifest in revitAddInManifests if success.
         /// </summary>
         /// <param name="revitAddInManifests"> The Collection of Revit add-in manifests </param>
-        /// <param name="addinMini">The .addin file path, maybe not end with .addin</param>
+        /// <param name="addinPath">The .addin file path, maybe not end with .addin</param>
         /// <param name="isInternal">Whether the add-in is an Internal add-in</param>
         /// <param name="invalidFormatManifestDictionary">The Collection of Invalid Format Manifests</param>
         /// <remarks>
@@ -289,7 +289,7 @@ namespace Autodesk.RevitAddIns
         /// </remarks>
         private static void createManifestFromPath(
           List<RevitAddInManifest> revitAddInManifests,
-          string addinMini,
+          string addinPath,
           bool isInternal,
           Dictionary<string, string> invalidFormatManifestDictionary)
         {
@@ -298,7 +298,7 @@ namespace Autodesk.RevitAddIns
             try
             {
                 RevitAddInManifest revitAddInManifest =
-                  new RevitAddInManifest(addinMini);
+                  new RevitAddInManifest(addinPath);
 
                 // The flag is set before Load so that anything Load builds can see it.
                 revitAddInManifest.IsInternalAddIn = isInternal;
@@ -315,7 +315,7 @@ namespace Autodesk.RevitAddIns
                 // path fails twice into one dictionary, and that exception is not caught.
                 if (invalidFormatManifestDictionary != null)
                 {
-                    invalidFormatManifestDictionary.Add(addinMini, ex.Message);
+                    invalidFormatManifestDictionary.Add(addinPath, ex.Message);
                 }
                 return;
             }

@@ -313,31 +313,31 @@ namespace DALVITIX
 
 		/// <summary>
 		/// units[0] is the force unit and units[1] is the length unit, both in lowercase. The array
-		/// must have at least two entries. The literal indices follow the order of the combo items
-		/// in the resources. An unknown name clears the selection, and the matching getter then
-		/// returns "".
+		/// must have at least two entries. The indices are those of ForceUnitItems and
+		/// LengthUnitItems, the order of the combo items in the resources. An unknown name clears
+		/// the selection, and the matching getter then returns "".
 		/// </summary>
 		public void setDefaultUnits(String[] units)
 		{
 			switch( units[0])
 			{
 				case "kgf" : 
-					this.forceUnit.SelectedIndex =5;
+					this.forceUnit.SelectedIndex =(int)ForceUnitItems.kgf;
 					break;
 				case "kn" :
-					this.forceUnit.SelectedIndex =3;
+					this.forceUnit.SelectedIndex =(int)ForceUnitItems.kN;
 					break;
 				case "kips" :
-					this.forceUnit.SelectedIndex =0;
+					this.forceUnit.SelectedIndex =(int)ForceUnitItems.kips;
 					break;
 				case "lbf" :
-					this.forceUnit.SelectedIndex =1;
+					this.forceUnit.SelectedIndex =(int)ForceUnitItems.lbf;
 					break;
 				case "n" :
-					this.forceUnit.SelectedIndex =4;
+					this.forceUnit.SelectedIndex =(int)ForceUnitItems.N;
 					break;
 				case "tonf" :
-					this.forceUnit.SelectedIndex =2;
+					this.forceUnit.SelectedIndex =(int)ForceUnitItems.tonf;
 					break;
 				default	 :
 					this.forceUnit.SelectedIndex =-1;
@@ -347,19 +347,19 @@ namespace DALVITIX
 			switch( units[1])
 			{
 				case "cm" : 
-					this.lengthUnitTextComb.SelectedIndex =3;
+					this.lengthUnitTextComb.SelectedIndex =(int)LengthUnitItems.cm;
 					break;
 				case "ft" :
-					this.lengthUnitTextComb.SelectedIndex =0;
+					this.lengthUnitTextComb.SelectedIndex =(int)LengthUnitItems.ft;
 					break;
 				case "in" :
-					this.lengthUnitTextComb.SelectedIndex =1;
+					this.lengthUnitTextComb.SelectedIndex =(int)LengthUnitItems.IN;
 					break;
 				case "m" :
-					this.lengthUnitTextComb.SelectedIndex =2;
+					this.lengthUnitTextComb.SelectedIndex =(int)LengthUnitItems.m;
 					break;
 				case "mm" :
-					this.lengthUnitTextComb.SelectedIndex =4;
+					this.lengthUnitTextComb.SelectedIndex =(int)LengthUnitItems.mm;
 					break;
 				default	 :
 					this.lengthUnitTextComb.SelectedIndex =-1;
@@ -445,9 +445,9 @@ namespace DALVITIX
 		}
 
 		/// <summary>
-		/// Bound to RdoBtnExpTargetVis in InitializeComponent, despite the Sel in the name.
+		/// Bound only to RdoBtnExpTargetVis.CheckedChanged.
 		/// </summary>
-		private void RdoBtnExpTargetSel_CheckedChanged(object sender, System.EventArgs e)
+		private void RdoBtnExpTargetVis_CheckedChanged(object sender, System.EventArgs e)
 		{
             export_all = false;
 		}
@@ -696,7 +696,7 @@ namespace DALVITIX
 			resources.ApplyResources(this.RdoBtnExpTargetVis, "RdoBtnExpTargetVis");
 			this.RdoBtnExpTargetVis.Name = "RdoBtnExpTargetVis";
 			this.RdoBtnExpTargetVis.UseVisualStyleBackColor = true;
-			this.RdoBtnExpTargetVis.CheckedChanged += new System.EventHandler(this.RdoBtnExpTargetSel_CheckedChanged);
+			this.RdoBtnExpTargetVis.CheckedChanged += new System.EventHandler(this.RdoBtnExpTargetVis_CheckedChanged);
 			// 
 			// RdoBtnExpTargetAll
 			// 

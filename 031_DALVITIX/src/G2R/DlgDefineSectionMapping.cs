@@ -409,7 +409,7 @@ namespace DALVITIX.G2R
             this.cbxShape.FormattingEnabled = true;
             resources.ApplyResources(this.cbxShape, "cbxShape");
             this.cbxShape.Name = "cbxShape";
-            this.cbxShape.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox3_DrawItem);
+            this.cbxShape.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cbxShape_DrawItem);
             this.cbxShape.SelectedIndexChanged += new System.EventHandler(this.cbxShape_SelectedIndexChanged);
             // 
             // groupBox3
@@ -536,13 +536,11 @@ namespace DALVITIX.G2R
         {
             // Symbols are grouped by family name. This throws if two families share a name only if
             // ToDictionary sees duplicate keys, which GroupBy prevents.
-            Dictionary<string, List<FamilySymbol>> dict =
-                new FilteredElementCollector(ExCmdRvt2DALVITIX.RvtDoc)
+            return new FilteredElementCollector(ExCmdRvt2DALVITIX.RvtDoc)
                     .WherePasses(new ElementClassFilter(typeof(FamilySymbol)))
                     .WherePasses(new ElementCategoryFilter(cat))
                     .Cast<FamilySymbol>().GroupBy(e => e.Family.Name)
                     .ToDictionary(e => e.Key, e => e.ToList());
-            return dict;
         }
 
         private void cbxShape_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -856,7 +854,7 @@ namespace DALVITIX.G2R
 
         private void GetRexRevitFamilyInfo()
         {
-            // The transaction is rolled back before EditFamily and restarted at 848. The family
+            // The transaction is rolled back before EditFamily and restarted after it. The family
             // document is read while no transaction is open in the project document.
             ExCmdRvt2DALVITIX.myTransaction.RollBack();
 
@@ -1153,9 +1151,9 @@ namespace DALVITIX.G2R
         }
 
         /// <summary>
-        /// DrawItem event factor of comboBox3.
+        /// DrawItem event factor of cbxShape.
         /// </summary>
-        private void comboBox3_DrawItem(object sender, DrawItemEventArgs e)
+        private void cbxShape_DrawItem(object sender, DrawItemEventArgs e)
         {
             // Text starts at 1.5 times the icon width, leaving a gap between icon and label.
             // Example: a 40 px icon puts the text at x = 60.

@@ -125,12 +125,12 @@ namespace DALVITIX.G2R
     {
       // Tries the Imperial library path first, then Metric. It falls back to c:\ when neither is
       // found or both are empty.
-      IDictionary<string, string> dic2 = ExCmdDALVITIX2Rvt.RvtUIDoc.Application.Application.GetLibraryPaths();
+      IDictionary<string, string> libraryPaths = ExCmdDALVITIX2Rvt.RvtUIDoc.Application.Application.GetLibraryPaths();
       string library = "";
-      dic2.TryGetValue("Imperial Library", out library);
+      libraryPaths.TryGetValue("Imperial Library", out library);
       if (string.IsNullOrEmpty(library))
       {
-        dic2.TryGetValue("Metric Library", out library);
+        libraryPaths.TryGetValue("Metric Library", out library);
         if (string.IsNullOrEmpty(library))
         {
           library = @"c:\";

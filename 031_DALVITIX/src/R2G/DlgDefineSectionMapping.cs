@@ -391,9 +391,7 @@ namespace DALVITIX.R2G
 			if (rexParamSection == null)
 				return ESectionType.None;
 			REXSectionParamDescription rexSectionParamDesc = rexParamSection.Parameters;
-			_ = rexSectionParamDesc.Dimensions;
 			ESectionType sectionType = rexSectionParamDesc.SectionType;
-			_ = rexSectionParamDesc.Tapered;
 
 			Contour_Section section = rexSectionParamDesc.GetContour(true);
 			if (section.Shape.Count > 0 && pictureBox3!=null)
@@ -866,7 +864,7 @@ namespace DALVITIX.R2G
 			}
 		}
 
-		private void comboBox3_DrawItem(object sender, DrawItemEventArgs e)
+		private void cbxShape_DrawItem(object sender, DrawItemEventArgs e)
 		{
 			// The text starts at 1.5 times the icon width, so it clears the icon drawn at the
 			// left.
@@ -1435,7 +1433,7 @@ namespace DALVITIX.R2G
 			this.cbxShape.FormattingEnabled = true;
 			resources.ApplyResources(this.cbxShape, "cbxShape");
 			this.cbxShape.Name = "cbxShape";
-			this.cbxShape.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.comboBox3_DrawItem);
+			this.cbxShape.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.cbxShape_DrawItem);
 			this.cbxShape.SelectedIndexChanged += new System.EventHandler(this.cbxShape_SelectedIndexChanged);
 			// 
 			// groupBox3
