@@ -558,8 +558,7 @@ public partial class BRIVAVIADocument : EBRevitDocument
             // gives nLayers = 2 and the type "BA13". If the first character is not a digit,
             // nLayers falls back to 1.
             var strLayersIdentifier = strParemetExtName.Substring(0, 1);
-            var nLayers = 1;
-            if (!int.TryParse(strLayersIdentifier, out nLayers)) nLayers = 1;
+            var nLayers = ParseLeadingCount(strLayersIdentifier);
 
             var strMaterialType = strParemetExtName.Substring(2);
             strMaterialType = strMaterialType.Replace(" ", "");

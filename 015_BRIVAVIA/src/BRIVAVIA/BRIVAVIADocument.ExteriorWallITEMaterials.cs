@@ -344,9 +344,8 @@ namespace BRIVAVIA
                 // character on as the board type; a string shorter than two characters makes
                 // Substring throw.
                 string first = internalParementStr.Substring(0, 1);
-                int multiplier = 1;
                 // If the first character is not a digit, multiplier falls back to 1.
-                if (!int.TryParse(first, out multiplier)) multiplier = 1;
+                int multiplier = ParseLeadingCount(first);
                 string val = internalParementStr.Substring(2);
                 // The comparison is exact and case-sensitive; any other board text adds the layer
                 // without setting its template name.

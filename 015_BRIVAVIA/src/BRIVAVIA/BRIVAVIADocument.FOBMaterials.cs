@@ -228,12 +228,8 @@ namespace BRIVAVIA
                 // example "2 BA13". The first character gives the number of boards and the type
                 // starts at index 2. A string shorter than 2 characters makes Substring throw.
                 string n = gabaritInternalParement.Substring(0, 1);
-                int nb = 1;
-                // If the first character is not a digit, nb keeps the default of 1.
-                if (!int.TryParse(n, out nb))
-                {
-                    nb = 1;
-                }
+                // If the first character is not a digit, nb is 1.
+                int nb = ParseLeadingCount(n);
 
                 string type = gabaritInternalParement.Substring(2);
 
@@ -550,11 +546,7 @@ namespace BRIVAVIA
                 // The same "<count><separator><type>" parsing as in the standard variant: a string
                 // shorter than 2 characters throws, and a non-digit count gives nb = 1.
                 string n= gabaritInternalParement.Substring(0, 1);
-                int nb=1;
-                if (!int.TryParse(n, out nb))
-                {
-                    nb = 1;
-                }
+                int nb = ParseLeadingCount(n);
 
                 string type= gabaritInternalParement.Substring(2);
            

@@ -163,9 +163,8 @@ namespace BRIVAVIA
                     // This string should be something like "1 BA13"
                     string thicknessStr = placostyleStr.Substring(0, 1);
 
-                    int multFactor = 1;
-                    // A non-digit first character keeps the default of 1.
-                    if (!int.TryParse(thicknessStr, out multFactor)) multFactor = 1;
+                    // A non-digit first character gives 1.
+                    int multFactor = ParseLeadingCount(thicknessStr);
 
                     // Cleanup the layer name
                     string layerName = placostyleStr.Substring(2);
@@ -519,8 +518,7 @@ namespace BRIVAVIA
                     // This string should be something like "1 BA13"
                     string thicknessStr = placostyleStr.Substring(0, 1);
 
-                    int multFactor = 1;
-                    if (!int.TryParse(thicknessStr, out multFactor)) multFactor = 1;
+                    int multFactor = ParseLeadingCount(thicknessStr);
 
                     // Cleanup the layer name
                     string layerName = placostyleStr.Substring(2);

@@ -224,8 +224,7 @@ namespace BRIVAVIA
                 // least two characters long for Substring(2). A non-digit first character is read
                 // as a count of one.
                 string sNbPanneaux = sParamParementInterieur.Substring(0, 1);
-                int nbPanneaux = 1;
-                if (!int.TryParse(sNbPanneaux, out nbPanneaux)) nbPanneaux = 1;
+                int nbPanneaux = ParseLeadingCount(sNbPanneaux);
                 // Spaces are removed and case is lowered, so "BA 13" and "ba13" match alike. An
                 // unknown type leaves GabaritName unset.
                 string sTypePanneaux = sParamParementInterieur.Substring(2).Replace(" ", "").ToLower();
@@ -487,8 +486,7 @@ namespace BRIVAVIA
 
                 //Panneau intérieur = "PLACO  13 hydrofuge/hydrofuge " ou "PLACO 18 hydrofuge/hydrofuge"
                 string sNbPanneaux = sParamParementInterieur.Substring(0, 1);
-                int nbPanneaux = 1;
-                if (!int.TryParse(sNbPanneaux, out nbPanneaux)) nbPanneaux = 1;
+                int nbPanneaux = ParseLeadingCount(sNbPanneaux);
                 string sTypePanneaux = sParamParementInterieur.Substring(2).Replace(" ", "").ToLower();
                 if (sTypePanneaux == "ba13") panneauMaterial.GabaritName = sGabaritInternalParementBA13MaterialName;
                 if (sTypePanneaux == "ba13f") panneauMaterial.GabaritName = sGabaritInternalParementBA13MaterialName;
@@ -646,8 +644,7 @@ namespace BRIVAVIA
 
                 //Panneau intérieur = "PLACO  13 hydrofuge/hydrofuge " ou "PLACO 18 hydrofuge/hydrofuge"
                 string sNbPanneaux = sParamParementThickness.Substring(0, 1);
-                int nbPanneaux = 1;
-                if (!int.TryParse(sNbPanneaux, out nbPanneaux)) nbPanneaux = 1;
+                int nbPanneaux = ParseLeadingCount(sNbPanneaux);
                 string sTypePanneaux = sParamParementThickness.Substring(2);
                 sTypePanneaux = sTypePanneaux.Replace(" ", "");
                 sTypePanneaux = sTypePanneaux.ToLower();

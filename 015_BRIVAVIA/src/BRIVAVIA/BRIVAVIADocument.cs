@@ -187,6 +187,15 @@ namespace BRIVAVIA
         }
 
         /// <summary>
+        /// The count that a board or layer text starts with, such as the 2 of "2 BA13". A
+        /// character that is not a digit counts as one.
+        /// </summary>
+        private static int ParseLeadingCount(string inCountCharacter)
+        {
+            return int.TryParse(inCountCharacter, out int lCount) ? lCount : 1;
+        }
+
+        /// <summary>
         /// Builds a loose key for comparing names: lowercase, no whitespace or hyphens, a few
         /// accents flattened and common French plurals made singular. For example, "Lames posées"
         /// becomes "lameposee". Replacements run in order, so "panneaux de" first becomes
