@@ -52,13 +52,10 @@ namespace BRIVAVIA
 
         public void Initialise()
         {
-            using (TalneNo.Quality.EBWorkflow galraVio = new TalneNo.Quality.EBWorkflow("Initialise BRIVAVIA Properties", true))
+            using (TalneNo.Quality.EBWorkflow lWorkflow = new TalneNo.Quality.EBWorkflow("Initialise BRIVAVIA Properties", true))
             {
                 string lAppDataFolderPath = TalneNo.IO.EBFolders.ApplicationDataFolderPath();
-                if (!Directory.Exists(lAppDataFolderPath))
-                {
-                    Directory.CreateDirectory(lAppDataFolderPath);
-                }
+                TalneNo.IO.EBFolders.CreateDirectoryIfNotExists(lAppDataFolderPath);
                 if (Directory.Exists(lAppDataFolderPath))
                 {
                     RvtSharedParameterFilePath = Path.Combine(lAppDataFolderPath, "BRIVAVIA_SharedParameterFileName.txt");
