@@ -28,15 +28,14 @@ namespace TalneNo.Geometry
         }
 
         /// <summary>
-        /// A box that is flat on either axis counts as empty, such as one from a single point or
-        /// from points on one horizontal line.
+        /// A box with no points yet, or one flat on either axis, counts as empty, such as one from
+        /// a single point or from points on one horizontal line.
         /// </summary>
         public bool IsEmpty()
         {
             double lWidth = Max.X - Min.X;
             double lHeight = Max.Y - Min.Y;
-            return lWidth < 0 || lHeight < 0 ||
-                EBDouble.IsZero(lWidth, EBDouble.kEpsilon) || EBDouble.IsZero(lHeight, EBDouble.kEpsilon);
+            return EBDouble.IsLowerOrEqual(lWidth, 0.0, EBDouble.kEpsilon) || EBDouble.IsLowerOrEqual(lHeight, 0.0, EBDouble.kEpsilon);
         }
 
         /// <summary>

@@ -27,8 +27,8 @@ namespace TalneNo.Geometry
         }
 
         /// <summary>
-        /// Flat on any one axis counts as empty, so a box around points in one plane parallel to
-        /// the axes is empty.
+        /// No points yet, or flat on any one axis, counts as empty, so a box around points in one
+        /// plane parallel to the axes is empty.
         /// </summary>
         public bool IsEmpty()
         {
