@@ -153,6 +153,15 @@ namespace DALVITIX
 		#endregion Form Load Method
 		
 		#region TextBox Leave Method
+		/// <summary>
+		/// The index of the first '.' in the file name of inPath, after the last '\' or '/'; -1
+		/// when the name has none, so a dot in a folder name is kept.
+		/// </summary>
+		private static int FileNameDotIndex(string inPath)
+		{
+			return inPath.IndexOf('.', inPath.LastIndexOfAny(new char[] { '\\', '/' })+1);
+		}
+
 		private void MgtFileText_Leave(object sender, System.EventArgs e)
 		{
 			// Modified is true only after the user edits the box, so text set in code does not
@@ -162,7 +171,7 @@ namespace DALVITIX
 			{
 				string tempText=this.MgtFileText.Text;
 				// Everything from the first '.' in the file name on is dropped, so "model.mgt" becomes "model.rmg".
-				int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
+				int tempIndex=FileNameDotIndex(tempText);
 				StringBuilder newString=new StringBuilder(tempText);
 				if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 				this.backupFileText.Text=newString.Append(".rmg").ToString();
@@ -178,7 +187,7 @@ namespace DALVITIX
 			if (this.backupFileText.Modified && this.backupFileText.Text!="" && this.MgtFileText.Text.Trim() =="")
 			{
 				string tempText=this.backupFileText.Text;
-				int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
+				int tempIndex=FileNameDotIndex(tempText);
 				StringBuilder newString=new StringBuilder(tempText);
 				if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 				this.MgtFileText.Text=newString.Append(".mgt").ToString();
@@ -205,7 +214,7 @@ namespace DALVITIX
 				// Unlike the MGT browse, this always overwrites the MGT name to match the chosen
 				// backup file.
 				string tempText=this.backupFileText.Text;
-				int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
+				int tempIndex=FileNameDotIndex(tempText);
 				StringBuilder newString=new StringBuilder(tempText);
 				if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 				this.MgtFileText.Text=newString.Append(".mgt").ToString();
@@ -232,7 +241,7 @@ namespace DALVITIX
 					if ( this.backupFileText.Text.Trim() =="")
 					{
 						string tempText=this.MgtFileText.Text;
-						int tempIndex=tempText.IndexOf('.', tempText.LastIndexOfAny(new char[] { '\\', '/' })+1);
+						int tempIndex=FileNameDotIndex(tempText);
 						StringBuilder newString=new StringBuilder(tempText);
 						if (tempIndex>=0) { newString.Remove(tempIndex, newString.Length-tempIndex); }
 						this.backupFileText.Text=newString.Append(".rmg").ToString();
