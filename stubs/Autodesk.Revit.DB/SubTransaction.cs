@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
         private readonly Document document;
         private TransactionStatus status = TransactionStatus.Uninitialized;
         private string snapshot;
-        private ElementId[][] changes;
+        private HashSet<ElementId>[] changes;
 
         public SubTransaction(Document document) { this.document = document; }
 
@@ -21,7 +21,7 @@ namespace Autodesk.Revit.DB
             if (document.activeTransaction == null)
                 throw new Autodesk.Revit.Exceptions.InvalidOperationException("A sub-transaction needs an open transaction.");
             snapshot = document.ToJson();
-            changes = new[] { new List<ElementId>(document.addedIds).ToArray(), new List<ElementId>(document.modifiedIds).ToArray(), new List<ElementId>(document.deletedIds).ToArray() };
+            changes = new[] { new HashSet<ElementId>(document.addedIds), new HashSet<ElementId>(document.modifiedIds), new HashSet<ElementId>(document.deletedIds) };
             return status = TransactionStatus.Started;
         }
 

@@ -14,6 +14,16 @@ public class UValueTests
     private static string P(string name, double value) =>
         "{\"name\":\"" + name + "\",\"type\":\"Double\",\"value\":" + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
 
+    /// <summary>Opens a model file written from the JSON, as the caller of the library does.</summary>
+    private static UIApplication Open(string model)
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, model);
+        var uiapp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
+        uiapp.OpenAndActivateDocument(path);
+        return uiapp;
+    }
+
     [Fact]
     public void AverageCountsOnlyCoveredWallsAndAWallLackingCoverIsLeftOut()
     {
@@ -24,10 +34,8 @@ public class UValueTests
             "{\"id\":10,\"class\":\"Wall\",\"name\":\"W1\",\"typeId\":1,\"parameters\":[" + P("COVER", 1) + "," + P("Area", 10) + "]}," +
             "{\"id\":11,\"class\":\"Wall\",\"name\":\"W2\",\"typeId\":2,\"parameters\":[" + P("COVER", 1) + "," + P("Area", 20) + "]}," +
             "{\"id\":12,\"class\":\"Wall\",\"name\":\"W3\",\"typeId\":1,\"parameters\":[" + P("Area", 30) + "]}]}";
-        string path = Path.GetTempFileName();
-        File.WriteAllText(path, model);
-        var uiapp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
-        var doc = uiapp.OpenAndActivateDocument(path).Document;
+        UIApplication uiapp = Open(model);
+        var doc = uiapp.ActiveUIDocument.Document;
 
         FinderResult result = new ParameterFinder().UValueAverage(uiapp, doc);
 
@@ -43,10 +51,8 @@ public class UValueTests
         string model = "{\"title\":\"walls\",\"elements\":[" +
             "{\"id\":1,\"class\":\"WallType\",\"name\":\"T1\",\"parameters\":[" + P("Thermal Resistance (R)", 2.5) + "," + P("RSI", 0.13) + "," + P("RSE", 0.04) + "]}," +
             "{\"id\":10,\"class\":\"Wall\",\"name\":\"W1\",\"typeId\":1,\"parameters\":[{\"name\":\"COVER\",\"type\":\"Integer\",\"value\":1}," + P("Area", 10) + "]}]}";
-        string path = Path.GetTempFileName();
-        File.WriteAllText(path, model);
-        var uiapp = new UIApplication(new Autodesk.Revit.ApplicationServices.Application());
-        var doc = uiapp.OpenAndActivateDocument(path).Document;
+        UIApplication uiapp = Open(model);
+        var doc = uiapp.ActiveUIDocument.Document;
 
         FinderResult result = new ParameterFinder().UValueAverage(uiapp, doc);
 
