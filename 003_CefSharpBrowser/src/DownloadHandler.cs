@@ -61,9 +61,11 @@ namespace CefSharpBrowser
             {
                 browser.CloseBrowser(true);
             }
-            //  If it is an install or update file open it up
+            //  If it is an install or update file from the ValdeFen server open it up
             else if (downloadItem.IsComplete &&
-                (downloadItem.OriginalUrl.Contains("plugin/update/plugin")))
+                (downloadItem.OriginalUrl.Contains("plugin/update/plugin")) &&
+                Uri.TryCreate(downloadItem.OriginalUrl, UriKind.Absolute, out Uri origin) &&
+                Uri.Compare(origin, new Uri(Common.Constants.VALDEFEN_BASE_URL), UriComponents.SchemeAndServer, UriFormat.Unescaped, StringComparison.OrdinalIgnoreCase) == 0)
             {
                 // open file
                 Process.Start(downloadItem.FullPath);

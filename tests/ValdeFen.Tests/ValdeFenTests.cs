@@ -276,6 +276,15 @@ public class ValdeFenTests
         Assert.True(engine.ShowedDialog == false);
     }
 
+    [Fact]
+    public void DownloadHandler_DoesNotStartAnUpdateFromAnotherHost()
+    {
+        // No path: a start of the file would throw.
+        var item = new CefSharp.DownloadItem { IsComplete = true, OriginalUrl = "http://files.example/plugin/update/plugin/ValdeFenSetup.exe" };
+        var engine = new Browser();
+        new DownloadHandler().OnDownloadUpdated(engine, engine, item, null);
+    }
+
     // The engine's part: a browser that keeps the address it loads and saves a download where the
     // handler says.
     class Browser : CefSharp.IWebBrowser, CefSharp.IBrowser, CefSharp.IBeforeDownloadCallback
