@@ -89,6 +89,9 @@ namespace Obvivel.Tests
                 doc.GetElement(new ElementId(3)).ChangeTypeId(Types<WallType>(doc, "AW 01").Single().Id);
                 t.Commit();
             }
+            // The buildup is read over the web without turning on SSL 3.0.
+            Assert.Equal("AW 01", new BIMImporterManager(data, new ElementId(3)).GetBuildupForImport().Name);
+            Assert.Equal((SecurityProtocolType)0, ServicePointManager.SecurityProtocol & SecurityProtocolType.Ssl3);
             string model = Path.Combine(Root, "update.json"), saved = Path.Combine(Root, "updated.json");
             doc.SaveAs(model);
             Serve(Buildup("Wall", "AW 01", "Zellulosedämmung", 200));
