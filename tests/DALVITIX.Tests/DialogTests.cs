@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
@@ -284,5 +285,58 @@ public class DialogTests
         Assert.Equal(5, mappings[column].RvtSymbolColumn.Id.IntegerValue);
         Assert.Equal(MappedBy.Unmapped, mappings[beam].eMappedBy);
         Assert.Equal("300 x 450mm", Ui.Find<Syncfusion.Windows.Forms.Grid.GridControl>(dlg, "gridControl1")[2, 9].CellValue);
+    }
+
+    [Fact]
+    public void AFamilyLoadedInTheMappingResultsMapsTheCurrentRowAndLetsItContinue()
+    {
+        Model("IBeam");
+        ImptDatabase.RevisedSections = new Dictionary<int, ImptSection> { [1] = new ImptSection { DB = "", shape = "SB", name = "C1" } };
+        var column = new SectionMappingKey { type = SectionUsage.Column, GenSectionKey = 1 };
+        var mappings = new Dictionary<SectionMappingKey, SectionMappingResult> { [column] = new SectionMappingResult { bNeedLoad = true } };
+        string family = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rfa");
+        File.WriteAllText(family, "{'title':'HEA','familyDocument':true,'elements':[{'id':1,'class':'FamilySymbol','name':'HEA 200','category':'OST_StructuralColumns'}]}".Replace('\'', '"'));
+        var dlg = new DlgSectionMappingResult(mappings);
+
+        DialogResult answer = Ui.Run(dlg,
+            Ui.On<DlgSectionMappingResult>(f =>
+            {
+                Ui.Find<Syncfusion.Windows.Forms.Grid.GridControl>(f, "gridControl1").CurrentCell.MoveTo(2, 1);
+                Ui.Click(f, "buttonAdd");
+            }),
+            // The file dialog: the file's name typed, then Open.
+            new Ui.Step { Form = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), Act = f =>
+            {
+                object files = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(files)).Text = family;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(files)).PerformClick();
+            } },
+            Ui.On<DlgSelectFamilyType>(s => Ui.Click(s, "buttonOK")),
+            Ui.On<DlgSectionMappingResult>(f => Ui.Click(f, "buttonOK")));
+
+        Assert.Equal(DialogResult.OK, answer);
+        Assert.Equal(new[] { Path.GetFileNameWithoutExtension(family), "HEA 200" }, new[] { mappings[column].RvtFamName, mappings[column].RvtTypeName });
+        Assert.Equal("HEA 200", mappings[column].RvtSymbolColumn.Name);
+    }
+
+    [Fact]
+    public void AFamilyPickerClosedWithoutATypeLeavesTheSectionUnmapped()
+    {
+        Model("IBeam");
+        ImptDatabase.RevisedSections = new Dictionary<int, ImptSection> { [1] = new ImptSection { DB = "", shape = "SB", name = "C1" } };
+        var column = new SectionMappingKey { type = SectionUsage.Column, GenSectionKey = 1 };
+        var mappings = new Dictionary<SectionMappingKey, SectionMappingResult> { [column] = new SectionMappingResult() };
+
+        DialogResult answer = Ui.Run(new DlgSectionMappingResult(mappings),
+            Ui.On<DlgSectionMappingResult>(f =>
+            {
+                Ui.Find<Syncfusion.Windows.Forms.Grid.GridControl>(f, "gridControl1").CurrentCell.MoveTo(2, 7);
+                Ui.Select(f, "CurrentCellEditor", "Manual Selection");
+            }),
+            Ui.On<DlgSelectFamilyType>(s => s.Close()),
+            Ui.On<DlgSectionMappingResult>(f => Ui.Click(f, "buttonOK")));
+
+        Assert.Equal(DialogResult.OK, answer);
+        Assert.Equal(MappedBy.Unmapped, mappings[column].eMappedBy);
     }
 }

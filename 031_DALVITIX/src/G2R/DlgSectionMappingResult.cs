@@ -36,8 +36,8 @@ namespace DALVITIX.G2R
     private void OnLoad(object sender, EventArgs e)
     {
       InitGridControl();
-      // This is checked only once, at load. The Continue handler checks again before it closes the
-      // dialog.
+      // This is checked at load and after a family load. The Continue handler checks again before it
+      // closes the dialog.
       buttonOK.Enabled = MappingCompleted();
     }
 
@@ -149,6 +149,35 @@ namespace DALVITIX.G2R
           MessageBox.Show("Unable to Load Family");
           return;
         }
+        // The loaded family maps the section of the current row, with the type picked from it.
+        // Without a current row it is only loaded, to be picked by a manual selection.
+        SectionMappingKey key = _mappings.Keys.ElementAtOrDefault(gridControl1.CurrentCell.RowIndex - 2);
+        if (key == null)
+        {
+          return;
+        }
+        DlgSelectFamilyType selectFamilyDlg = new DlgSelectFamilyType(new Dictionary<Family, ISet<ElementId>> { [fm] = fm.GetFamilySymbolIds() });
+        selectFamilyDlg.ShowDialog();
+        // A picker closed without a type leaves the mapping as it was.
+        if (selectFamilyDlg.selectedSymbol == null)
+        {
+          return;
+        }
+        SectionMappingResult result = _mappings[key];
+        result.eMappedBy = MappedBy.Manual;
+        result.bNeedLoad = false;
+        result.RvtFamName = fm.Name;
+        result.RvtTypeName = selectFamilyDlg.selectedSymbol.Name;
+        if (key.type == SectionUsage.Column)
+        {
+          result.RvtSymbolColumn = selectFamilyDlg.selectedSymbol;
+        }
+        else
+        {
+          result.RvtSymbolBeam = selectFamilyDlg.selectedSymbol;
+        }
+        this.gridControl1.Refresh();
+        buttonOK.Enabled = MappingCompleted();
       }
     }
 
@@ -330,6 +359,11 @@ namespace DALVITIX.G2R
           DlgSelectFamilyType selectFamilyDlg = new DlgSelectFamilyType(defaultFamilies);
 
           selectFamilyDlg.ShowDialog();
+          // A picker closed without a type leaves the mapping as it was.
+          if (selectFamilyDlg.selectedSymbol == null)
+          {
+            return;
+          }
           result.eMappedBy = MappedBy.Manual;
           result.RvtFamName = selectFamilyDlg.selectedFamily.Name;
           result.RvtTypeName = selectFamilyDlg.selectedSymbol.Name;
