@@ -324,7 +324,7 @@ namespace BRIVAVIA.Dialogs
                         if (lRevitConfig.CheckElement(item))
                         {
                             string lProductName = GetSolutionId(mCurrentSolutions[0].ParoisId, item);
-                            if (!String.IsNullOrEmpty(lProductName))
+                            if (!String.IsNullOrEmpty(lProductName) && !CurrentExistingsSolutions.Contains(lProductName))
                             {
                                 CurrentExistingsSolutions.Add(lProductName);
                             }
@@ -927,7 +927,7 @@ namespace BRIVAVIA.Dialogs
                         if (lRevitConfig.CheckElement(item))
                         {
                             string lProductName = GetSolutionId(mCurrentSolutions[0].ParoisId, item);
-                            if (!String.IsNullOrEmpty(lProductName))
+                            if (!String.IsNullOrEmpty(lProductName) && !CurrentExistingsSolutions.Contains(lProductName))
                             {
                                 CurrentExistingsSolutions.Add(lProductName);
                             }
@@ -1071,6 +1071,10 @@ namespace BRIVAVIA.Dialogs
         {
             // Assumes the checkboxes are the only children and follow GetAllColumns order. The
             // selection is written per paroi kind.
+            if (mCurrentSolutions.Count == 0)
+            {
+                return;
+            }
             var lColums = BRIVAVIAColumnsMgr.GetAllColumns(mCurrentSolutions[0]);
             BRIVAVIAColumnsMgr.ClearCheckedColumns();
             int i = 0;

@@ -152,8 +152,8 @@ namespace TalneNo.Renderer
 		}
 
 		/// <summary>
-		/// Moves position and look direction by the same amount, opposite to the drag; the step
-		/// grows with the distance to the reference point.
+		/// Moves the position opposite to the drag; the look direction stays, so the view shifts
+		/// without turning. The step grows with the distance to the reference point.
 		/// </summary>
 		public void Pan( double inDx, double inDy, EB3DPoint inRefPoint)
 		{
@@ -163,7 +163,6 @@ namespace TalneNo.Renderer
 			EB3DVector dp0	=	Dy * lRefD * inDy * -1;
 
 			Position	=	Position + dp + dp0;
-			Target		=	Target	 + dp + dp0;
 		}
 
 		public void CenterOn( EB3DBoundingBox inBB)

@@ -121,7 +121,10 @@ namespace TalneNo.UI.Xaml {
             }
             if ((this.mMenuOpened == false)) {
                 System.Windows.Controls.Grid.SetRow(this.mNavigator, 1);
-                this.GridMenuNavigation.Children.Add(this.mNavigator);
+                // A click during the closing animation finds the navigator still in the grid.
+                if ((this.GridMenuNavigation.Children.Contains(this.mNavigator) == false)) {
+                    this.GridMenuNavigation.Children.Add(this.mNavigator);
+                }
                 this.mMenuOpened = true;
             }
             else {
@@ -189,13 +192,14 @@ namespace TalneNo.UI.Xaml {
             // The offset is cleared first so that WorldToScreen returns the raw projection under
             // the new distance. The gap between that projection and the cursor becomes the new
             // offset, which keeps mLastMouseWorldPos under the cursor. That point was recorded
-            // under the previous view by the last mouse event.
+            // under the previous view by the last mouse event. WorldToScreen adds the X offset
+            // and subtracts the Y offset, hence the opposite orders.
             m2DRdrUtil.SetViewOffset(new TalneNo.Geometry.EB2DPoint());
             m2DRdrUtil.SetViewDistance((((double)(lZoom)) 
                             / 100));
             TalneNo.Geometry.EB2DPoint lPos = m2DRdrUtil.WorldToScreen(this.mLastMouseWorldPos, ((int)(this.mGridContent.ActualWidth)), ((int)(this.mGridContent.ActualHeight)));
             TalneNo.Geometry.EB2DPoint lOffset = new TalneNo.Geometry.EB2DPoint();
-            lOffset.X = (lPos.X - lMousePosition.X);
+            lOffset.X = (lMousePosition.X - lPos.X);
             lOffset.Y = (lPos.Y - lMousePosition.Y);
             m2DRdrUtil.SetViewOffset(lOffset);
             this.UpdateImage();
@@ -258,9 +262,13 @@ namespace TalneNo.UI.Xaml {
             TalneNo.Geometry.EB2DBoundingBox lRect = new TalneNo.Geometry.EB2DBoundingBox();
             lRect.AddPoint(mMouseDownScreenPos);
             lRect.AddPoint(mLastMouseScreenPos);
+            // On a click without a drag both sides are 0: the view is kept.
+            if (((lRect.Width == 0) 
+                        && (lRect.Height == 0))) {
+                return;
+            }
             // Box zoom uses the larger side of the dragged rectangle. A 200 px wide box in an 800
-            // px wide grid gives 4, which is added to the current distance, so 1 becomes 5. On a
-            // click without a drag both sides are 0 and the ratio is positive infinity.
+            // px wide grid gives 4, which multiplies the current distance, so 2 becomes 8.
             double lZoom = 0;
             if (TalneNo.Maths.EBDouble.IsHigher(lRect.Width, lRect.Height)) {
                 lZoom = (this.mGridContent.ActualWidth / lRect.Width);
@@ -269,7 +277,7 @@ namespace TalneNo.UI.Xaml {
                 lZoom = (this.mGridContent.ActualHeight / lRect.Height);
             }
             double lDistance = m2DRdrUtil.Distance;
-            lDistance = (lDistance + lZoom);
+            lDistance = (lDistance * lZoom);
             TalneNo.Geometry.EB2DPoint lMin = m2DRdrUtil.ScreenToWorld(lRect.Min, ((int)(this.mGridContent.ActualWidth)), ((int)(this.mGridContent.ActualHeight)));
             TalneNo.Geometry.EB2DPoint lMax = m2DRdrUtil.ScreenToWorld(lRect.Max, ((int)(this.mGridContent.ActualWidth)), ((int)(this.mGridContent.ActualHeight)));
             // The box centre is converted to world coordinates under the old view, before the
@@ -279,12 +287,12 @@ namespace TalneNo.UI.Xaml {
                                     / 2))), ((int)(this.mGridContent.ActualWidth)), ((int)(this.mGridContent.ActualHeight)));
             m2DRdrUtil.SetViewDistance(lDistance);
             // With a zero offset, the centre is projected and then shifted so that it lands at the
-            // release position.
+            // centre of the view.
             m2DRdrUtil.SetViewOffset(new TalneNo.Geometry.EB2DPoint());
             TalneNo.Geometry.EB2DPoint lPos = m2DRdrUtil.WorldToScreen(lCenter, ((int)(this.mGridContent.ActualWidth)), ((int)(this.mGridContent.ActualHeight)));
             TalneNo.Geometry.EB2DPoint lOffset = new TalneNo.Geometry.EB2DPoint();
-            lOffset.X = (lPos.X - mLastMouseScreenPos.X);
-            lOffset.Y = (lPos.Y - mLastMouseScreenPos.Y);
+            lOffset.X = ((this.mGridContent.ActualWidth / 2) - lPos.X);
+            lOffset.Y = (lPos.Y - (this.mGridContent.ActualHeight / 2));
             m2DRdrUtil.SetViewOffset(lOffset);
             this.UpdateImage();
         }
