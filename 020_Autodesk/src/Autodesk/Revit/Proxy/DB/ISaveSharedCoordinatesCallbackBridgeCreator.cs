@@ -14,7 +14,7 @@ internal class ISaveSharedCoordinatesCallbackBridgeCreator : InterfaceBridgeCrea
 
   private ISaveSharedCoordinatesCallbackBridgeCreator()
   {
-    MapOfBridgeCreators.add(typeof(Autodesk.Revit.DB.ISaveSharedCoordinatesCallbackBase), this);
+    MapOfBridgeCreators.add(typeof(Autodesk.Revit.Proxy.DB.ISaveSharedCoordinatesCallbackBase), this);
   }
 }
 

@@ -13,7 +13,7 @@ internal class IUpdaterBridgeCreator : InterfaceBridgeCreator
 
   private IUpdaterBridgeCreator()
   {
-    MapOfBridgeCreators.add(typeof(Autodesk.Revit.DB.IUpdaterBase), this);
+    MapOfBridgeCreators.add(typeof(Autodesk.Revit.Proxy.DB.IUpdaterBase), this);
   }
 }
 

@@ -12,11 +12,11 @@ namespace Autodesk.Revit.Proxy.DB.ExternalService
     internal class SingleServerServiceProxy : ExternalServiceProxy
     {
         internal unsafe SingleServerServiceProxy(SingleServerService* @object, bool owned) :
-            base((ExternalService*)@object, owned)
+            base((global::ExternalService*)@object, owned)
         {
         }
         internal unsafe SingleServerServiceProxy(SingleServerService* @object) :
-            base((ExternalService*)@object)
+            base((global::ExternalService*)@object)
         {
         }
         private void ___InvokeDispose___()

@@ -13,7 +13,7 @@ internal class ISteelElementBridgeCreator : InterfaceBridgeCreator
 
   private ISteelElementBridgeCreator()
   {
-    MapOfBridgeCreators.add(typeof(Autodesk.Revit.DB.Steel.ISteelElementBase), this);
+    MapOfBridgeCreators.add(typeof(Autodesk.Revit.Proxy.DB.Steel.ISteelElementBase), this);
   }
 }
 

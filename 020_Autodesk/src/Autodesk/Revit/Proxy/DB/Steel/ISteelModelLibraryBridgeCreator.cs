@@ -13,7 +13,7 @@ internal class ISteelModelLibraryBridgeCreator : InterfaceBridgeCreator
 
   private ISteelModelLibraryBridgeCreator()
   {
-    MapOfBridgeCreators.add(typeof(Autodesk.Revit.DB.Steel.ISteelModelLibraryBase), this);
+    MapOfBridgeCreators.add(typeof(Autodesk.Revit.Proxy.DB.Steel.ISteelModelLibraryBase), this);
   }
 }
 
